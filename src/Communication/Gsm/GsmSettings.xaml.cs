@@ -1,0 +1,37 @@
+using System;
+using System.Windows.Controls;
+using AlarmConfiguration.ThreadControl;
+
+namespace AlarmConfiguration.Communication.Gsm
+{
+    /// <summary>
+    /// Interaction logic for GsmSettings.xaml
+    /// </summary>
+    public partial class GsmSettings : Page
+    {
+        /// <summary>
+        /// Unlike the monitoring page, this constructor does not call Load; it only binds and
+        /// subscribes.
+        /// </summary>
+        public GsmSettings()
+        {
+            InitializeComponent();
+            DataContext = GsmSettingsModel.Instance;
+
+            GsmSettingsModel.Instance.Loaded += GsmSettingsModel_Loaded;
+        }
+
+        /// <summary>
+        /// Resetting DataContext to null and back makes bindings re-read the reloaded singleton on
+        /// the UI thread.
+        /// </summary>
+        private void GsmSettingsModel_Loaded(object sender, EventArgs e)
+        {
+            ThreadControl.ThreadControl.Instance.DispatchIfNecessary(() =>
+            {
+                DataContext = null;
+                DataContext = GsmSettingsModel.Instance;
+            });
+        }
+    }
+}

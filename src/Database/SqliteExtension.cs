@@ -1,0 +1,38 @@
+using Microsoft.Data.Sqlite;
+
+namespace AlarmConfiguration.Database
+{
+    public static class SqliteExtension
+    {
+        // https://stackoverflow.com/questions/46960268/c-sharp-conn-open-vs-conn-opentopassword-pragma-key-sqlcipher
+        public static void OpenWithPassword(this SqliteConnection connection, string password)
+        {
+            var cmd = connection.CreateCommand();
+            cmd.CommandText = "SELECT quote($password);";
+            cmd.Parameters.AddWithValue("$password", password);
+
+            string quotedPassword = (string)cmd.ExecuteScalar();
+
+            cmd.CommandText = "PRAGMA key = " + quotedPassword;
+            cmd.Parameters.Clear();
+            cmd.ExecuteNonQuery();
+        }
+
+        /// <summary>
+        /// Re-keys a database that is already open and unlocked under its current key.
+        /// </summary>
+        public static void ChangePassword(this SqliteConnection connection, string password)
+        {
+            var cmd = connection.CreateCommand();
+            cmd.CommandText = "SELECT quote($password);";
+            cmd.Parameters.AddWithValue("$password", password);
+
+            string quotedPassword = (string)cmd.ExecuteScalar();
+
+            cmd.CommandText = "PRAGMA rekey = " + quotedPassword;
+            cmd.Parameters.Clear();
+            cmd.ExecuteNonQuery();
+        }
+
+    }
+}

@@ -1,0 +1,126 @@
+using System;
+using System.ComponentModel;
+using System.Net.Sockets;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using System.Text;
+using System.Windows;
+using AlarmConfiguration.Annotations;
+using AlarmConfiguration.Resources;
+using static AlarmConfiguration.SystemLoaded.System;
+
+namespace AlarmConfiguration.Expanders
+{
+	public class Expander : INotifyPropertyChanged
+	{
+		/// <summary>
+		/// Pack = 1 keeps the record at 1 + 20 + 1 = 22 bytes. Reordering or retyping fields
+		/// changes Size and every byte offset.
+		/// </summary>
+		[StructLayout(LayoutKind.Sequential, Pack = 1)]
+		private class ThisObject
+		{
+			[MarshalAs(UnmanagedType.I1)]
+			public byte num;
+
+			[MarshalAs(UnmanagedType.ByValArray, SizeConst = 20)]
+			public byte[] name;
+
+			/// <summary>
+			/// Marshalled as one byte; any nonzero value reads back as true.
+			/// </summary>
+			[MarshalAs(UnmanagedType.I1)]
+			public bool impulsePowerSupply;
+			public ThisObject()
+			{
+				name = new byte[20];
+			}
+		}
+
+		private ThisObject thisObject = new ThisObject();
+
+		public Expander(){
+		}
+
+		public byte[] ToBytes()
+		{
+			var dataArray = new byte[Size];
+			Array.Clear(dataArray, 0, Size);
+			IntPtr ptr = Marshal.AllocHGlobal(Size);
+			Marshal.StructureToPtr(thisObject, ptr, false);
+			Marshal.Copy(ptr, dataArray, 0, Size);
+			Marshal.FreeHGlobal(ptr);
+			return dataArray;
+		}
+
+		public static Expander FromBytes(byte[] data)
+		{
+			Expander x = new Expander();
+			IntPtr ptr = Marshal.AllocHGlobal(Size);
+			// The buffer is zeroed first, so shorter input leaves the remaining fields zero.
+			// Longer input is cut to Size.
+			Marshal.Copy(new byte[Size], 0, ptr, Size);
+			Marshal.Copy(data, 0, ptr, Math.Min(Size, data.Length));
+			x.thisObject = (ThisObject)Marshal.PtrToStructure(ptr, typeof(ThisObject));
+			Marshal.FreeHGlobal(ptr);
+			// Only the record numbered 1 warns, so a list of expanders shows the message once.
+			if (data.Length != Size && x.Num == 1)
+				MessageBox.Show(string.Format(Translations.MenuWindowDownloadSizeWarning, Translations.MenuTreeExpanders), Translations.Warning, MessageBoxButton.OK, MessageBoxImage.Warning);
+			return x;
+		}
+
+		public Expander(byte num, string name) 
+		{
+			this.Num = num;
+			this.Name = name;
+		}
+
+		public byte Num
+		{
+			get { return thisObject.num; }
+			set
+			{
+				thisObject.num = value;
+				OnPropertyChanged("Num");
+			}
+		}
+		public string Name
+		{
+			// All 20 bytes are decoded, so unused trailing zeros appear as '\0' characters.
+			get { return Encoding.UTF8.GetString(thisObject.name); }
+			set
+			{
+				int NameArrayMaxLength = thisObject.name.Length;
+				Array.Clear(thisObject.name, 0, NameArrayMaxLength);
+				// Names are cut to 20 characters, then to 20 bytes. For example, 15 two-byte
+				// characters make 30 bytes and only the first 20 are kept.
+				string tmpString = value.Substring(0, Math.Min(value.Length, NameArrayMaxLength));
+				byte[] tmpByteArray = Encoding.UTF8.GetBytes(tmpString);
+				Array.Copy(tmpByteArray, thisObject.name, Math.Min(tmpByteArray.Length, NameArrayMaxLength));
+				OnPropertyChanged("Name");
+			}
+		}
+		public bool ImpulsePowerSupply
+		{
+			get { return thisObject.impulsePowerSupply; }
+			set
+			{
+				thisObject.impulsePowerSupply = value;
+				OnPropertyChanged("ImpulsePowerSupply");
+			}
+		}
+
+		public event PropertyChangedEventHandler PropertyChanged;
+
+		[NotifyPropertyChangedInvocator]
+		protected virtual void OnPropertyChanged([CallerMemberName] string propertyName = null)
+		{
+			PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+		}
+
+		/// <summary>
+		/// 22 for the layout above.
+		/// </summary>
+		public static int Size { get; } = Marshal.SizeOf(typeof(ThisObject));
+	}
+}

@@ -1,0 +1,78 @@
+using System;
+using System.Reflection;
+using System.Windows;
+using System.Windows.Controls;
+using AlarmConfiguration.Converter;
+using AlarmConfiguration.ThreadControl;
+
+namespace AlarmConfiguration.KeyPads
+{
+	/// <summary>
+	/// Interaction logic for KeyPadSettings.xaml
+	/// </summary>
+	public partial class KeyPadSettings : Page
+	{
+		public KeyPadSettings()
+		{
+			InitializeComponent();
+
+			// Load runs before the Loaded subscription, so the first load is picked up by the
+			// direct DataContext assignment below.
+			var kpSettingsModel = KeyPadsSettingsModel.Instance;
+			kpSettingsModel.Load();
+			DataContext = kpSettingsModel;
+			kpSettingsModel.Loaded += KeyPadSettingsModel_Loaded;
+		}
+
+		private void KeyPadSettingsModel_Loaded(object sender, EventArgs e)
+		{
+			ThreadControl.ThreadControl.Instance.DispatchIfNecessary(() =>
+			{
+				// Assigning the same instance again would not count as a change, so clearing it
+				// first forces the grid to rebind to the reloaded list.
+				DataContext = null;
+				DataContext = KeyPadsSettingsModel.Instance;
+			});
+		}
+
+		private void OnAutoGeneratingColumn(object sender, DataGridAutoGeneratingColumnEventArgs e)
+		{
+			string propertyDescription = GetPropertyDisplayName(e.PropertyDescriptor);
+			if (!string.IsNullOrEmpty(propertyDescription))
+			{
+				e.Column.Header = propertyDescription;
+			}
+		}
+
+		/// <summary>
+		/// Accepts either a PropertyDescriptor or a PropertyInfo. Returns null when there is no
+		/// non-default DisplayName.
+		/// </summary>
+		private string GetPropertyDisplayName(object descriptor)
+		{
+			if (descriptor is System.ComponentModel.PropertyDescriptor propertyDescriptor)
+			{
+				if (propertyDescriptor.Attributes[typeof(System.ComponentModel.DisplayNameAttribute)] is System.ComponentModel.DisplayNameAttribute displayName &&
+					displayName != System.ComponentModel.DisplayNameAttribute.Default)
+				{
+					return displayName.DisplayName;
+				}
+			}
+			else
+			{
+				if (descriptor is PropertyInfo propertyInfo)
+				{
+					foreach (object attrib in propertyInfo.GetCustomAttributes(typeof(System.ComponentModel.DisplayNameAttribute), true))
+					{
+						if (attrib is System.ComponentModel.DisplayNameAttribute displayName2 &&
+							displayName2 != System.ComponentModel.DisplayNameAttribute.Default)
+						{
+							return displayName2.DisplayName;
+						}
+					}
+				}
+			}
+			return null;
+		}
+	}
+}

@@ -1,0 +1,25 @@
+using System;
+using System.Windows.Controls;
+using AlarmConfiguration.Annotations;
+using MahApps.Metro.Controls;
+
+namespace AlarmConfiguration.Lines {
+    /// <summary>
+    /// Interaction logic for LineSettingsRadio.xaml
+    /// </summary>
+    public partial class LineSettingsRadio : MetroWindow {
+        [UsedImplicitly]
+        public LineSettingsRadio ( int number ) {
+            InitializeComponent ();
+            // The number is passed on unchanged. The model uses it directly as the LinesSettings
+            // index.
+            var model = new LineSettingRadioModel ( number );
+            DataContext = model;
+        }
+        
+        [UsedImplicitly]
+        private void MetroWindow_Closed ( object sender, EventArgs e ) {
+         
+        }
+    }
+}

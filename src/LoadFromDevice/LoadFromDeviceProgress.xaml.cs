@@ -1,0 +1,87 @@
+using System;
+using System.Linq;
+using System.Windows;
+using System.Windows.Threading;
+using AlarmConfiguration.Annotations;
+using AlarmConfiguration.MqttCommunication;
+using AlarmConfiguration.Resources;
+using AlarmConfiguration.SystemLoaded;
+using MahApps.Metro.Controls;
+
+namespace AlarmConfiguration.LoadFromDevice {
+    /// <summary>
+    /// Interaction logic for LoadFromDeviceProgress.xaml
+    /// </summary>
+    public partial class LoadFromDeviceProgress : MetroWindow {
+        private DispatcherTimer timer;
+        private DateTime       start;
+
+        /// <summary>
+        /// Clears the CurrentMessageNumberChanged handlers first, then subscribes, so this window's
+        /// own handler is never removed by the clear.
+        /// </summary>
+        public LoadFromDeviceProgress () {
+            InitializeComponent ();
+            // Ticks every 50 ms on this window's dispatcher, so the duration text is set on the UI
+            // thread.
+            timer         = new DispatcherTimer ( TimeSpan.FromMilliseconds ( 50 ), DispatcherPriority.Background, t_Tick, Dispatcher.CurrentDispatcher );
+            timer.IsEnabled = true;
+            start           = DateTime.Now;
+            MqttConnection.Instance.CurrentMessageNumberChangedClear ();
+            MqttConnection.Instance.CurrentMessageNumberChanged += UpdateProgressBar;
+        }
+
+        void t_Tick (object sender, EventArgs e) {
+            TimeSpan elapsedTime = DateTime.Now - start;
+            DurationTextBlock.Text = $@"{Translations.Duration}: {elapsedTime:hh\:mm\:ss}";
+        }
+
+        private void UpdateProgressBar (object sender, System.ComponentModel.PropertyChangedEventArgs e) {
+            if ( !MqttConnection.Instance.Client.IsConnected ) Close ();
+            int AllMessageAmout = MqttConnection.Instance.AllMessagesAmount;
+            // A total of zero closes the window and returns before the bar or the percentage are
+            // touched.
+            if ( AllMessageAmout == 0 ) {
+                Close ();
+                return;
+            }
+            double currentMessageNumber = MqttConnection.Instance.CurrentMessageNumber.Value;
+            UpdateProgress.Value   = currentMessageNumber;
+            UpdateProgress.Maximum = AllMessageAmout;
+
+            // Percentage is rounded to two decimals, e.g. 1 of 3 messages gives 33.33%.
+            ProgressTextBlock.Text = Translations.Downloaded + $": {currentMessageNumber}/{AllMessageAmout} " + $@"({Math.Round ( (currentMessageNumber / ( AllMessageAmout == 0 ? 1 : AllMessageAmout )) * 100, 2 )}%)";
+            // Estimate counts one second per remaining message, e.g. 90 left gives 00:01:30.
+            TimeLeftTextBlock.Text = Translations.EstimatedTime + ": " + $"{TimeSpan.FromSeconds ( (AllMessageAmout - currentMessageNumber) ):hh\\:mm\\:ss}";
+
+            AnnounceLoadCompletedWhenCompleted ();
+        }
+
+        private void AnnounceLoadCompletedWhenCompleted () {
+            // Completes only when the log is empty, the count has reached the total, and the total
+            // is above zero.
+            if ( MqttConnection.Instance.DeviceSettingsMessagesLog.Count () == 0 && MqttConnection.Instance.CurrentMessageNumber >= MqttConnection.Instance.AllMessagesAmount && MqttConnection.Instance.AllMessagesAmount > 0 ) {
+                System.Threading.Thread.Sleep ( 200 );
+                Close ();
+                // Any other ProgMqttType closes silently, with no message box.
+                if ( SystemLoaded.System.Instance.ProgMqttType == SystemLoaded.System.ProgressType.Download )
+                    MessageBox.Show ( Translations.LoadSettingsCompleted, Translations.LoadSettingsCompletedTitle, MessageBoxButton.OK, MessageBoxImage.Information );
+                if ( SystemLoaded.System.Instance.ProgMqttType == SystemLoaded.System.ProgressType.Upload )
+                    MessageBox.Show ( Translations.UploadSettingsCompleted, Translations.LoadSettingsCompletedTitle, MessageBoxButton.OK, MessageBoxImage.Information );
+            }
+        }
+
+        [UsedImplicitly]
+        private void Button_Click ( object sender, RoutedEventArgs e ) {
+            Close ();
+            MqttConnection.Instance.StopSendingMessages ();
+        }
+
+        [UsedImplicitly]
+        private void MetroWindow_Closed ( object sender, EventArgs e ) {
+            // Runs for every way the window closes, including completion and disconnect, so
+            // sending stops in each case.
+            MqttConnection.Instance.StopSendingMessages ();
+        }
+    }
+}

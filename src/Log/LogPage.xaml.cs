@@ -1,0 +1,89 @@
+using System;
+using System.Windows;
+using System.Windows.Controls;
+using AlarmConfiguration.MqttCommunication;
+using AlarmConfiguration.Resources;
+using AlarmConfiguration.UartCommunication;
+
+namespace AlarmConfiguration.Log
+{
+    public partial class LogPage : Page
+    {
+        public LogPage()
+        {
+            InitializeComponent();
+            // The MQTT page follows the online state, the USB page follows the USB link, and
+            // network changes can replace either.
+            Settings.Instance.OnlineChanged += OnlineChanged;
+            Communication.Instance.Connected += Connected;
+            Communication.Instance.NetworkAvailabilityChanged += NetworkAvailabilityChanged;
+            InfoLabel.Content = Translations.NoConnection;
+        }
+
+        private void OnlineChanged(object sender, bool e)
+        {
+            // Handlers may be called off the UI thread, and the Frame and Label must be updated on
+            // it.
+            System.Windows.Application.Current.Dispatcher.Invoke(new Action(() =>
+            {
+                if (e)
+                {
+                    LogEntry.Navigate(new LogEntryMqttPage());
+                    InfoLabel.Visibility = System.Windows.Visibility.Hidden;
+                }
+                else
+                {
+                    // The model is shared by all log pages, so it is cleared to keep entries from
+                    // the previous link off the table.
+                    LogEntryModel.Instance.Clear();
+                    LogEntry.Content = null;
+                    InfoLabel.Visibility = System.Windows.Visibility.Visible;
+                    InfoLabel.Content = Translations.NoConnection;
+                }
+            }));
+        }
+
+        private void Connected(object sender, bool e)
+        {
+            if (e)
+            {
+                System.Windows.Application.Current.Dispatcher.Invoke(new Action(async () =>
+                {
+                    LogEntry.Navigate(new LogEntryUsbPage());
+                    InfoLabel.Visibility = System.Windows.Visibility.Hidden;
+                }));
+            }
+            else
+            {
+                System.Windows.Application.Current.Dispatcher.Invoke(new Action(() =>
+                {
+                    LogEntryModel.Instance.Clear();
+                    LogEntry.Content = null;
+                    InfoLabel.Visibility = System.Windows.Visibility.Visible;
+                    InfoLabel.Content = Translations.NoConnection;
+                }));
+            }
+        }
+
+        private void NetworkAvailabilityChanged(object sender, bool e)
+        {
+            System.Windows.Application.Current.Dispatcher.Invoke(new Action(() =>
+            {
+                // The USB page returns only while USB is still connected; otherwise the network
+                // message shows.
+                if (e && Communication.Instance.IsConnected())
+                {
+                    LogEntry.Navigate(new LogEntryUsbPage());
+                    InfoLabel.Visibility = System.Windows.Visibility.Hidden;
+                }
+                else
+                {
+                    // Unlike the other disconnect paths, this keeps the model's entries.
+                    LogEntry.Content = null;
+                    InfoLabel.Visibility = System.Windows.Visibility.Visible;
+                    InfoLabel.Content = Translations.NoConnectionWithNetwork;
+                }
+            }));
+        }
+    }
+}

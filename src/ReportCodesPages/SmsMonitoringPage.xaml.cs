@@ -1,0 +1,37 @@
+using System;
+using System.Windows;
+using System.Windows.Controls;
+using AlarmConfiguration.Converters.BitConverters;
+using AlarmConfiguration.SystemSettings;
+using AlarmConfiguration.ThreadControl;
+using CheckBox = System.Windows.Controls.CheckBox;
+
+namespace AlarmConfiguration.ReportCodesPages
+{
+    /// <summary>
+    /// Логика взаимодействия для SmsMonitoringPage.xaml
+    /// </summary>
+    public partial class SmsMonitoringPage : Page
+    {
+        public SmsMonitoringPage()
+        {
+            InitializeComponent();
+
+            // Binds to the shared singleton. Its first access already ran Load, so the lists are
+            // filled.
+            DataContext = SmsMonitoringModel.Instance;
+            SmsMonitoringModel.Instance.Loaded += SmsMonitoringModel_Loaded;
+        }
+
+        private void SmsMonitoringModel_Loaded(object sender, EventArgs e)
+        {
+            ThreadControl.ThreadControl.Instance.DispatchIfNecessary(() =>
+            {
+                // Clearing DataContext first makes WPF rebind to the newly built lists, because
+                // the model object itself is the same.
+                DataContext = null;
+                DataContext = SmsMonitoringModel.Instance;
+            });
+        }
+    }
+}

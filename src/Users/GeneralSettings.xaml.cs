@@ -1,0 +1,32 @@
+using System;
+using System.Windows;
+using System.Windows.Controls;
+using AlarmConfiguration.ThreadControl;
+
+namespace AlarmConfiguration.Users
+{
+    /// <summary>
+    /// Interaction logic for GeneralSettings.xaml
+    /// </summary>
+    public partial class GeneralSettings : Page
+    {
+        public GeneralSettings()
+        {
+            InitializeComponent();
+
+            this.DataContext = GeneralSettingsModel.Instance;
+            GeneralSettingsModel.Instance.Loaded += GeneralSettingsModel_Loaded;
+        }
+
+        void GeneralSettingsModel_Loaded(object sender, EventArgs e)
+        {
+            ThreadControl.ThreadControl.Instance.DispatchIfNecessary(() =>
+            {
+                // Setting null first makes every binding re-read the singleton, since assigning
+                // the same instance raises no change.
+                this.DataContext = null;
+                this.DataContext = GeneralSettingsModel.Instance;
+            });
+        }
+    }
+}
