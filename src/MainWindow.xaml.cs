@@ -36,7 +36,7 @@ namespace AlarmConfiguration
 
             // The event can be raised off the UI thread, so the button and label updates are
             // dispatched. A serial disconnect also ends any remote broker session.
-            Communication.Instance.Disconnected += (s, e) =>
+            UartCommunication.Communication.Instance.Disconnected += (s, e) =>
             {
                 Application.Current.Dispatcher.Invoke(delegate
                 {
@@ -153,7 +153,7 @@ namespace AlarmConfiguration
             // Settings are written to the database before the connection check, so Upload saves
             // locally even when no device is reachable.
             System.Instance.SaveToDatabase();
-            if (Communication.Instance.IsConnected())
+            if (UartCommunication.Communication.Instance.IsConnected())
             {
                 if (MessageBoxEx.ShowEx(Translations.MenuWindowUploadWarning, Translations.Warning,
                         MessageBoxButtonEx.YesNo, MessageBoxImage.Warning) == MessageBoxResultEx.Yes)
@@ -226,10 +226,10 @@ namespace AlarmConfiguration
             // remote work are never active together from this button.
             if (Settings.Instance.Connected) MqttConnection.Instance.Disconnect();
             
-            if (Communication.Instance.IsConnected())
+            if (UartCommunication.Communication.Instance.IsConnected())
             {
                 SetButtonType(ButtonType.Disconnected);
-                Communication.Instance.ClosePort();
+                UartCommunication.Communication.Instance.ClosePort();
                 return;
             }
 
@@ -247,10 +247,10 @@ namespace AlarmConfiguration
             }
 
             // Called before the port search and again once the port opens.
-            Communication.Instance.CheckNetworkConnection();
+            UartCommunication.Communication.Instance.CheckNetworkConnection();
             
             SetButtonType(ButtonType.Connecting);
-            string port = await Communication.Instance.FindPort();
+            string port = await UartCommunication.Communication.Instance.FindPort();
 
             // FindPort returns an empty string when no device is found, which leaves the state as
             // Disconnected.
@@ -258,15 +258,15 @@ namespace AlarmConfiguration
             {
                 SetButtonType(ButtonType.Connected);
                 // The buttons show Connected before OpenPort is called.
-                Communication.Instance.OpenPort(port);
-                Communication.Instance.CheckNetworkConnection();
+                UartCommunication.Communication.Instance.OpenPort(port);
+                UartCommunication.Communication.Instance.CheckNetworkConnection();
             }
             else SetButtonType(ButtonType.Disconnected);
         }
 
         private async void Scan_Click(object sender, RoutedEventArgs e)
         {
-            if (Communication.Instance.IsConnected())
+            if (UartCommunication.Communication.Instance.IsConnected())
             {
                 // Every module is reset to NotScanning before the scan command is sent, so later
                 // results replace stale online states.
@@ -274,7 +274,7 @@ namespace AlarmConfiguration
                 {
                     t.Online = DiagnosticSpecialValues.ModuleOnline.NotScanning;
                 }
-                Communication.Instance.SendCommand(Structs.Commands.COMMAND_SCAN, new byte[0]);
+                UartCommunication.Communication.Instance.SendCommand(Structs.Commands.COMMAND_SCAN, new byte[0]);
                 ScanButton.Content = Translations.MenuScanning;
                 ScanButton.IsEnabled = false;
                 // The scan has no completion signal here. The button stays disabled for a fixed
@@ -294,7 +294,7 @@ namespace AlarmConfiguration
                 var msg = new MqttConnection.MessageSend()
                 {
                     Type = MqttConnection.MessageSendType.UploadToDevice,
-                    Bytes = Communication.Instance.GetCommand(Structs.Commands.COMMAND_SCAN, new byte[0])
+                    Bytes = UartCommunication.Communication.Instance.GetCommand(Structs.Commands.COMMAND_SCAN, new byte[0])
                 };
                 global.EnqueueSettingsMessage(msg);
                 // Tags the queued message so progress reporting knows it belongs to a scan and not
@@ -309,7 +309,7 @@ namespace AlarmConfiguration
             }
             // Checked again after the await, because the connection may have dropped while
             // scanning.
-            if (!Communication.Instance.IsConnected() &&
+            if (!UartCommunication.Communication.Instance.IsConnected() &&
                 !Settings.Instance.Connected) ShowErrorCommunication();
         }
 
@@ -322,13 +322,13 @@ namespace AlarmConfiguration
                 MessageBox.Show(Translations.MainWindowTimeRemoteInfo, Translations.ConnectionErrorTitle,
                     MessageBoxButton.OK, MessageBoxImage.Asterisk);
             }
-            else if (!Communication.Instance.IsConnected())
+            else if (!UartCommunication.Communication.Instance.IsConnected())
             {
                 ShowErrorCommunication();
                 return;
             }
             
-            if (Communication.Instance.IsConnected())
+            if (UartCommunication.Communication.Instance.IsConnected())
             {
                 CommandSend.DateTimeSet(DateTime.Now);
             }
@@ -356,7 +356,7 @@ namespace AlarmConfiguration
                 PasswordInformation.Instance.Password =
                     DatabaseConnection.Instance.AlarmSystemPinCodeGet(System.Instance.CurrentSystem).Value;
             }
-            if (Communication.Instance.IsConnected())
+            if (UartCommunication.Communication.Instance.IsConnected())
             {
                 if (MessageBoxEx.ShowEx(Translations.MenuWindowDownloadWarning, Translations.Warning,
                         MessageBoxButtonEx.YesNo, MessageBoxImage.Warning) == MessageBoxResultEx.Yes)
@@ -399,7 +399,7 @@ namespace AlarmConfiguration
         {
             Application.Current.Dispatcher.Invoke(delegate
             {
-                if (!Communication.Instance.IsConnected()) return;
+                if (!UartCommunication.Communication.Instance.IsConnected()) return;
                 // The warning appears once 10 minutes pass with no mouse movement while the serial
                 // port is open. The null check keeps a second dialog from opening on a later tick.
                 if (DateTime.Now - LastTimeActive >= TimeSpan.FromMinutes(10) && ProlongConnectionWindow == null)
@@ -413,7 +413,7 @@ namespace AlarmConfiguration
                     };
                     ProlongConnectionWindow.NoEvent += (o, args) =>
                     {
-                        Communication.Instance.ClosePort();
+                        UartCommunication.Communication.Instance.ClosePort();
                         SetButtonType(ButtonType.Disconnected);
                         ProlongConnectionWindow.Close();
                         ProlongConnectionWindow = null;
@@ -445,7 +445,7 @@ namespace AlarmConfiguration
                     }
 
                     SetButtonType(ButtonType.Disconnected);
-                    Communication.Instance.ClosePort();
+                    UartCommunication.Communication.Instance.ClosePort();
                 }
             });
         }
@@ -489,10 +489,10 @@ namespace AlarmConfiguration
                 if (e)
                 {
                     if (Settings.Instance.Connected) MqttConnection.Instance.Disconnect();
-                    if (Communication.Instance.IsConnected())
+                    if (UartCommunication.Communication.Instance.IsConnected())
                     {
                         SetButtonType(ButtonType.Disconnected);
-                        Communication.Instance.ClosePort();
+                        UartCommunication.Communication.Instance.ClosePort();
                     }
                 }
             });

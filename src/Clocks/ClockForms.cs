@@ -6,7 +6,6 @@ using AlarmConfiguration.Annotations;
 using System.Net.NetworkInformation;
 using System.Windows;
 using System.Windows.Controls;
-using AlarmConfiguration.ConnectionProtocols;
 using AlarmConfiguration.SystemLoaded;
 using System.Collections;
 using AlarmConfiguration.Resources;

@@ -5,9 +5,7 @@ using System.Windows.Input;
 using Microsoft.Data.Sqlite;
 using AlarmConfiguration.RemoteConnectionMemories;
 using AlarmConfiguration.ReportCodes;
-using AlarmConfiguration.Structures;
 using AlarmConfiguration.Users;
-using AlarmConfiguration.Zones;
 using Newtonsoft.Json;
 using Cursor = System.Windows.Input.Cursor;
 

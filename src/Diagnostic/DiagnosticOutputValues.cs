@@ -165,7 +165,7 @@ namespace AlarmConfiguration.Diagnostic
             {
                 // The (byte) cast keeps only the low 8 bits of Num.
                 OutputStateChanged param = new OutputStateChanged {Num = (byte) Num, State = State};
-                Communication.Instance.SendCommand(Commands.COMMAND_OUTPUT_STATE_SET, param.ToBytes());
+                UartCommunication.Communication.Instance.SendCommand(Commands.COMMAND_OUTPUT_STATE_SET, param.ToBytes());
             }
 
             public event EventHandler CanExecuteChanged;

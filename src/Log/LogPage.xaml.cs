@@ -15,8 +15,8 @@ namespace AlarmConfiguration.Log
             // The MQTT page follows the online state, the USB page follows the USB link, and
             // network changes can replace either.
             Settings.Instance.OnlineChanged += OnlineChanged;
-            Communication.Instance.Connected += Connected;
-            Communication.Instance.NetworkAvailabilityChanged += NetworkAvailabilityChanged;
+            UartCommunication.Communication.Instance.Connected += Connected;
+            UartCommunication.Communication.Instance.NetworkAvailabilityChanged += NetworkAvailabilityChanged;
             InfoLabel.Content = Translations.NoConnection;
         }
 
@@ -71,7 +71,7 @@ namespace AlarmConfiguration.Log
             {
                 // The USB page returns only while USB is still connected; otherwise the network
                 // message shows.
-                if (e && Communication.Instance.IsConnected())
+                if (e && UartCommunication.Communication.Instance.IsConnected())
                 {
                     LogEntry.Navigate(new LogEntryUsbPage());
                     InfoLabel.Visibility = System.Windows.Visibility.Hidden;

@@ -101,7 +101,7 @@ namespace AlarmConfiguration.MqttCommunication
         {
             var msg = new MessageSend();
             msg.Type = MessageSendType.ConfPing;
-            msg.Bytes = Communication.Instance.GetCommand(Commands.COMMAND_PING_PONG_PC, new byte[0]);
+            msg.Bytes = UartCommunication.Communication.Instance.GetCommand(Commands.COMMAND_PING_PONG_PC, new byte[0]);
             var con = Instance;
             con.SendMessage(msg);
         }
@@ -186,9 +186,9 @@ namespace AlarmConfiguration.MqttCommunication
             }
 
             // Closes the local serial link before opening the remote one.
-            if (Communication.Instance.IsConnected())
+            if (UartCommunication.Communication.Instance.IsConnected())
             {
-                Communication.Instance.Checker_Disconnected(this, new EventArgs());
+                UartCommunication.Communication.Instance.Checker_Disconnected(this, new EventArgs());
             }
 
             // Commands left over from an earlier session are discarded.

@@ -149,7 +149,7 @@ namespace AlarmConfiguration.ReportCodes
             Array.Clear(data, 0, Size);
             // Only the first byte of the converted Num is copied, and on little-endian machines
             // that byte is Num itself.
-            Array.Copy(BitConverter.GetBytes(Num), 0, data, 0, 1);
+            Array.Copy(BitConverter.GetBytes((short)Num), 0, data, 0, 1);
 
             // Codes sit at fixed offsets 1, 4, 7, 10, 13 and 16, three bytes each. FromBytes reads
             // the same offsets, so both must change together.

@@ -151,7 +151,7 @@ namespace AlarmConfiguration.ReportCodes
             Array.Clear(data, 0, Size);
             // One byte of BitConverter's output is copied, and on little-endian hosts that byte is
             // Num.
-            Array.Copy(BitConverter.GetBytes(Num), 0, data, 0, 1);
+            Array.Copy(BitConverter.GetBytes((short)Num), 0, data, 0, 1);
 
             // Offsets 1, 4, 7, 10, 13 and 16 must match those FromBytes reads. For example,
             // BlockEvent "300" fills bytes 7 to 9.

@@ -18,6 +18,23 @@ namespace AlarmConfiguration.ReportCodesPages
         public MainWarningsPage()
         {
             InitializeComponent();
+
+            // The model is a shared singleton, so every instance of this page binds to the same
+            // object.
+            DataContext = MainWarningsModel.Instance;
+            MainWarningsModel.Instance.Loaded += MainWarningsModel_Loaded;
+        }
+
+        private void MainWarningsModel_Loaded(object sender, EventArgs e)
+        {
+            ThreadControl.ThreadControl.Instance.DispatchIfNecessary(() =>
+            {
+                // Assigning the same instance again would not change DataContext, so the bindings
+                // would not refresh. Clearing it first forces every binding to read the new
+                // values.
+                DataContext = null;
+                DataContext = MainWarningsModel.Instance;
+            });
         }
     }
 

@@ -1,7 +1,6 @@
 using System;
 using System.Windows;
 using System.Windows.Controls;
-using AlarmConfiguration.Converters.BitConverters;
 using AlarmConfiguration.SystemSettings;
 using AlarmConfiguration.ThreadControl;
 using CheckBox = System.Windows.Controls.CheckBox;

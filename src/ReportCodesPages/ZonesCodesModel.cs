@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using AlarmConfiguration.Misc;
 using AlarmConfiguration.ReportCodes;
 using AlarmConfiguration.SystemLoaded;
 

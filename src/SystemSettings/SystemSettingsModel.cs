@@ -593,7 +593,7 @@ namespace AlarmConfiguration.SystemSettings
 
             public void Execute(object parameter)
             {
-                Communication.Instance.SendCommand(Commands.COMMAND_SERVICE_MODE_RESET, new Byte[0]);
+                UartCommunication.Communication.Instance.SendCommand(Commands.COMMAND_SERVICE_MODE_RESET, new Byte[0]);
             }
         }
         private class GradeCompatibility : global::System.Windows.Input.ICommand

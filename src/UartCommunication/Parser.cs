@@ -401,7 +401,7 @@ namespace AlarmConfiguration.UartCommunication
             {
                 UsersGeneral usersGeneral = UsersGeneral.FromBytes(data);
                 AlarmConfiguration.SystemLoaded.System.Instance.UsersGeneral = usersGeneral;
-                GeneralSettingsModel.Instance.Load();
+                Users.GeneralSettingsModel.Instance.Load();
                 UsersSettingsModel.Instance.Load();
             }
             if (header.Command == Commands.COMMAND_COMMUNICATION_CLOUD_GET)
@@ -550,7 +550,7 @@ namespace AlarmConfiguration.UartCommunication
                 {
                     if (MessageBox.Show(Translations.ConnectPasswordIncorrectText, "Error", MessageBoxButton.YesNo) == MessageBoxResult.Yes)
                     {
-                        AlarmConfiguration.Database.DatabaseConnection.Instance.AlarmSystemPinCodeUpdate(AlarmConfiguration.SystemLoaded.System.Instance.CurrentSystem);
+                        AlarmConfiguration.Database.DatabaseConnection.Instance.AlarmSystemPinCodeUpdate(AlarmConfiguration.SystemLoaded.System.Instance.CurrentSystem, null);
                     }
                 }, new object[0]);
                 MqttConnection.Instance.StopSendingMessages();

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Input;
 using System.Windows.Media;
-using AlarmConfiguration.Data.UsersGeneral;
 using AlarmConfiguration.Resources;
 using AlarmConfiguration.SystemLoaded;
 using AlarmConfiguration.SystemSettings;
@@ -78,7 +77,7 @@ namespace AlarmConfiguration.Users
         /// <summary>
         /// Any unlisted length falls back to the 4-digit entry, index 0.
         /// </summary>
-        private int GetCodeIndex(CodeLength length)
+        private int GetCodeIndex(Data.UsersGeneral.CodeLength length)
         {
             switch (length)
             {

@@ -1,4 +1,3 @@
-using AlarmConfiguration.Models.Configuration;
 
 namespace AlarmConfiguration.HttpCommunication.Models
 {
