@@ -15,7 +15,7 @@ namespace AlarmConfiguration.HttpCommunication
 		#region Variables
 		#region Static
 		public const string ApiProtocol = "https://";
-		public const string ApiURL = "config-server.example";
+		public static string ApiURL => Properties.Settings.Default.ConfigServer;
 		public const string ApiPort = "10001";
 		public static string UserToken;
 

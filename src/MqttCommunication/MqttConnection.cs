@@ -1,4 +1,5 @@
 using System;
+using System.Buffers;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
@@ -13,7 +14,6 @@ using AlarmConfiguration.Resources;
 using AlarmConfiguration.Update;
 using MQTTnet;
 using MQTTnet.Adapter;
-using MQTTnet.Client;
 using MQTTnet.Protocol;
 using System.Diagnostics;
 using System.Net;
@@ -21,7 +21,6 @@ using System.Threading;
 using System.Windows;
 using System.Net.Http;
 using System.Security.Cryptography.X509Certificates;
-using MQTTnet.Client.Options;
 using System.Net.Security;
 using AlarmConfiguration.UartCommunication;
 using AlarmConfiguration.Structs;
@@ -219,53 +218,54 @@ namespace AlarmConfiguration.MqttCommunication
 
                 async Task Action()
                 {
-                    var tlsParameters = new MqttClientOptionsBuilderTlsParameters()
-                    {
-                        AllowUntrustedCertificates = false,
-                        UseTls = true,
-                        CertificateValidationCallback = CheckCertificate
-                    };
+                    var tlsParameters = new MqttClientTlsOptionsBuilder()
+                        .WithAllowUntrustedCertificates(false)
+                        .UseTls(true)
+                        .WithCertificateValidationHandler(CheckCertificate)
+                        .Build();
 
-                    var factory = new MqttFactory();
+                    var factory = new MqttClientFactory();
                     Client = factory.CreateMqttClient();
 
                     var options = new MqttClientOptionsBuilder()
                         .WithClientId(Guid.NewGuid().ToString())
                         .WithTcpServer(ip, port)
-                        .WithCommunicationTimeout(TimeSpan.FromSeconds(5))
+                        .WithTimeout(TimeSpan.FromSeconds(5))
                         .WithKeepAlivePeriod(TimeSpan.FromSeconds(10))
                         .WithCredentials(MosquittoUser, MosquittoPassword)
-                        .WithTls(tlsParameters)
+                        .WithTlsOptions(tlsParameters)
                         .WithSessionExpiryInterval(10)
                         .WithCleanSession().Build();
 
                     // Handlers are registered before ConnectAsync so the first connect already
                     // subscribes.
-                    Client.UseApplicationMessageReceivedHandler(e =>
+                    Client.ApplicationMessageReceivedAsync += e =>
                     {
                         var msg = new MqttMessage
                         {
                             Topic = e.ApplicationMessage.Topic,
-                            Message = e.ApplicationMessage.Payload
+                            Message = e.ApplicationMessage.Payload.ToArray()
                         };
 
                         MqttParser.Instance.ParseMessage(msg);
-                    });
+                        return Task.CompletedTask;
+                    };
                     // The session is clean, so the broker keeps no subscriptions. They are renewed
                     // on every connect.
-                    Client.UseConnectedHandler(e =>
+                    Client.ConnectedAsync += e =>
                     {
                         Settings.Instance.Connected = true;
                         SubscribeToTopics();
-
-                    });
+                        return Task.CompletedTask;
+                    };
                     // Runs for every disconnect, whether requested or not.
-                    Client.UseDisconnectedHandler(e =>
+                    Client.DisconnectedAsync += e =>
                     {
                         Devices.Clear();
                         UpdateModel.Instance.Progress = null;
                         Settings.Instance.Connected = false;
-                    });
+                        return Task.CompletedTask;
+                    };
                                         // Failure here skips the timer and the initial requests
                                         // below. The exception is caught at the end of Connect and
                                         // ends the call without a message.
@@ -319,13 +319,9 @@ namespace AlarmConfiguration.MqttCommunication
         /// <summary>
         /// Accepts the broker certificate only when there are no SSL policy errors.
         /// </summary>
-        public static bool CheckCertificate(
-              X509Certificate certificate,
-            X509Chain chain,
-            SslPolicyErrors sslPolicyErrors,
-            IMqttClientOptions clientOptions)
+        public static bool CheckCertificate(MqttClientCertificateValidationEventArgs args)
         {
-            return sslPolicyErrors == SslPolicyErrors.None;
+            return args.SslPolicyErrors == SslPolicyErrors.None;
         }
 
         /// <summary>
@@ -532,7 +528,7 @@ namespace AlarmConfiguration.MqttCommunication
             await Client.PublishAsync(new MqttApplicationMessage()
             {
                 Topic = topic,
-                Payload = payload
+                Payload = new ReadOnlySequence<byte>(payload)
             });
 
             Stopwatch watch = Stopwatch.StartNew();
@@ -646,7 +642,7 @@ namespace AlarmConfiguration.MqttCommunication
             await Client.PublishAsync(new MqttApplicationMessage()
             {
                 Topic = topic,
-                Payload = payload,
+                Payload = new ReadOnlySequence<byte>(payload),
             });
         }
 

@@ -22,7 +22,7 @@ namespace AlarmConfiguration.Update
 
             UpdateModel.Instance.PropertyChanged += UpdateProgressBar;
             _packageFiles = packageFiles;
-            ServerTextBox.Text = "server.example";
+            ServerTextBox.Text = Properties.Settings.Default.UpdateServer;
             PortNumericUpDown.Value = int.Parse("10001");
             PackageTextBox.Text = packageName;
         }

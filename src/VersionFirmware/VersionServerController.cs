@@ -15,7 +15,7 @@ namespace AlarmConfiguration.VersionFirmware
     /// </summary>
     public class VersionServerController : IDisposable
     {
-        private const string fileServerUrl = "https://updates.example/firmware/AlarmConfiguration/versions.json";
+        private static string fileServerUrl => Properties.Settings.Default.VersionServerUrl;
 
         private readonly System.Net.Http.HttpClient _httpClient;
 
