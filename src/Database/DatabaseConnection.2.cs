@@ -412,6 +412,7 @@ namespace AlarmConfiguration.Database
                         DoubleFireVerification = int.Parse(reader["double_fire_verification"].ToString()) == 1,
                         TransmissionDelay = ushort.Parse(reader["transmission_delay"].ToString()),
                         AlarmDelay = ushort.Parse(reader["alarm_delay"].ToString()),
+                        VerificationO = (Line.VerificationType)(byte)ParseQuery("verification_num", 0, reader),
                         TriggerNum = ushort.Parse(reader["trigger_num"].ToString()),
                         TriggerTimeNum = ushort.Parse(reader["trigger_num_time"].ToString()),
                         AllowArmNotReady = int.Parse(reader["allow_arm_not_ready"].ToString()) == 1,

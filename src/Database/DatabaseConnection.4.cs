@@ -21,7 +21,7 @@ namespace AlarmConfiguration.Database
 		private bool MainWarningsInsert(int systemId, MainWarnings mainWarnings)
 		{
 			const string query = @"INSERT INTO MainWarnings(
-                                      low_battery_event, low_battery_restore,
+                                      system_id, low_battery_event, low_battery_restore,
                                       ac_loss_event, ac_loss_restore,
                                       false_code_event, false_code_restore,
                                       relay_problem_event, relay_problem_restore,
@@ -33,6 +33,7 @@ namespace AlarmConfiguration.Database
                                       ats_problem_event, ats_problem_restore,
                                       programming_started_event, programming_ended_event)
                                     VALUES(
+                                      @SystemId,
                                       @LowBatteryEvent,
                                       @LowBatteryRestore,
                                       @ACLossEvent,

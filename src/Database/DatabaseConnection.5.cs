@@ -40,8 +40,8 @@ namespace AlarmConfiguration.Database
                 // Every placeholder in the statement needs a parameter of the same name, or
                 // execution throws.
                 cmd.Parameters.AddWithValue(@"@SystemId", systemId);
-                cmd.Parameters.AddWithValue(@"@AlarmPanic", smsMonitoring.AlarmFire);
-                cmd.Parameters.AddWithValue(@"@AlarmFire", smsMonitoring.AlarmPanic);
+                cmd.Parameters.AddWithValue(@"@AlarmPanic", smsMonitoring.AlarmPanic);
+                cmd.Parameters.AddWithValue(@"@AlarmFire", smsMonitoring.AlarmFire);
                 cmd.Parameters.AddWithValue(@"@AlarmMedical", smsMonitoring.AlarmMedical);
                 cmd.Parameters.AddWithValue(@"@AlarmDuress", smsMonitoring.AlarmDuress);
                 cmd.Parameters.AddWithValue(@"@AlarmBoxTamper", smsMonitoring.AlarmBoxTamper);

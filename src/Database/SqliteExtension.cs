@@ -8,13 +8,11 @@ namespace AlarmConfiguration.Database
         public static void OpenWithPassword(this SqliteConnection connection, string password)
         {
             var cmd = connection.CreateCommand();
-            cmd.CommandText = "SELECT quote($password);";
-            cmd.Parameters.AddWithValue("$password", password);
-
-            string quotedPassword = (string)cmd.ExecuteScalar();
+            // SQLite3 Multiple Ciphers needs the key before any statement reads the file, so the
+            // password is quoted here as quote() would, not by a SELECT.
+            string quotedPassword = "'" + password.Replace("'", "''") + "'";
 
             cmd.CommandText = "PRAGMA key = " + quotedPassword;
-            cmd.Parameters.Clear();
             cmd.ExecuteNonQuery();
         }
 

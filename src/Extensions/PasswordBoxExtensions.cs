@@ -38,7 +38,7 @@ namespace AlarmConfiguration.Extensions
 			int lenght = pBox.Password.Length;
 			// The password is valid only when its length exactly equals the configured user code
 			// length.
-			if (lenght.Equals(Instance.UsersGeneral.Length))
+			if (lenght.Equals((int)Instance.UsersGeneral.Length))
 			{
 				pBox.ToolTip = null;
 				// The background is reset only here; the mismatch branch leaves it unchanged.

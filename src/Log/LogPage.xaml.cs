@@ -69,11 +69,16 @@ namespace AlarmConfiguration.Log
         {
             System.Windows.Application.Current.Dispatcher.Invoke(new Action(() =>
             {
-                // The USB page returns only while USB is still connected; otherwise the network
-                // message shows.
+                // The USB page returns only while USB is still connected; with the network alone
+                // the cloud login shows, and without it the network message.
                 if (e && UartCommunication.Communication.Instance.IsConnected())
                 {
                     LogEntry.Navigate(new LogEntryUsbPage());
+                    InfoLabel.Visibility = System.Windows.Visibility.Hidden;
+                }
+                else if (e)
+                {
+                    LogEntry.Navigate(new PasswordPage(this));
                     InfoLabel.Visibility = System.Windows.Visibility.Hidden;
                 }
                 else

@@ -231,6 +231,7 @@ namespace AlarmConfiguration.SystemsWindow
 
                 if (SystemLoaded.System.Instance.LoadComponents())
                 {
+                    SystemLoaded.System.Instance.LoadSettingsModels();
                     var window = new MainWindow();
                     // From here the application exits when MainWindow closes.
                     Application.Current.ShutdownMode = ShutdownMode.OnMainWindowClose;

@@ -29,7 +29,7 @@ namespace AlarmConfiguration.HttpCommunication.Services
 			}
 			catch { }
 			MonitoringReportCode code;
-			logs.ForEach(l => {
+			logs?.ForEach(l => {
 				// Only the low 16 bits of ReportCode become the code on a little-endian machine,
 				// e.g. 0x00012034 gives 0x2034.
 				code = (MonitoringReportCode)BitConverter.ToInt16(BitConverter.GetBytes(l.ReportCode), 0);

@@ -1,0 +1,10 @@
+namespace AlarmConfiguration.Update
+{
+	/// <summary>
+	/// One entry of the cloud's package list (api/Package).
+	/// </summary>
+	public class Package
+	{
+		public string Name { get; set; }
+	}
+}
