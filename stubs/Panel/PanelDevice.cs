@@ -22,6 +22,7 @@ using AlarmConfiguration.Partitions;
 using AlarmConfiguration.ReportCodes;
 using AlarmConfiguration.Structs;
 using AlarmConfiguration.UartCommunication;
+using AlarmConfiguration.Update;
 using AlarmConfiguration.Users;
 using MonitoringOptions = AlarmConfiguration.Data.MonitoringOptions;
 
@@ -31,7 +32,8 @@ namespace Panel
     /// Keeps the records the configurator SETs and returns them on GET (a record of zeros with
     /// only its number until then), asks for the installer PIN before anything but a ping, and
     /// reports its own diagnostics: a master module with no detectors wired, outputs switched on
-    /// request, a clock that can be set and a log of what happened to it.
+    /// request, a clock that can be set, a log of what happened to it, firmware taken for the
+    /// master (checked against the size announced) and no radio module.
     /// </summary>
     public class PanelDevice
     {
@@ -82,6 +84,7 @@ namespace Panel
         private readonly object _lock = new object();
         private ulong _blockStatus;
         private TimeSpan _clockOffset;
+        private uint _updateSize, _updateReceived;
         private DateTime _lastRequest;
         private bool _pinAsked;
 
@@ -216,6 +219,25 @@ namespace Panel
                     case Commands.COMMAND_DATE_SET:
                         _clockOffset = new DateTime(2000 + data[2], data[1], data[0]) + Now.TimeOfDay - DateTime.Now;
                         Reply(command);
+                        break;
+                    case Commands.COMMAND_LINE_SCAN when data[0] == (byte)CommandsScan.COMMAND_LINE_SCAN_DELETE:
+                        // The line forgets its radio device (serial number after the number and
+                        // the 20-byte name); a START goes unanswered, as no radio device is heard.
+                        if (_records.TryGetValue((Commands.COMMAND_LINE_GET, data[1]), out var line)) Array.Clear(line, 21, 4);
+                        Reply(command, data);
+                        break;
+                    case Commands.COMMAND_UPDATE_START:
+                        // Data: module type, file size. Only the master module is there to update.
+                        _updateSize = BitConverter.ToUInt32(data, 1);
+                        _updateReceived = 0;
+                        Reply(command, new[] { (byte)(data[0] == 0 ? UpdateErrors.NoError : UpdateErrors.TypeError) });
+                        break;
+                    case Commands.COMMAND_UPDATE_SEND:
+                        _updateReceived += (uint)data.Length;
+                        Reply(command, new[] { (byte)(_updateReceived > _updateSize ? UpdateErrors.FileSizeError : UpdateErrors.NoError) });
+                        break;
+                    case Commands.COMMAND_UPDATE_FINNISHED:
+                        Reply(command, new[] { (byte)(_updateReceived != _updateSize ? UpdateErrors.FileSizeError : UpdateErrors.NoError) });
                         break;
                     case Commands.COMMAND_LOG_GET:
                         // Entries from start (0 the oldest), at most count of them.
