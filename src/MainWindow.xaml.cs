@@ -47,10 +47,12 @@ namespace AlarmConfiguration
 
             // System.Timers.Timer fires on a thread-pool thread. Its handler marshals to the UI
             // thread before touching controls or session state. A tick every 500 ms keeps the
-            // countdown current.
+            // countdown current. It stops with the window, so a window left by Switch system asks
+            // nothing and closes no port.
             var timer = new Timer() {Interval = 500, AutoReset = true};
             timer.Elapsed += TimerOnElapsed;
             timer.Start();
+            Closed += (s, e) => timer.Stop();
 
             Parser.Instance.IncorrectPassword += IncorrectPassword;
             Settings.Instance.OnlineChanged += OnlineChanged;

@@ -1,6 +1,10 @@
 using System;
 using System.ComponentModel;
+using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Data;
+using System.Windows.Input;
+using AlarmConfiguration.Resources;
 
 namespace AlarmConfiguration.Diagnostic
 {
@@ -26,6 +30,17 @@ namespace AlarmConfiguration.Diagnostic
             // Override header only if attribute was found
             if (!String.IsNullOrEmpty(displayName))
                 e.Column.Header = displayName;
+
+            // The switching commands are shown as buttons that send them to the panel.
+            if (e.PropertyType == typeof(ICommand))
+            {
+                var text = e.PropertyName == nameof(DiagnosticOutputValues.TurnOnCommand)
+                    ? Translations.DiagnosticOutputTurnOn : Translations.DiagnosticOutputTurnOff;
+                var button = new FrameworkElementFactory(typeof(Button));
+                button.SetValue(ContentControl.ContentProperty, text);
+                button.SetBinding(Button.CommandProperty, new Binding(e.PropertyName));
+                e.Column = new DataGridTemplateColumn { Header = text, CellTemplate = new DataTemplate { VisualTree = button } };
+            }
         }
 
         //Helper to get attribute value

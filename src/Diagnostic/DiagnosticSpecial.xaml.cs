@@ -2,7 +2,9 @@ using System;
 using System.ComponentModel;
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Data;
 using System.Windows.Input;
+using AlarmConfiguration.Resources;
 
 namespace AlarmConfiguration.Diagnostic
 {
@@ -28,6 +30,15 @@ namespace AlarmConfiguration.Diagnostic
             // Override header only if attribute was found
             if (!String.IsNullOrEmpty(displayName))
                 e.Column.Header = displayName;
+
+            // The module's Update command is shown as a button that opens its update window.
+            if (e.PropertyType == typeof(ICommand))
+            {
+                var button = new FrameworkElementFactory(typeof(Button));
+                button.SetValue(ContentControl.ContentProperty, Translations.DiagnosticSpecialUpdate);
+                button.SetBinding(Button.CommandProperty, new Binding(e.PropertyName));
+                e.Column = new DataGridTemplateColumn { Header = Translations.DiagnosticSpecialUpdate, CellTemplate = new DataTemplate { VisualTree = button } };
+            }
         }
 
         //Helper to get attribute value

@@ -26,9 +26,13 @@ namespace AlarmConfiguration.Expanders
 		private void ExpanderSettingsModel_Loaded(object sender, EventArgs e)
 		{
 			// The model raises no property change and the instance stays the same, so clearing
-			// DataContext first forces the grid to rebind.
-			DataContext = null;
-			DataContext = ExpandersSettingsModel.Instance;
+			// DataContext first forces the grid to rebind. Parser reloads the model on the link's
+			// thread, so the rebind goes to the page's thread.
+			ThreadControl.ThreadControl.Instance.DispatchIfNecessary(() =>
+			{
+				DataContext = null;
+				DataContext = ExpandersSettingsModel.Instance;
+			});
 		}
 
 		private void OnAutoGeneratingColumn(object sender, DataGridAutoGeneratingColumnEventArgs e)

@@ -62,11 +62,14 @@ namespace AlarmConfiguration.LoadFromDevice {
             // is above zero.
             if ( MqttConnection.Instance.DeviceSettingsMessagesLog.Count () == 0 && MqttConnection.Instance.CurrentMessageNumber >= MqttConnection.Instance.AllMessagesAmount && MqttConnection.Instance.AllMessagesAmount > 0 ) {
                 System.Threading.Thread.Sleep ( 200 );
+                // Closing ends the download or upload (ProgMqttType goes back to Scan), so the type
+                // is taken first.
+                var progressType = SystemLoaded.System.Instance.ProgMqttType;
                 Close ();
                 // Any other ProgMqttType closes silently, with no message box.
-                if ( SystemLoaded.System.Instance.ProgMqttType == SystemLoaded.System.ProgressType.Download )
+                if ( progressType == SystemLoaded.System.ProgressType.Download )
                     MessageBox.Show ( Translations.LoadSettingsCompleted, Translations.LoadSettingsCompletedTitle, MessageBoxButton.OK, MessageBoxImage.Information );
-                if ( SystemLoaded.System.Instance.ProgMqttType == SystemLoaded.System.ProgressType.Upload )
+                if ( progressType == SystemLoaded.System.ProgressType.Upload )
                     MessageBox.Show ( Translations.UploadSettingsCompleted, Translations.LoadSettingsCompletedTitle, MessageBoxButton.OK, MessageBoxImage.Information );
             }
         }
@@ -80,8 +83,9 @@ namespace AlarmConfiguration.LoadFromDevice {
         [UsedImplicitly]
         private void MetroWindow_Closed ( object sender, EventArgs e ) {
             // Runs for every way the window closes, including completion and disconnect, so
-            // sending stops in each case.
+            // sending stops in each case, and remote polling resumes.
             MqttConnection.Instance.StopSendingMessages ();
+            SystemLoaded.System.Instance.ProgMqttType = SystemLoaded.System.ProgressType.Scan;
         }
     }
 }

@@ -18,6 +18,9 @@ namespace AlarmConfiguration.Log
             UartCommunication.Communication.Instance.Connected += Connected;
             UartCommunication.Communication.Instance.NetworkAvailabilityChanged += NetworkAvailabilityChanged;
             InfoLabel.Content = Translations.NoConnection;
+            // The page is made when first shown: a link already up gets its page now.
+            if (UartCommunication.Communication.Instance.IsConnected()) Connected(this, true);
+            else if (Settings.Instance.IsOnline) OnlineChanged(this, true);
         }
 
         private void OnlineChanged(object sender, bool e)

@@ -283,7 +283,7 @@ namespace AlarmConfiguration.SystemsWindow
 
         /// <summary>
         /// Matches by Name and removes only the first match. The Remove raises the confirmation in
-        /// SystemsOnCollectionChanged before Refresh reloads from the database. Returning right
+        /// SystemsOnCollectionChanged, which deletes the system or puts it back. Returning right
         /// after Remove keeps the loop from continuing over a changed collection.
         /// </summary>
         public void DeleteSystem(object parameter)
@@ -294,7 +294,6 @@ namespace AlarmConfiguration.SystemsWindow
                     if (systems.Name == ofSystemName)
                     {
                         _systems.Remove(systems);
-                        Refresh();
                         return;
                     }
 

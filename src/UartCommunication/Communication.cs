@@ -122,12 +122,15 @@ namespace AlarmConfiguration.UartCommunication
             return new CommandHeader { Length = (ushort)data.Length, Command = command }.ToBytes(data);
         }
 
+        /// <summary>
+        /// Writes the frame to the panel; without an open port there is no panel and nothing is sent.
+        /// </summary>
         public void SendCommand(Commands command, byte[] data = null)
         {
             var frame = GetCommand(command, data);
             lock (_writeLock)
             {
-                Port.Write(frame, 0, frame.Length);
+                if (IsConnected()) Port.Write(frame, 0, frame.Length);
             }
         }
 

@@ -7,8 +7,9 @@ using AlarmConfiguration.Structs;
 namespace AlarmConfiguration.Update
 {
 	/// <summary>
-	/// The panel's serial number and system block; the block is set over the local link, or
-	/// through the broker when connected remotely, and read back afterwards.
+	/// The panel's serial number, system block and the modules' firmware update buttons; the block
+	/// is set over the local link, or through the broker when connected remotely, and read back
+	/// afterwards.
 	/// </summary>
 	public partial class LocalUpdatePage : Page
 	{

@@ -35,13 +35,17 @@ namespace AlarmConfiguration.Update
 
         private void UpdateProgressBar(object sender, PropertyChangedEventArgs e)
         {
-            if (UpdateModel.Instance.Progress != null && UpdateModel.Instance.Progress <= 100)
+            // The panel's progress arrives on the broker's thread.
+            Dispatcher.Invoke(() =>
             {
-                // Progress is treated as a percentage from 0 to 100 and scaled to a 0–1 bar, e.g.
-                // 45 becomes 0.45; null values and values above 100 are ignored.
-                UpdateProgress.Value = (double)UpdateModel.Instance.Progress / 100;
-                UpdateProgress.Maximum = 1;
-            }
+                if (UpdateModel.Instance.Progress != null && UpdateModel.Instance.Progress <= 100)
+                {
+                    // Progress is treated as a percentage from 0 to 100 and scaled to a 0–1 bar, e.g.
+                    // 45 becomes 0.45; null values and values above 100 are ignored.
+                    UpdateProgress.Value = (double)UpdateModel.Instance.Progress / 100;
+                    UpdateProgress.Maximum = 1;
+                }
+            });
         }
 
         public void UpdateUrl()

@@ -1,12 +1,6 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
-using System.Runtime.CompilerServices;
-using System.Security.Cryptography.X509Certificates;
-using System.Threading;
 using System.Threading.Tasks;
 using AlarmConfiguration.HttpCommunication;
 using AlarmConfiguration.Log;
@@ -29,8 +23,7 @@ namespace AlarmConfiguration.Tests
         /// </summary>
         public class Cloud : IDisposable
         {
-            private readonly Process _process;
-            private readonly X509Certificate2 _certificate;
+            private readonly CloudStandIn _cloud;
             private readonly string _publicKey = Path.Combine(Environment.CurrentDirectory, "public.pem");
 
             public Cloud()
@@ -47,23 +40,11 @@ namespace AlarmConfiguration.Tests
                     File.WriteAllText(Path.Combine(dir, "PackageStorage", name, "package.json"), "{\"Files\":{\"TypeMaster\":\"master.bin\",\"TypeExpander\":\"expander.bin\"}}");
                 }
 
-                var port = FreePort();
-                var cloud = Directory.GetFiles(Path.Combine(RepoRoot(), "stubs", "Cloud", "bin"), "Cloud.dll", SearchOption.AllDirectories).First();
-                var start = new ProcessStartInfo("dotnet") { WorkingDirectory = dir, RedirectStandardOutput = true };
-                foreach (var arg in new[] { cloud, "--HttpsPort", port.ToString(), "--MqttPort", FreePort().ToString() })
-                    start.ArgumentList.Add(arg);
-                _process = Process.Start(start);
-                _process.BeginOutputReadLine();
-                WaitForPort(port);
+                var port = TestSupport.FreePort();
+                _cloud = new CloudStandIn(dir, port, "--HttpsPort", port.ToString(), "--MqttPort", TestSupport.FreePort().ToString());
 
                 File.AppendAllText(Path.Combine(dir, "PackageStorage", "tampered", "package.json"), " ");
                 File.Copy(Path.Combine(dir, "public.pem"), _publicKey, true);
-                _certificate = X509CertificateLoader.LoadCertificateFromFile(Path.Combine(dir, "cloud.crt"));
-                using (var store = new X509Store(StoreName.Root, StoreLocation.CurrentUser))
-                {
-                    store.Open(OpenFlags.ReadWrite);
-                    store.Add(_certificate);
-                }
                 // The setting carries the port too: the program's own port then falls into the
                 // base address's path, which the relative API paths replace.
                 Properties.Settings.Default.ConfigServer = $"localhost:{port}/";
@@ -71,13 +52,8 @@ namespace AlarmConfiguration.Tests
 
             public void Dispose()
             {
-                using (var store = new X509Store(StoreName.Root, StoreLocation.CurrentUser))
-                {
-                    store.Open(OpenFlags.ReadWrite);
-                    store.Remove(_certificate);
-                }
                 File.Delete(_publicKey);
-                _process.Kill(true);
+                _cloud.Dispose();
             }
         }
 
@@ -111,38 +87,6 @@ namespace AlarmConfiguration.Tests
             Assert.Equal("expander.bin", files.Files[UpdateType.TypeExpander]);
             Assert.Null(await http.GetPackage("tampered"));
             Assert.Null(await http.GetPackage("missing"));
-        }
-
-        private static string RepoRoot([CallerFilePath] string path = null)
-        {
-            return Path.GetFullPath(Path.Combine(Path.GetDirectoryName(path), "..", ".."));
-        }
-
-        private static int FreePort()
-        {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            var port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            return port;
-        }
-
-        private static void WaitForPort(int port)
-        {
-            for (var i = 0; i < 100; i++)
-            {
-                try
-                {
-                    using var client = new TcpClient();
-                    client.Connect(IPAddress.Loopback, port);
-                    return;
-                }
-                catch (SocketException)
-                {
-                    Thread.Sleep(200);
-                }
-            }
-            throw new TimeoutException($"Nothing listens on port {port}");
         }
     }
 }

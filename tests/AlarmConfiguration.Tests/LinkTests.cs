@@ -1,10 +1,10 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
+using AlarmConfiguration.Diagnostic;
 using AlarmConfiguration.Structs;
 using AlarmConfiguration.UartCommunication;
 using Xunit;
@@ -14,25 +14,11 @@ namespace AlarmConfiguration.Tests
     using Communication = AlarmConfiguration.UartCommunication.Communication;
 
     /// <summary>
-    /// The local link. A socat pseudo-terminal pair stands in for the USB cable: the link opens
-    /// one end, the test reads and writes the other. Tests that open Communication.Instance share
-    /// the "Communication" collection so they never run at the same time.
+    /// The local link over a socat cable (TestSupport.Cable): the link opens one end, the test
+    /// plays the panel on the other.
     /// </summary>
-    [Collection("Communication")]
     public class LinkTests
     {
-        private static (Process Socat, string App, string Panel) Cable()
-        {
-            var dir = Directory.CreateTempSubdirectory("link").FullName;
-            var (app, panel) = (Path.Combine(dir, "app"), Path.Combine(dir, "panel"));
-            var socat = Process.Start("socat", $"pty,raw,echo=0,link={app} pty,raw,echo=0,link={panel}");
-            for (var i = 0; i < 50 && !(File.Exists(app) && File.Exists(panel)); i++) Thread.Sleep(100);
-            return (socat, app, panel);
-        }
-
-        private static FileStream Open(string path) =>
-            new FileStream(path, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite, 1);
-
         /// <summary>
         /// Collects the frames arriving on the stream until count of them came or 3 s passed.
         /// </summary>
@@ -49,41 +35,45 @@ namespace AlarmConfiguration.Tests
             return frames;
         }
 
+        /// <summary>
+        /// The commands the jobs send: the USB log request (job 23), the clock (7), the zone
+        /// polls (22), the installer PIN (3) and an output switched on the diagnostic page (22).
+        /// </summary>
         [Fact]
-        public void SentFramesCarryHeaderLengthCrcAndPayload()
+        public async Task SentFramesCarryHeaderLengthCrcAndPayload()
         {
-            var (socat, app, panel) = Cable();
+            using var cable = new Cable();
             try
             {
-                using var other = Open(panel);
-                Communication.Instance.OpenPort(app);
+                using var other = cable.OpenPanel();
+                Communication.Instance.OpenPort(cable.App);
                 Communication.Instance.SendCommand(Commands.COMMAND_LOG_GET, new byte[] { 5, 0, 100, 0 });
 
                 var raw = new byte[CommandHeader.Size + 4];
-                Task.Run(() => { for (var read = 0; read < raw.Length;) read += other.Read(raw, read, raw.Length - read); }).Wait(3000);
+                await Task.Run(() => other.ReadExactly(raw)).WaitAsync(TimeSpan.FromSeconds(3));
                 Assert.Equal(new byte[] { 0xFE, 0xFE, 4, 0 }, raw[..4]);
                 Assert.Equal(new byte[] { 0x38, 0 }, raw[10..12]);
                 Assert.Equal(new byte[] { 5, 0, 100, 0 }, raw[12..]);
-                Assert.Equal(new CommandHeader { Length = 4, Command = Commands.COMMAND_LOG_GET }.ToBytes(raw[12..]), raw);
 
                 PasswordInformation.Instance.Password = 123456;
                 CommandSend.DateTimeSet(new DateTime(2024, 5, 6, 7, 8, 9));
                 CommandSend.LineValueGet();
                 CommandSend.LineSignalGet();
                 CommandSend.SetPassword();
-                var frames = Frames(other, 5);
+                new DiagnosticOutputValues(3).TurnOnCommand.Execute(null);
+                var frames = Frames(other, 6);
                 Assert.Equal(new[] { Commands.COMMAND_TIME_SET, Commands.COMMAND_DATE_SET, Commands.COMMAND_LINE_VALUES_GET,
-                    Commands.COMMAND_LINE_SIGNAL_GET, Commands.COMMAND_PASSWORD_SET }, frames.Select(f => f.Header.Command));
+                    Commands.COMMAND_LINE_SIGNAL_GET, Commands.COMMAND_PASSWORD_SET, Commands.COMMAND_OUTPUT_STATE_SET }, frames.Select(f => f.Header.Command));
                 Assert.Equal(new byte[] { 7, 8, 9 }, frames[0].Data);
                 Assert.Equal(new byte[] { 6, 5, 24 }, frames[1].Data);
                 Assert.Empty(frames[2].Data);
                 Assert.Equal(123456, BitConverter.ToInt32(frames[4].Data));
                 Assert.Equal(4, frames[4].Header.Length);
+                Assert.Equal(new byte[] { 3, (byte)OutputStateChanged.OutputState.On }, frames[5].Data);
             }
             finally
             {
                 Communication.Instance.ClosePort();
-                socat.Kill();
             }
         }
 
@@ -105,26 +95,41 @@ namespace AlarmConfiguration.Tests
             Assert.Equal(new byte[] { 1, 2, 3, 4 }, frames[1].Data);
         }
 
+        /// <summary>
+        /// The panel checks CRC-16/CCITT-FALSE over the frame with the preamble (bytes 0-1) and
+        /// the CRC (4-5) zeroed; a header shorter than its size is refused.
+        /// </summary>
+        [Fact]
+        public void CrcCoversFrameWithPreambleAndCrcZeroedAndShortHeaderIsRefused()
+        {
+            var frame = Communication.Instance.GetCommand(Commands.COMMAND_SCAN, new byte[] { 1 });
+
+            var zeroed = (byte[])frame.Clone();
+            zeroed[0] = zeroed[1] = zeroed[4] = zeroed[5] = 0;
+            ushort crc = 0xFFFF;
+            foreach (var value in zeroed)
+            {
+                crc ^= (ushort)(value << 8);
+                for (var i = 0; i < 8; i++)
+                    crc = (crc & 0x8000) != 0 ? (ushort)((crc << 1) ^ 0x1021) : (ushort)(crc << 1);
+            }
+            Assert.Equal(crc, BitConverter.ToUInt16(frame, 4));
+            Assert.Null(CommandHeader.FromBytes(new byte[CommandHeader.Size - 1]));
+        }
+
         [Fact]
         public async Task FindPortReturnsThePortThatAnswersElseEmpty()
         {
-            var (socat, app, panel) = Cable();
-            try
-            {
-                Assert.Equal("", await Communication.Instance.FindPort(app));
+            using var cable = new Cable();
+            Assert.Equal("", await Communication.Instance.FindPort(cable.App));
 
-                using var other = Open(panel);
-                _ = Task.Run(() => Communication.ReadFrames(other, (header, data) =>
-                {
-                    var pong = Communication.Instance.GetCommand(Commands.COMMAND_PONG_PING_PC);
-                    other.Write(pong, 0, pong.Length);
-                }));
-                Assert.Equal(app, await Communication.Instance.FindPort(app));
-            }
-            finally
+            using var other = cable.OpenPanel();
+            _ = Task.Run(() => Communication.ReadFrames(other, (header, data) =>
             {
-                socat.Kill();
-            }
+                var pong = Communication.Instance.GetCommand(Commands.COMMAND_PONG_PING_PC);
+                other.Write(pong, 0, pong.Length);
+            }));
+            Assert.Equal(cable.App, await Communication.Instance.FindPort(cable.App));
         }
     }
 }

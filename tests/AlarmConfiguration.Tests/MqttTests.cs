@@ -1,13 +1,8 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.IO;
-using System.Linq;
 using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
-using System.Runtime.CompilerServices;
-using System.Security.Cryptography.X509Certificates;
 using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
@@ -28,62 +23,55 @@ namespace AlarmConfiguration.Tests
 
         private static void Receive(string topic, string payload) => Receive(topic, Encoding.UTF8.GetBytes(payload));
 
+        /// <summary>
+        /// Job 8, the status bar: the panel's ping carries its signal levels; it is online while
+        /// either of its links (ESP, SIM) is, and never while the broker connection is lost.
+        /// </summary>
         [Fact]
-        public void PingMessageRaisesPingReceivedWithItsLevels()
-        {
-            PingStatus ping = null;
-            EventHandler<PingStatus> handler = (s, e) => ping = e;
-            MqttParser.Instance.PingReceived += handler;
-            try
-            {
-                Receive("online/ping", "71/55/WiFi");
-            }
-            finally
-            {
-                MqttParser.Instance.PingReceived -= handler;
-            }
-
-            Assert.Equal(71, ping.GsmSignalLevel);
-            Assert.Equal(55, ping.WifiSignalLevel);
-            Assert.Equal("WiFi", ping.ConnectionType);
-        }
-
-        [Fact]
-        public void OnlineMessagesSwitchIsOnlineAndRaiseOnlineChangedOnce()
+        public void PingAndOnlineMessagesFeedTheStatusBar()
         {
             Settings.Instance.Connected = false;
             MqttConnection.Instance.Devices.Clear();
+            PingStatus ping = null;
             var changes = new List<bool>();
             var esp = new List<bool>();
+            EventHandler<PingStatus> pinged = (s, e) => ping = e;
             EventHandler<bool> changed = (s, e) => changes.Add(e);
             EventHandler<bool> espOnline = (s, e) => esp.Add(e);
+            MqttParser.Instance.PingReceived += pinged;
             Settings.Instance.OnlineChanged += changed;
             MqttParser.Instance.EspOnline += espOnline;
             try
             {
+                Receive("online/ping", "71/55/WiFi");
+                Assert.Equal((71, 55, "WiFi"), (ping.GsmSignalLevel, ping.WifiSignalLevel, ping.ConnectionType));
+
                 Receive("online/esp", "1");
                 Receive("online/sim", "1");
                 Assert.True(Settings.Instance.IsOnline);
                 Assert.Equal(new[] { true }, changes);
 
-                // The panel stays reachable over its other link.
                 Receive("online/esp", "0");
                 Assert.True(Settings.Instance.IsOnline);
                 Assert.Equal(new[] { true, false }, esp);
 
-                // Losing the broker takes the panel offline.
                 Settings.Instance.Connected = false;
                 Assert.False(Settings.Instance.IsOnline);
                 Assert.Equal(new[] { true, false }, changes);
             }
             finally
             {
+                MqttParser.Instance.PingReceived -= pinged;
                 Settings.Instance.OnlineChanged -= changed;
                 MqttParser.Instance.EspOnline -= espOnline;
                 MqttConnection.Instance.Devices.Clear();
             }
         }
 
+        /// <summary>
+        /// Jobs 4 and 5 over the broker: the panel's reply ends the wait of the settings message
+        /// in flight; the configurator's own request echoed back does not.
+        /// </summary>
         [Fact]
         public void ConfDataRespAnswersTheSettingsQueue()
         {
@@ -109,68 +97,22 @@ namespace AlarmConfiguration.Tests
             Assert.False(next.IsCancellationRequested);
         }
 
+        /// <summary>
+        /// Job 8 refused: the temporary access service answers 422 for a system id it does not
+        /// know. Connect (async void) names MessageBox in its body, so the request it makes
+        /// is called directly.
+        /// </summary>
         [Fact]
         public async Task ConnectionIsRefusedForAnUnknownDevice()
         {
-            var workDir = Directory.CreateTempSubdirectory("cloud").FullName;
-            var cloud = Directory.GetFiles(Path.Combine(RepoRoot(), "stubs", "Cloud", "bin"), "Cloud.dll", SearchOption.AllDirectories).First();
-            var start = new ProcessStartInfo("dotnet") { WorkingDirectory = workDir, RedirectStandardOutput = true };
-            foreach (var arg in new[] { cloud, "--MqttPort", FreePort().ToString(), "--Installers:tester=secret", $"--Systems:{SystemId}=panel" })
-                start.ArgumentList.Add(arg);
-            using var process = Process.Start(start);
-            process.BeginOutputReadLine();
-            X509Certificate2 certificate = null;
-            using var store = new X509Store(StoreName.Root, StoreLocation.CurrentUser);
-            store.Open(OpenFlags.ReadWrite);
-            try
-            {
-                // The access service listens on the fixed port 10001 that MqttConnection calls.
-                await WaitForPort(10001);
-                certificate = X509CertificateLoader.LoadCertificateFromFile(Path.Combine(workDir, "cloud.crt"));
-                store.Add(certificate);
+            // The access service listens on the fixed port 10001 that MqttConnection calls.
+            using var cloud = new CloudStandIn(Directory.CreateTempSubdirectory("cloud").FullName, 10001,
+                "--MqttPort", TestSupport.FreePort().ToString(), "--Installers:tester=secret", $"--Systems:{SystemId}=panel");
+            var request = typeof(MqttConnection).GetMethod("SendRequestPermission", BindingFlags.NonPublic | BindingFlags.Static);
 
-                var request = typeof(MqttConnection).GetMethod("SendRequestPermission", BindingFlags.NonPublic | BindingFlags.Static);
-                var status = await (Task<HttpStatusCode>)request.Invoke(null, new object[] { "localhost", "tester", "secret", "FFFFFFFF" });
+            var status = await (Task<HttpStatusCode>)request.Invoke(null, new object[] { "localhost", "tester", "secret", "FFFFFFFF" });
 
-                Assert.Equal((HttpStatusCode)422, status);
-            }
-            finally
-            {
-                if (certificate != null) store.Remove(certificate);
-                process.Kill(true);
-            }
-        }
-
-        private static string RepoRoot([CallerFilePath] string path = null)
-        {
-            return Path.GetFullPath(Path.Combine(Path.GetDirectoryName(path), "..", ".."));
-        }
-
-        private static int FreePort()
-        {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            var port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            return port;
-        }
-
-        private static async Task WaitForPort(int port)
-        {
-            for (var i = 0; i < 100; i++)
-            {
-                try
-                {
-                    using var client = new TcpClient();
-                    await client.ConnectAsync(IPAddress.Loopback, port);
-                    return;
-                }
-                catch (SocketException)
-                {
-                    await Task.Delay(200);
-                }
-            }
-            throw new TimeoutException($"Nothing listens on port {port}");
+            Assert.Equal((HttpStatusCode)422, status);
         }
     }
 }

@@ -1,9 +1,12 @@
 using System;
+using System.Text;
 using AlarmConfiguration.KeyPads;
 using AlarmConfiguration.Lines;
+using AlarmConfiguration.Log;
 using AlarmConfiguration.Outputs;
 using AlarmConfiguration.Partitions;
 using AlarmConfiguration.ReportCodes;
+using AlarmConfiguration.Resources;
 using AlarmConfiguration.Users;
 using Xunit;
 
@@ -33,6 +36,10 @@ namespace AlarmConfiguration.Tests
             Assert.All(records, r => Assert.Equal(80, r.Bytes[0]));
         }
 
+        /// <summary>
+        /// Job 21: report codes go to the panel in 3-byte slots; longer text is cut, and a zone
+        /// code takes only three digits or '?'.
+        /// </summary>
         [Fact]
         public void CodeRecordsReadBackTheirSlotsAndRefuseShortData()
         {
@@ -41,6 +48,9 @@ namespace AlarmConfiguration.Tests
             Assert.Equal((byte)3, back.Num);
             Assert.Equal("384", back.TamperRestore);
             Assert.Equal("134", back.AlarmEvent);
+
+            var alarm = new AlarmCodes { FireCodeRestore = "1234" };
+            Assert.Equal("123", AlarmCodes.FromBytes(alarm.ToBytes()).FireCodeRestore);
 
             var warnings = new MainWarnings { ProgrammingEndedEvent = "629" };
             Assert.Equal(warnings.ToBytes(), MainWarnings.FromBytes(warnings.ToBytes()).ToBytes());
@@ -51,6 +61,35 @@ namespace AlarmConfiguration.Tests
             Assert.False(SmsMonitoring.FromBytes(sms.ToBytes()).ProgrammingStartedEnded);
 
             Assert.Throws<ArgumentException>(() => MainWarnings.FromBytes(new byte[MainWarnings.Size - 1]));
+        }
+
+        /// <summary>
+        /// Job 23: a 64-byte event of the panel's log, as Parser (USB) and MqttParser (broker)
+        /// read it: seconds since 1970, partition, report code, zone or user and two names.
+        /// </summary>
+        [Fact]
+        public void LogEntryReadsThePanelsRecordAndRefusesShortData()
+        {
+            var data = new byte[LogEntry.Size + 1];
+            BitConverter.GetBytes(1714550400L).CopyTo(data, 0);
+            data[8] = 2;
+            BitConverter.GetBytes((ushort)MonitoringReportCode.FireEvent).CopyTo(data, 9);
+            BitConverter.GetBytes(12).CopyTo(data, 11);
+            Encoding.UTF8.GetBytes("Ground floor").CopyTo(data, 15);
+            Encoding.UTF8.GetBytes("Kitchen window").CopyTo(data, 39);
+
+            var entry = LogEntry.FromBytes(7, data);
+
+            Assert.Equal(64, LogEntry.Size);
+            Assert.Equal(7, entry.Num);
+            Assert.Equal(new DateTime(2024, 5, 1, 8, 0, 0), entry.DateTime);
+            Assert.Equal(2, entry.PartitionNum);
+            Assert.Equal(MonitoringReportCode.FireEvent, entry.Code);
+            Assert.Equal(Translations.LogFireEvent, entry.CodeName);
+            Assert.Equal(12, entry.ZoneUser);
+            Assert.Equal("Ground floor", entry.PartitionName);
+            Assert.Equal("Kitchen window", entry.ZoneUserName);
+            Assert.Throws<ArgumentException>(() => LogEntry.FromBytes(1, new byte[LogEntry.Size - 1]));
         }
     }
 }

@@ -1,13 +1,17 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
-using System.Diagnostics;
 using System.Threading;
 using System.Threading.Tasks;
 using AlarmConfiguration.Data;
-using AlarmConfiguration.Database;
+using AlarmConfiguration.Diagnostic;
+using AlarmConfiguration.KeyPads;
+using AlarmConfiguration.Lines;
+using AlarmConfiguration.Outputs;
+using AlarmConfiguration.Partitions;
+using AlarmConfiguration.Resources;
 using AlarmConfiguration.Structs;
+using AlarmConfiguration.Users;
 using Xunit;
 using Hub = AlarmConfiguration.SystemLoaded.System;
 
@@ -18,17 +22,11 @@ namespace AlarmConfiguration.Tests
     public class SystemTests
     {
         /// <summary>
-        /// A new installation in the test database, opened as SystemsWindow opens one.
+        /// A new installation, opened as SystemsWindow opens one.
         /// </summary>
         private static Hub OpenNewSystem()
         {
-            if (Environment.GetEnvironmentVariable("XDG_DATA_HOME") == null)
-            {
-                Environment.SetEnvironmentVariable("XDG_DATA_HOME", Directory.CreateTempSubdirectory("h2-").FullName);
-            }
-            var name = Guid.NewGuid().ToString();
-            DatabaseConnection.Instance.AlarmSystemInsert(name);
-            Hub.Instance.CurrentSystem = DatabaseConnection.Instance.AlarmSystems().Single(s => s.Name == name);
+            Hub.Instance.CurrentSystem = TestSupport.NewSystem();
             Assert.True(Hub.Instance.LoadComponents());
             return Hub.Instance;
         }
@@ -70,45 +68,70 @@ namespace AlarmConfiguration.Tests
             return records;
         }
 
+        /// <summary>
+        /// Job 2 (save) and job 28 (switch installation): every column of every area is written
+        /// and read back; another installation shows its own settings.
+        /// </summary>
         [Fact]
-        public void SavedSettingsComeBackOnTheNextLoad()
+        public void SavedSettingsComeBackWhenTheInstallationIsOpenedAgain()
         {
             var hub = OpenNewSystem();
-            hub.PartitionsSettings[1].Active = true;
-            hub.LinesSettings[4].Name = "Hall";
-            hub.OutputsSettings[2].Name = "Siren";
+            var first = hub.CurrentSystem;
+            // A single record never saved reads as its defaults.
+            Assert.Equal(new SystemGeneral().ToBytes(), hub.SystemGeneral.ToBytes());
+
+            var partition = hub.PartitionsSettings[1];
+            (partition.Name, partition.Active, partition.ExitTimeSpecial, partition.MonitoringO) = ("Home", true, 45, Partition.MonitoringType.Monitoring_3);
+            var line = hub.LinesSettings[4];
+            (line.Name, line.SerialNumber, line.PartitionO, line.TypeO, line.VerificationO) =
+                ("Hall", "1A2B3C", Line.Partition.Partition_2, Line.LineType.Fire24, Line.VerificationType.SequenceDetection);
+            (line.ErrorTriggerEnabled, line.ErrorTriggerDays, line.ErrorTriggerTime, line.RadioSensitivityTypeO) =
+                (true, 2, DateTime.MinValue.AddHours(3).AddMinutes(4), Line.RadioSensitivity.High);
+            var output = hub.OutputsSettings[2];
+            (output.Name, output.SerialNumber, output.OutO, output.ActionO, output.LineNum) = ("Siren", "FF", Output.OutputType.ConstantNC, Output.ActionType.Line, 7);
             hub.ExpandersSettings[0].Name = "Garage";
             hub.KeyPadsSettings[1].Name = "Door";
-            hub.KeyPadOptions[0].Brightness = 3;
+            var options = hub.KeyPadOptions[0];
+            (options.Brightness, options.LCDBlanking, options.BacklightTime, options.Functions[5]) = (3, true, 90, KeyPadOptions.FunctionKeys.GongSwitch);
             hub.MonitoringSettings[0].PhoneNumber = "123456";
             hub.SmsNotificationSettings[9].Name = "Owner";
-            hub.UsersSettings[7].Code = "2580";
-            hub.SystemTimers.BellTime = 300;
-            hub.SystemGeneral.FastArm = true;
-            hub.UsersGeneral.MainUserCode = "1111";
-            hub.CommunicationCloud.CloudAddress = "cloud.test";
-            hub.CommunicationGSM.GPRS_APN = "internet";
-            hub.CommunicationTcpIp.Ip = "10.0.0.9";
+            var user = hub.UsersSettings[7];
+            (user.Name, user.Code, user.PartitionO, user.TimeEnabled, user.DaysO, user.TimeFrom, user.KeeperCode) =
+                ("Ann", "2580", User.Partition.Partition_1 | User.Partition.Partition_8, true, User.Days.Monday | User.Days.Sunday, DateTime.MinValue.AddHours(7).AddMinutes(5), true);
+            (hub.SystemTimers.BellTime, hub.SystemTimers.TimeZoneHours, hub.SystemTimers.NtpServer) = (300, -5, "ntp.test");
+            (hub.SystemGeneral.FastArm, hub.SystemGeneral.EOLResistor, hub.SystemGeneral.BatCharging) = (true, SystemGeneral.Resistor.R4k7, SystemGeneral.BatteryCharging.Load_1_60A);
+            hub.SystemSound.SabSound = SystemSound.SabotageSound.Buzzer;
+            (hub.UsersGeneral.MainUserCode, hub.UsersGeneral.InstallerCode, hub.UsersGeneral.Length) = ("1111", "9999", UsersGeneral.CodeLength.Digits_6);
+            (hub.CommunicationCloud.Connection, hub.CommunicationCloud.CloudAddress, hub.CommunicationCloud.Port) = (CommunicationCloud.ConnectionType.Gprs_TcpIp, "cloud.test", 1883);
+            (hub.CommunicationGSM.GPRS_APN, hub.CommunicationGSM.SIM_PinCode) = ("internet", "0000");
+            (hub.CommunicationTcpIp.Connection, hub.CommunicationTcpIp.Ssid, hub.CommunicationTcpIp.DhcpOn, hub.CommunicationTcpIp.Ip) = (CommunicationTcpIp.ConnectionType.WiFi, "home", true, "10.0.0.9");
             hub.AlarmCodes.PanicCodeEvent = "121";
             hub.ArmDisarmOtherCodes.KeySwitchEvent = "409";
             hub.ArmDisarmUsersCodes[5].ArmCode = "402";
             hub.KeypadsCodes[2].TamperEvent = "145";
-            hub.ZonesCodes[3].AlarmEvent = "130";
+            (hub.ZonesCodes[3].AlarmEvent, hub.ZonesCodes[3].FaultEvent, hub.ZonesCodes[3].NoActivityRestore) = ("130", "373", "392");
             hub.ExpanderCodes[1].TamperEvent = "144";
-            hub.ClipSettings[0].Phone = "555123";
+            (hub.MainWarnings.RelayProblemEvent, hub.MainWarnings.ProgrammingEndedEvent) = ("321", "629");
+            (hub.SmsMonitoring.AlarmPanic, hub.SmsMonitoring.ZonesFault, hub.SmsMonitoring.ProgrammingStartedEnded) = (false, false, false);
+            (hub.ClipSettings[0].Phone, hub.ClipSettings[0].Active, hub.ClipSettings[0].ControlTypeO[18]) = ("+48600100200", true, Clip.Clip.ClipControlType.Switch);
             hub.Clocks[0].Name = "Night";
-            hub.MonitoringOptions.MonitoringConnectionEvery = DateTime.MinValue.AddHours(6);
+            hub.MonitoringOptions.MonitoringConnectionEvery = DateTime.MinValue.AddHours(6).AddMinutes(30);
             hub.ServiceSettings.Enabled = true;
             var saved = Records(hub);
 
             Assert.True(hub.SaveToDatabase());
-            var users = hub.UsersSettings;
+            hub.CurrentSystem = TestSupport.NewSystem();
+            Assert.True(hub.LoadComponents());
+            Assert.NotEqual(saved, Records(hub));
+            hub.CurrentSystem = first;
             Assert.True(hub.LoadComponents());
 
-            Assert.NotSame(users, hub.UsersSettings);
             Assert.Equal(saved, Records(hub));
         }
 
+        /// <summary>
+        /// Job 18: CheckIfCodeUsed is true when the code is free: empty, or held by no other user.
+        /// </summary>
         [Fact]
         public void CodeIsFreeUnlessAnotherUserHoldsIt()
         {
@@ -124,6 +147,9 @@ namespace AlarmConfiguration.Tests
             Assert.True(Hub.CheckIfCodeUsed("", Hub.UserType.Normal, 5));
         }
 
+        /// <summary>
+        /// Job 18: a new code length pads every stored code with zeros or cuts it; empty stays empty.
+        /// </summary>
         [Fact]
         public void CodeLengthChangePadsOrCutsEveryStoredCode()
         {
@@ -143,6 +169,9 @@ namespace AlarmConfiguration.Tests
             Assert.Equal("5678", hub.UsersSettings[0].Code);
         }
 
+        /// <summary>
+        /// Job 12: switching a partition off is announced, and the keypads leave it.
+        /// </summary>
         [Fact]
         public void SwitchingPartitionOffIsAnnounced()
         {
@@ -158,8 +187,49 @@ namespace AlarmConfiguration.Tests
             Assert.False(hub.KeyPadsSettings[0].PartitionsEnabled_1);
         }
 
+        /// <summary>
+        /// Job 22 and 6: the readings Parser hands the diagnostic rows (COMMAND_LINE_VALUES_GET,
+        /// COMMAND_SCAN_FINNISHED) show as zone states under the installation's resistors
+        /// (12.5% bands; DEOL On up to twice the Off band, Tamper above), end a waiting walk
+        /// test, and mark the modules online.
+        /// </summary>
         [Fact]
-        public void UploadSendsEverySetCommandInOrderWithOneProgressStepEach()
+        public void DiagnosticRowsShowZoneStatesAndModulesFromThePanelsReadings()
+        {
+            var hub = OpenNewSystem();
+            (hub.SystemGeneral.EOLResistor, hub.SystemGeneral.DEOLResistor) = (SystemGeneral.Resistor.R4k7, SystemGeneral.Resistor.R2k2);
+            (hub.LinesSettings[0].TypeO, hub.LinesSettings[0].ConnectionTypeO) = (Line.LineType.Instant, Line.LineConnectionType.EOL);
+            (hub.LinesSettings[1].TypeO, hub.LinesSettings[1].ConnectionTypeO) = (Line.LineType.Instant, Line.LineConnectionType.DEOL);
+            var (eol, deol, unused) = (hub.DiagnosticLinesSettings[0], hub.DiagnosticLinesSettings[1], hub.DiagnosticLinesSettings[2]);
+            string Shown(DiagnosticLineValues row, int reading)
+            {
+                row.AnalogValue = reading;
+                return row.LineStateString;
+            }
+            eol.Tested = DiagnosticLineValues.TestStatus.TriggerLine;
+
+            Assert.Equal(new[] { Translations.DiagnosticZoneStateDamaged, Translations.DiagnosticZoneStateOff, Translations.DiagnosticZoneStateOn },
+                new[] { 4100, 5280, 5300 }.Select(r => Shown(eol, r)));
+            Assert.Equal(DiagnosticLineValues.TestStatus.Ok, eol.Tested);
+            Assert.Equal(new[] { Translations.DiagnosticZoneStateOff, Translations.DiagnosticZoneStateOn, Translations.DiagnosticZoneStateSabotage },
+                new[] { 1930, 4950, 4960 }.Select(r => Shown(deol, r)));
+            Assert.Equal(Translations.DiagnosticZoneStateUnknown, Shown(deol, -1));
+            Assert.Equal(Translations.DiagnosticZoneNoValue, deol.AnalogValueString);
+            Assert.Equal(Translations.DiagnosticZoneNoValue, Shown(unused, 4700));
+
+            hub.DiagnosticSpecialSettings[0].Online = DiagnosticSpecialValues.ModuleOnline.Online;
+            hub.DiagnosticSpecialSettings[1].Online = (DiagnosticSpecialValues.ModuleOnline)7;
+            Assert.Equal(new[] { Translations.DiagnosticSpecialOnline, Translations.DiagnosticSpecialOffline },
+                hub.DiagnosticSpecialSettings.Take(2).Select(m => m.OnlineString));
+        }
+
+        /// <summary>
+        /// Job 5 (upload) and job 4 (load): each area's SET carries its records' bytes, one
+        /// progress step each; the load asks with the matching GET for each record by its number
+        /// (no data for a single record).
+        /// </summary>
+        [Fact]
+        public void UploadSendsEveryRecordAndLoadAsksForEachInTheSameOrder()
         {
             var hub = OpenNewSystem();
             var records = Records(hub);
@@ -167,29 +237,28 @@ namespace AlarmConfiguration.Tests
             hub.UploadProgressEvent += (s, e) => steps.Add(e);
             var frames = new List<(Commands Command, byte[] Data)>();
 
-            // A socat pseudo-terminal pair stands in for the USB cable, as in LinkTests.
-            var dir = Directory.CreateTempSubdirectory("h2-link").FullName;
-            var (app, panel) = (Path.Combine(dir, "app"), Path.Combine(dir, "panel"));
-            using (var socat = Process.Start("socat", $"pty,raw,echo=0,link={app} pty,raw,echo=0,link={panel}"))
+            using (var cable = new Cable())
+            using (var other = cable.OpenPanel())
             {
-                for (var i = 0; i < 50 && !(File.Exists(app) && File.Exists(panel)); i++) Thread.Sleep(100);
-                using var other = new FileStream(panel, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite, 1);
                 Task.Run(() => Communication.ReadFrames(other, (h, d) =>
                 {
                     if (h.Command != Commands.COMMAND_PING_PONG_PC) lock (frames) frames.Add((h.Command, d));
                 }));
-                Communication.Instance.OpenPort(app);
+                Communication.Instance.OpenPort(cable.App);
                 hub.UploadToDevice();
                 for (var i = 0; i < 500 && (steps.Count < records.Count || frames.Count < records.Count); i++) Thread.Sleep(20);
+                hub.LoadFromDevice();
+                for (var i = 0; i < 500 && frames.Count < 2 * records.Count; i++) Thread.Sleep(20);
                 Communication.Instance.ClosePort();
-                socat.Kill();
             }
 
-            Assert.Equal(records, frames.Select(f => f.Data));
-            var runs = new List<(Commands, int)>();
-            foreach (var frame in frames)
+            var uploads = frames.Take(records.Count).ToList();
+            var loads = frames.Skip(records.Count).ToList();
+            Assert.Equal(records, uploads.Select(f => f.Data));
+            var runs = new List<(Commands Command, int Count)>();
+            foreach (var frame in uploads)
             {
-                if (runs.Count > 0 && runs[^1].Item1 == frame.Command) runs[^1] = (frame.Command, runs[^1].Item2 + 1);
+                if (runs.Count > 0 && runs[^1].Command == frame.Command) runs[^1] = (frame.Command, runs[^1].Count + 1);
                 else runs.Add((frame.Command, 1));
             }
             Assert.Equal(new (Commands, int)[]
@@ -207,6 +276,11 @@ namespace AlarmConfiguration.Tests
             }, runs);
             Assert.Equal(Enumerable.Range(1, records.Count), steps.Select(s => s.Current));
             Assert.All(steps, s => Assert.Equal(records.Count, s.Maximum));
+
+            var gets = runs.SelectMany(r => Enumerable.Range(1, r.Count).Select(n =>
+                (Command: Enum.Parse<Commands>(r.Command.ToString()[..^3] + "GET"), Data: r.Count == 1 ? new byte[0] : new[] { (byte)n })));
+            Assert.Equal(gets.Select(g => g.Command), loads.Select(f => f.Command));
+            Assert.Equal(gets.Select(g => g.Data), loads.Select(f => f.Data));
         }
     }
 }

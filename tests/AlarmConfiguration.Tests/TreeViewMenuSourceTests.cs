@@ -5,6 +5,9 @@ namespace AlarmConfiguration.Tests
 {
     public class TreeViewMenuSourceTests
     {
+        /// <summary>
+        /// Job 9: the update entries join the tree only when asked for (both Shifts and Ctrls).
+        /// </summary>
         [Fact]
         public void UpdateEntriesStayHiddenUntilAskedForAndJoinOnce()
         {

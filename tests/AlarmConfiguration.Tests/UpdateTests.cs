@@ -1,6 +1,6 @@
 using System;
 using System.Linq;
-using AlarmConfiguration.Structs;
+using AlarmConfiguration.MqttCommunication;
 using AlarmConfiguration.Update;
 using Xunit;
 
@@ -8,38 +8,45 @@ namespace AlarmConfiguration.Tests
 {
     public class UpdateTests
     {
+        /// <summary>
+        /// Job 24 over USB: UpdateWindow announces the module and file size, then sends the file
+        /// in chunks of at most 256 bytes, one COMMAND_UPDATE_SEND each.
+        /// </summary>
         [Fact]
-        public void FirmwareFileGoesOutInChunkSizedUpdateSendFrames()
+        public void FirmwareFileGoesOutInChunksAfterTheStartFrame()
         {
             var file = Enumerable.Range(0, 600).Select(i => (byte)i).ToArray();
 
             var chunks = LocalUpdateModel.UpdateChunks(file);
-            var frames = chunks.Select(c => UartCommunication.Communication.Instance.GetCommand(Commands.COMMAND_UPDATE_SEND, c)).ToList();
 
             Assert.Equal(new[] { 256, 256, 88 }, chunks.Select(c => c.Length));
             Assert.Equal(file, chunks.SelectMany(c => c));
-            Assert.All(frames, f => Assert.Equal(Commands.COMMAND_UPDATE_SEND, CommandHeader.FromBytes(f).Command));
-            Assert.Equal(88, CommandHeader.FromBytes(frames[2]).Length);
             // The start frame names the module (here the third keypad) and the file size.
             Assert.Equal(new byte[] { 0x22, 0x58, 0x02, 0, 0 }, LocalUpdateModel.UpdateStartData(0x22, file.Length));
             Assert.Empty(LocalUpdateModel.UpdateChunks(new byte[0]));
         }
 
+        /// <summary>
+        /// The block time the panel reports (here over the broker, block_system): 0 is not
+        /// blocked, a past time blocked since then, a future time not yet.
+        /// </summary>
         [Fact]
         public void BlockTimeTellsWhetherAndSinceWhenTheSystemIsBlocked()
         {
             var model = LocalUpdateModel.Instance;
+            void Report(long seconds) => MqttParser.Instance.ParseMessage(new MqttMessage
+                { Topic = "system/0A1B2C3D/block_system", Message = BitConverter.GetBytes((ulong)seconds) });
 
-            model.BlockSet(0);
+            Report(0);
             Assert.False(model.Blocked);
             Assert.Null(model.BlockSince);
 
             var past = DateTimeOffset.Now.AddDays(-1).ToUnixTimeSeconds();
-            model.BlockSet((ulong)past);
+            Report(past);
             Assert.True(model.Blocked);
             Assert.Equal(DateTimeOffset.FromUnixTimeSeconds(past).LocalDateTime, model.BlockSince);
 
-            model.BlockSet((ulong)DateTimeOffset.Now.AddDays(30).ToUnixTimeSeconds());
+            Report(DateTimeOffset.Now.AddDays(30).ToUnixTimeSeconds());
             Assert.False(model.Blocked);
         }
     }
