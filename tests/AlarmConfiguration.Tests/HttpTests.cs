@@ -40,14 +40,12 @@ namespace AlarmConfiguration.Tests
                     File.WriteAllText(Path.Combine(dir, "PackageStorage", name, "package.json"), "{\"Files\":{\"TypeMaster\":\"master.bin\",\"TypeExpander\":\"expander.bin\"}}");
                 }
 
-                var port = TestSupport.FreePort();
-                _cloud = new CloudStandIn(dir, port, "--HttpsPort", port.ToString(), "--MqttPort", TestSupport.FreePort().ToString());
+                // The cloud API listens on the port HttpConnection calls (ApiPort).
+                _cloud = new CloudStandIn(dir, int.Parse(HttpConnection.ApiPort), "--MqttPort", TestSupport.FreePort().ToString());
 
                 File.AppendAllText(Path.Combine(dir, "PackageStorage", "tampered", "package.json"), " ");
                 File.Copy(Path.Combine(dir, "public.pem"), _publicKey, true);
-                // The setting carries the port too: the program's own port then falls into the
-                // base address's path, which the relative API paths replace.
-                Properties.Settings.Default.ConfigServer = $"localhost:{port}/";
+                Properties.Settings.Default.ConfigServer = "localhost";
             }
 
             public void Dispose()
