@@ -31,6 +31,14 @@ namespace AlarmConfiguration.Users
 		}
 
 		/// <summary>
+		/// A code is set only through the Code button, so it passes the code-in-use check.
+		/// </summary>
+		private void OnAutoGeneratingColumn(object sender, DataGridAutoGeneratingColumnEventArgs e)
+		{
+			if (e.PropertyName == nameof(User.Code)) e.Column.IsReadOnly = true;
+		}
+
+		/// <summary>
 		/// Sets the selected user's code through SetCodeDialog, which refuses a code another user
 		/// holds.
 		/// </summary>
