@@ -115,9 +115,16 @@ namespace AlarmConfiguration.Tests
                 start.ArgumentList.Add(arg);
             _process = Process.Start(start);
             _process.BeginOutputReadLine();
-            TestSupport.WaitForPort(port);
-
-            _certificate = X509CertificateLoader.LoadCertificateFromFile(Path.Combine(dir, "cloud.crt"));
+            try
+            {
+                TestSupport.WaitForPort(port);
+                _certificate = X509CertificateLoader.LoadCertificateFromFile(Path.Combine(dir, "cloud.crt"));
+            }
+            catch
+            {
+                _process.Kill(true);
+                throw;
+            }
             using var store = new X509Store(StoreName.Root, StoreLocation.CurrentUser);
             store.Open(OpenFlags.ReadWrite);
             store.Add(_certificate);
@@ -131,6 +138,8 @@ namespace AlarmConfiguration.Tests
                 store.Remove(_certificate);
             }
             _process.Kill(true);
+            // The next stand-in may take the same port only once this one has gone.
+            _process.WaitForExit();
             _process.Dispose();
         }
     }
