@@ -247,10 +247,45 @@ namespace AlarmConfiguration.Lines
 			set => SerialNumberAsUint = uint.TryParse(value, NumberStyles.HexNumber, CultureInfo.InvariantCulture, out var sn) ? sn : 0;
 		}
 
+		/// <summary>
+		/// Raw partition mask. Each PartitionN flag is derived from it, so setting it raises change for all eight.
+		/// </summary>
 		public Partition PartitionO
 		{
 			get => thisLine.partitions;
-			set { thisLine.partitions = value; OnPropertyChanged(); }
+			set
+			{
+				thisLine.partitions = value;
+				OnPropertyChanged();
+				OnPropertyChanged(nameof(Partition1));
+				OnPropertyChanged(nameof(Partition2));
+				OnPropertyChanged(nameof(Partition3));
+				OnPropertyChanged(nameof(Partition4));
+				OnPropertyChanged(nameof(Partition5));
+				OnPropertyChanged(nameof(Partition6));
+				OnPropertyChanged(nameof(Partition7));
+				OnPropertyChanged(nameof(Partition8));
+			}
+		}
+
+		/// <summary>
+		/// Each sets or clears only its partition bit and leaves the other bits as they are.
+		/// </summary>
+		public bool Partition1 { get => (thisLine.partitions & Partition.Partition_1) != 0; set => SetPartition(Partition.Partition_1, value); }
+		public bool Partition2 { get => (thisLine.partitions & Partition.Partition_2) != 0; set => SetPartition(Partition.Partition_2, value); }
+		public bool Partition3 { get => (thisLine.partitions & Partition.Partition_3) != 0; set => SetPartition(Partition.Partition_3, value); }
+		public bool Partition4 { get => (thisLine.partitions & Partition.Partition_4) != 0; set => SetPartition(Partition.Partition_4, value); }
+		public bool Partition5 { get => (thisLine.partitions & Partition.Partition_5) != 0; set => SetPartition(Partition.Partition_5, value); }
+		public bool Partition6 { get => (thisLine.partitions & Partition.Partition_6) != 0; set => SetPartition(Partition.Partition_6, value); }
+		public bool Partition7 { get => (thisLine.partitions & Partition.Partition_7) != 0; set => SetPartition(Partition.Partition_7, value); }
+		public bool Partition8 { get => (thisLine.partitions & Partition.Partition_8) != 0; set => SetPartition(Partition.Partition_8, value); }
+
+		private void SetPartition(Partition bit, bool value, [CallerMemberName] string propertyName = null)
+		{
+			if (value) thisLine.partitions |= bit;
+			else thisLine.partitions &= ~bit;
+			OnPropertyChanged(propertyName);
+			OnPropertyChanged(nameof(PartitionO));
 		}
 
 		/// <summary>

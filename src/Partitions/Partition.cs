@@ -139,10 +139,45 @@ namespace AlarmConfiguration.Partitions
 			set { thisPartition.exitTimeSpecial = value; OnPropertyChanged(); }
 		}
 
+		/// <summary>
+		/// Raw station mask. Each MonitoringN flag is derived from it, so setting it raises change for all eight.
+		/// </summary>
 		public MonitoringType MonitoringO
 		{
 			get => thisPartition.monitoring;
-			set { thisPartition.monitoring = value; OnPropertyChanged(); }
+			set
+			{
+				thisPartition.monitoring = value;
+				OnPropertyChanged();
+				OnPropertyChanged(nameof(Monitoring1));
+				OnPropertyChanged(nameof(Monitoring2));
+				OnPropertyChanged(nameof(Monitoring3));
+				OnPropertyChanged(nameof(Monitoring4));
+				OnPropertyChanged(nameof(Monitoring5));
+				OnPropertyChanged(nameof(Monitoring6));
+				OnPropertyChanged(nameof(Monitoring7));
+				OnPropertyChanged(nameof(Monitoring8));
+			}
+		}
+
+		/// <summary>
+		/// Each sets or clears only its station bit and leaves the other bits as they are.
+		/// </summary>
+		public bool Monitoring1 { get => (thisPartition.monitoring & MonitoringType.Monitoring_1) != 0; set => SetMonitoring(MonitoringType.Monitoring_1, value); }
+		public bool Monitoring2 { get => (thisPartition.monitoring & MonitoringType.Monitoring_2) != 0; set => SetMonitoring(MonitoringType.Monitoring_2, value); }
+		public bool Monitoring3 { get => (thisPartition.monitoring & MonitoringType.Monitoring_3) != 0; set => SetMonitoring(MonitoringType.Monitoring_3, value); }
+		public bool Monitoring4 { get => (thisPartition.monitoring & MonitoringType.Monitoring_4) != 0; set => SetMonitoring(MonitoringType.Monitoring_4, value); }
+		public bool Monitoring5 { get => (thisPartition.monitoring & MonitoringType.Monitoring_5) != 0; set => SetMonitoring(MonitoringType.Monitoring_5, value); }
+		public bool Monitoring6 { get => (thisPartition.monitoring & MonitoringType.Monitoring_6) != 0; set => SetMonitoring(MonitoringType.Monitoring_6, value); }
+		public bool Monitoring7 { get => (thisPartition.monitoring & MonitoringType.Monitoring_7) != 0; set => SetMonitoring(MonitoringType.Monitoring_7, value); }
+		public bool Monitoring8 { get => (thisPartition.monitoring & MonitoringType.Monitoring_8) != 0; set => SetMonitoring(MonitoringType.Monitoring_8, value); }
+
+		private void SetMonitoring(MonitoringType bit, bool value, [CallerMemberName] string propertyName = null)
+		{
+			if (value) thisPartition.monitoring |= bit;
+			else thisPartition.monitoring &= ~bit;
+			OnPropertyChanged(propertyName);
+			OnPropertyChanged(nameof(MonitoringO));
 		}
 
 		public bool NightModeEnabled

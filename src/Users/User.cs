@@ -128,10 +128,45 @@ namespace AlarmConfiguration.Users
 			}
 		}
 
+		/// <summary>
+		/// Raw partition mask. Each PartitionN flag is derived from it, so setting it raises change for all eight.
+		/// </summary>
 		public Partition PartitionO
 		{
 			get => thisUser.partitions;
-			set { thisUser.partitions = value; OnPropertyChanged(); }
+			set
+			{
+				thisUser.partitions = value;
+				OnPropertyChanged();
+				OnPropertyChanged(nameof(Partition1));
+				OnPropertyChanged(nameof(Partition2));
+				OnPropertyChanged(nameof(Partition3));
+				OnPropertyChanged(nameof(Partition4));
+				OnPropertyChanged(nameof(Partition5));
+				OnPropertyChanged(nameof(Partition6));
+				OnPropertyChanged(nameof(Partition7));
+				OnPropertyChanged(nameof(Partition8));
+			}
+		}
+
+		/// <summary>
+		/// Each sets or clears only its partition bit and leaves the other bits as they are.
+		/// </summary>
+		public bool Partition1 { get => (thisUser.partitions & Partition.Partition_1) != 0; set => SetPartition(Partition.Partition_1, value); }
+		public bool Partition2 { get => (thisUser.partitions & Partition.Partition_2) != 0; set => SetPartition(Partition.Partition_2, value); }
+		public bool Partition3 { get => (thisUser.partitions & Partition.Partition_3) != 0; set => SetPartition(Partition.Partition_3, value); }
+		public bool Partition4 { get => (thisUser.partitions & Partition.Partition_4) != 0; set => SetPartition(Partition.Partition_4, value); }
+		public bool Partition5 { get => (thisUser.partitions & Partition.Partition_5) != 0; set => SetPartition(Partition.Partition_5, value); }
+		public bool Partition6 { get => (thisUser.partitions & Partition.Partition_6) != 0; set => SetPartition(Partition.Partition_6, value); }
+		public bool Partition7 { get => (thisUser.partitions & Partition.Partition_7) != 0; set => SetPartition(Partition.Partition_7, value); }
+		public bool Partition8 { get => (thisUser.partitions & Partition.Partition_8) != 0; set => SetPartition(Partition.Partition_8, value); }
+
+		private void SetPartition(Partition bit, bool value, [CallerMemberName] string propertyName = null)
+		{
+			if (value) thisUser.partitions |= bit;
+			else thisUser.partitions &= ~bit;
+			OnPropertyChanged(propertyName);
+			OnPropertyChanged(nameof(PartitionO));
 		}
 
 		/// <summary>
@@ -154,10 +189,43 @@ namespace AlarmConfiguration.Users
 			set { thisUser.timeEnabled = value; OnPropertyChanged(); }
 		}
 
+		/// <summary>
+		/// Raw day mask. Each day flag is derived from it, so setting it raises change for all seven.
+		/// </summary>
 		public Days DaysO
 		{
 			get => thisUser.days;
-			set { thisUser.days = value; OnPropertyChanged(); }
+			set
+			{
+				thisUser.days = value;
+				OnPropertyChanged();
+				OnPropertyChanged(nameof(Monday));
+				OnPropertyChanged(nameof(Tuesday));
+				OnPropertyChanged(nameof(Wednesday));
+				OnPropertyChanged(nameof(Thursday));
+				OnPropertyChanged(nameof(Friday));
+				OnPropertyChanged(nameof(Saturday));
+				OnPropertyChanged(nameof(Sunday));
+			}
+		}
+
+		/// <summary>
+		/// Each sets or clears only its day bit and leaves the other bits as they are.
+		/// </summary>
+		public bool Monday { get => (thisUser.days & Days.Monday) != 0; set => SetDay(Days.Monday, value); }
+		public bool Tuesday { get => (thisUser.days & Days.Tuesday) != 0; set => SetDay(Days.Tuesday, value); }
+		public bool Wednesday { get => (thisUser.days & Days.Wednesday) != 0; set => SetDay(Days.Wednesday, value); }
+		public bool Thursday { get => (thisUser.days & Days.Thursday) != 0; set => SetDay(Days.Thursday, value); }
+		public bool Friday { get => (thisUser.days & Days.Friday) != 0; set => SetDay(Days.Friday, value); }
+		public bool Saturday { get => (thisUser.days & Days.Saturday) != 0; set => SetDay(Days.Saturday, value); }
+		public bool Sunday { get => (thisUser.days & Days.Sunday) != 0; set => SetDay(Days.Sunday, value); }
+
+		private void SetDay(Days bit, bool value, [CallerMemberName] string propertyName = null)
+		{
+			if (value) thisUser.days |= bit;
+			else thisUser.days &= ~bit;
+			OnPropertyChanged(propertyName);
+			OnPropertyChanged(nameof(DaysO));
 		}
 
 		/// <summary>

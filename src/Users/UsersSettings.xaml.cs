@@ -44,8 +44,8 @@ namespace AlarmConfiguration.Users
 		/// </summary>
 		private void Code_Click(object sender, RoutedEventArgs e)
 		{
-			var index = UsersGrid.SelectedIndex;
-			if (index < 0) return;
+			if (!(UsersGrid.SelectedItem is User user)) return;
+			var index = SystemLoaded.System.Instance.UsersSettings.IndexOf(user);
 
 			var dialog = new SetCodeDialog(index, (byte)SystemLoaded.System.Instance.UsersGeneral.Length, SystemLoaded.System.UserType.Normal);
 			dialog.CodeSet += (o, code) => SystemLoaded.System.Instance.UsersSettings[index].Code = code;

@@ -13,10 +13,10 @@ namespace AlarmConfiguration.Communication.Tcp
 		private static TcpSettingsModel _instance;
 
 		public IList<SingleSetting> IpSettings { get; set; }
-		public string IpSettingsTitle { get; set; } = Translations.CommunicationConnectionType;
+		public string IpSettingsTitle { get; set; } = Translations.CommunicationIp;
 
 		public IList<SingleSetting> ConnectionType { get; set; }
-		public string ConenctionTypeTitle { get; set; } = Translations.CommunicationIp;
+		public string ConenctionTypeTitle { get; set; } = Translations.CommunicationConnectionType;
 
 		public event EventHandler Loaded;
 
