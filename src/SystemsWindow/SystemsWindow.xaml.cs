@@ -45,7 +45,7 @@ namespace AlarmConfiguration.SystemsWindow
 
         /// <summary>
         /// Deletes the row currently selected in the grid. KeyNotFoundException means no loaded
-        /// system has that name.
+        /// system has that Id.
         /// </summary>
         private async void DeleteSystem(object sender, RoutedEventArgs e)
         {
@@ -54,7 +54,7 @@ namespace AlarmConfiguration.SystemsWindow
                 try
                 {
                     var item = MainDataGrid.SelectedItem as Data.AlarmSystem;
-                    model.DeleteSystem(item.Name);
+                    model.DeleteSystem(item);
                 }
                 catch (KeyNotFoundException error)
                 {
@@ -282,16 +282,17 @@ namespace AlarmConfiguration.SystemsWindow
         }
 
         /// <summary>
-        /// Matches by Name and removes only the first match. The Remove raises the confirmation in
-        /// SystemsOnCollectionChanged, which deletes the system or puts it back. Returning right
-        /// after Remove keeps the loop from continuing over a changed collection.
+        /// Matches by Id, so of two systems sharing a name only the chosen one goes. The Remove
+        /// raises the confirmation in SystemsOnCollectionChanged, which deletes the system or puts
+        /// it back. Returning right after Remove keeps the loop from continuing over a changed
+        /// collection.
         /// </summary>
         public void DeleteSystem(object parameter)
         {
-            if (parameter is string ofSystemName)
+            if (parameter is Data.AlarmSystem system)
             {
                 foreach (var systems in _systems)
-                    if (systems.Name == ofSystemName)
+                    if (systems.Id == system.Id)
                     {
                         _systems.Remove(systems);
                         return;

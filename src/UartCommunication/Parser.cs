@@ -561,10 +561,10 @@ namespace AlarmConfiguration.UartCommunication
             }
             if (header.Command == Commands.COMMAND_PASSWORD_SET)
             {
-                Application.Current.Dispatcher.Invoke(delegate
+                Application.Current.Dispatcher.BeginInvoke((Action)delegate
                 {
                     MessageBox.Show("Password set", "Password", MessageBoxButton.OK, MessageBoxImage.Asterisk);
-                });
+                }, new object[0]);
             }
             if (header.Command == Commands.COMMAND_BLOCK_SYSTEM_GET)
             {

@@ -1,5 +1,7 @@
 using System;
+using System.Collections.ObjectModel;
 using System.Linq;
+using AlarmConfiguration.Data;
 using AlarmConfiguration.Database;
 using AlarmConfiguration.SystemsWindow;
 using AlarmConfiguration.Users;
@@ -23,7 +25,8 @@ namespace AlarmConfiguration.Tests
 
         /// <summary>
         /// Job 1: SystemsWindow's model lists a created installation; the confirmed delete removes
-        /// it with its rows. Job 3: the installer PIN is kept per installation until cleared.
+        /// it with its rows, the clicked one of two sharing a name. Job 3: the installer PIN is kept
+        /// per installation until cleared.
         /// </summary>
         [Fact]
         public void InstallationIsCreatedKeepsItsPinAndLeavesWithItsRows()
@@ -38,6 +41,14 @@ namespace AlarmConfiguration.Tests
             Assert.Equal(1234, Db.AlarmSystemPinCodeGet(system));
             Db.AlarmSystemPinCodeUpdate(system, null);
             Assert.Null(Db.AlarmSystemPinCodeGet(system));
+
+            // Delete takes the clicked row, not the first of its name; a collection of the test's
+            // own leaves out the confirmation box (WPF).
+            model.CreateNewCommand.Execute(name);
+            model.Systems = new ObservableCollection<AlarmSystem>(model.Systems);
+            var twins = model.Systems.Where(s => s.Name == name).ToArray();
+            model.DeleteSystem(twins[1]);
+            Assert.Equal(new[] { twins[0].Id }, model.Systems.Where(s => s.Name == name).Select(s => s.Id));
 
             var other = TestSupport.NewSystem();
             Db.UsersUpdate(system.Id, new[] { new User { Num = 1, Name = "A" } });
