@@ -18,9 +18,11 @@ namespace AlarmConfiguration.Log
             UartCommunication.Communication.Instance.Connected += Connected;
             UartCommunication.Communication.Instance.NetworkAvailabilityChanged += NetworkAvailabilityChanged;
             InfoLabel.Content = Translations.NoConnection;
-            // The page is made when first shown: a link already up gets its page now.
+            // The page is made when first shown: a link already up gets its page now; with
+            // neither, the network decides between the cloud login and the network message.
             if (UartCommunication.Communication.Instance.IsConnected()) Connected(this, true);
             else if (Settings.Instance.IsOnline) OnlineChanged(this, true);
+            else UartCommunication.Communication.Instance.CheckNetworkConnection();
         }
 
         private void OnlineChanged(object sender, bool e)

@@ -11,11 +11,11 @@ namespace AlarmConfiguration.Log
         Unknown = 0,
         [Extensions.LocalizedDescription("LogPanicEvent", typeof(AlarmConfiguration.Resources.Translations))]
         PanicEvent = 1,
-        [Extensions.LocalizedDescription("LogPanicRestore", typeof(AlarmConfiguration.Resources.Translations))]
+        [Extensions.LocalizedDescription("LogPanicEventRestore", typeof(AlarmConfiguration.Resources.Translations))]
         PanicRestore = 2,
         [Extensions.LocalizedDescription("LogFireEvent", typeof(AlarmConfiguration.Resources.Translations))]
         FireEvent = 3,
-        [Extensions.LocalizedDescription("LogFireRestore", typeof(AlarmConfiguration.Resources.Translations))]
+        [Extensions.LocalizedDescription("LogFireEventRestore", typeof(AlarmConfiguration.Resources.Translations))]
         FireRestore = 4,
         [Extensions.LocalizedDescription("LogMedicalEvent", typeof(AlarmConfiguration.Resources.Translations))]
         MedicalEvent = 5,
@@ -23,7 +23,7 @@ namespace AlarmConfiguration.Log
         MedicalRestore = 6,
         [Extensions.LocalizedDescription("LogDuressEvent", typeof(AlarmConfiguration.Resources.Translations))]
         DuressEvent = 7,
-        [Extensions.LocalizedDescription("LogDuressRestore", typeof(AlarmConfiguration.Resources.Translations))]
+        [Extensions.LocalizedDescription("LogDuressEventRestore", typeof(AlarmConfiguration.Resources.Translations))]
         DuressRestore = 8,
         [Extensions.LocalizedDescription("LogBoxTamperEvent", typeof(AlarmConfiguration.Resources.Translations))]
         BoxTamperEvent = 9,
@@ -87,9 +87,9 @@ namespace AlarmConfiguration.Log
         AUXProblemEvent = 53,
         [Extensions.LocalizedDescription("LogAuxProblemRestore", typeof(AlarmConfiguration.Resources.Translations))]
         AUXProblemRestore = 54,
-        [Extensions.LocalizedDescription("LogTcpipProblemEvent", typeof(AlarmConfiguration.Resources.Translations))]
+        [Extensions.LocalizedDescription("LogTcpIpProblemEvent", typeof(AlarmConfiguration.Resources.Translations))]
         TCPIP_ProblemEvent = 55,
-        [Extensions.LocalizedDescription("LogTcpipProblemRestore", typeof(AlarmConfiguration.Resources.Translations))]
+        [Extensions.LocalizedDescription("LogTcpIpProblemRestore", typeof(AlarmConfiguration.Resources.Translations))]
         TCPIP_ProblemRestore = 56,
         [Extensions.LocalizedDescription("LogNoSimCard", typeof(AlarmConfiguration.Resources.Translations))]
         NoSimCard = 57,
@@ -149,9 +149,9 @@ namespace AlarmConfiguration.Log
         ExpanderTamperEvent = 256,
         [Extensions.LocalizedDescription("LogExpanderTamperRestore", typeof(AlarmConfiguration.Resources.Translations))]
         ExpanderTamperRestore = 257,
-        [Extensions.LocalizedDescription("LogExpanderDProblemEvent", typeof(AlarmConfiguration.Resources.Translations))]
+        [Extensions.LocalizedDescription("LogExpanderDcProblemEvent", typeof(AlarmConfiguration.Resources.Translations))]
         DCProblemEvent = 258,
-        [Extensions.LocalizedDescription("LogExpandercCProblemRestore", typeof(AlarmConfiguration.Resources.Translations))]
+        [Extensions.LocalizedDescription("LogExpanderDcProblemRestore", typeof(AlarmConfiguration.Resources.Translations))]
         DCProblemRestore = 259,
         [Extensions.LocalizedDescription("LogCommunicationProblemEvent", typeof(AlarmConfiguration.Resources.Translations))]
         CommunicationProblemEvent = 260,
@@ -195,7 +195,7 @@ namespace AlarmConfiguration.Log
         ZoneNoActivityEvent = 291,
         [Extensions.LocalizedDescription("LogZoneNoActivityRestore", typeof(AlarmConfiguration.Resources.Translations))]
         ZoneNoActivityRestore = 292,
-        [Extensions.LocalizedDescription("LogZone24hWithoutAlarm", typeof(AlarmConfiguration.Resources.Translations))]
+        [Extensions.LocalizedDescription("LogZone24WithoutAlarm", typeof(AlarmConfiguration.Resources.Translations))]
         Zone24hWithoutAlarm = 293,
         [Extensions.LocalizedDescription("LogProgrammingStarted", typeof(AlarmConfiguration.Resources.Translations))]
         ProgrammingStarted = 294,

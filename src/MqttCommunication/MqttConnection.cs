@@ -520,11 +520,14 @@ namespace AlarmConfiguration.MqttCommunication
         }
 
         /// <summary>
-        /// Publishes, then waits 15 s unless TokenSource is cancelled. Cancellation surfaces as
-        /// OperationCanceledException, and a full wait returns normally.
+        /// Publishes, then waits 15 s unless this message's token is cancelled. The token is taken
+        /// before the publish: a reply cancels it and the next message replaces TokenSource right
+        /// after. Cancellation surfaces as OperationCanceledException, and a full wait returns
+        /// normally.
         /// </summary>
         private async Task SendMessage(string topic, byte[] payload)
         {
+            var token = TokenSource.Token;
             await Client.PublishAsync(new MqttApplicationMessage()
             {
                 Topic = topic,
@@ -534,9 +537,9 @@ namespace AlarmConfiguration.MqttCommunication
             Stopwatch watch = Stopwatch.StartNew();
             while (watch.Elapsed.TotalSeconds < 15)
             {
-                if (TokenSource.Token.IsCancellationRequested)
+                if (token.IsCancellationRequested)
                 {
-                    TokenSource.Token.ThrowIfCancellationRequested();
+                    token.ThrowIfCancellationRequested();
                 }
             }
             watch.Stop();

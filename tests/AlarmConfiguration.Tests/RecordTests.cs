@@ -65,7 +65,8 @@ namespace AlarmConfiguration.Tests
 
         /// <summary>
         /// Job 23: a 64-byte event of the panel's log, as Parser (USB) and MqttParser (broker)
-        /// read it: seconds since 1970, partition, report code, zone or user and two names.
+        /// read it: seconds since 1970, partition, report code, zone or user and two names; every
+        /// report code has a text.
         /// </summary>
         [Fact]
         public void LogEntryReadsThePanelsRecordAndRefusesShortData()
@@ -89,6 +90,11 @@ namespace AlarmConfiguration.Tests
             Assert.Equal(12, entry.ZoneUser);
             Assert.Equal("Ground floor", entry.PartitionName);
             Assert.Equal("Kitchen window", entry.ZoneUserName);
+            foreach (MonitoringReportCode code in Enum.GetValues(typeof(MonitoringReportCode)))
+            {
+                BitConverter.GetBytes((ushort)code).CopyTo(data, 9);
+                Assert.False(LogEntry.FromBytes(1, data).CodeName.StartsWith("[["), $"{code} has no text");
+            }
             Assert.Throws<ArgumentException>(() => LogEntry.FromBytes(1, new byte[LogEntry.Size - 1]));
         }
     }
