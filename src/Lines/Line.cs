@@ -248,7 +248,8 @@ namespace AlarmConfiguration.Lines
 		}
 
 		/// <summary>
-		/// Raw partition mask. Each PartitionN flag is derived from it, so setting it raises change for all eight.
+		/// Raw partition mask. Each PartitionN flag is derived from it,
+		/// so setting it raises change for all eight.
 		/// </summary>
 		public Partition PartitionO
 		{

@@ -35,7 +35,8 @@ namespace AlarmConfiguration.Lines
 
 		private void RadioSettings_Click(object sender, RoutedEventArgs e)
 		{
-			// LineSettingsRadio takes the LinesSettings index of the chosen line, whatever the grid's sort.
+			// LineSettingsRadio takes the LinesSettings index of the chosen line, whatever the
+			// grid's sort.
 			if (!(LinesGrid.SelectedItem is Line line)) return;
 			new LineSettingsRadio(SystemLoaded.System.Instance.LinesSettings.IndexOf(line)).ShowDialog();
 		}

@@ -241,7 +241,8 @@ namespace AlarmConfiguration.Outputs
 		}
 
 		/// <summary>
-		/// Raw partition mask. Each PartitionN flag is derived from it, so setting it raises change for all eight.
+		/// Raw partition mask. Each PartitionN flag is derived from it,
+		/// so setting it raises change for all eight.
 		/// </summary>
 		public Partition PartitionO
 		{

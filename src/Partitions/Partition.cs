@@ -140,7 +140,8 @@ namespace AlarmConfiguration.Partitions
 		}
 
 		/// <summary>
-		/// Raw station mask. Each MonitoringN flag is derived from it, so setting it raises change for all eight.
+		/// Raw station mask. Each MonitoringN flag is derived from it,
+		/// so setting it raises change for all eight.
 		/// </summary>
 		public MonitoringType MonitoringO
 		{

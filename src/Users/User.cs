@@ -129,7 +129,8 @@ namespace AlarmConfiguration.Users
 		}
 
 		/// <summary>
-		/// Raw partition mask. Each PartitionN flag is derived from it, so setting it raises change for all eight.
+		/// Raw partition mask. Each PartitionN flag is derived from it,
+		/// so setting it raises change for all eight.
 		/// </summary>
 		public Partition PartitionO
 		{
@@ -190,7 +191,8 @@ namespace AlarmConfiguration.Users
 		}
 
 		/// <summary>
-		/// Raw day mask. Each day flag is derived from it, so setting it raises change for all seven.
+		/// Raw day mask. Each day flag is derived from it,
+		/// so setting it raises change for all seven.
 		/// </summary>
 		public Days DaysO
 		{
