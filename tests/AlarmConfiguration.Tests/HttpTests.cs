@@ -19,12 +19,12 @@ namespace AlarmConfiguration.Tests
         /// <summary>
         /// The stand-in on a free port in a folder of its own: an installer, five log entries, a
         /// package and one changed after the cloud signed it. The configurator gets the cloud's
-        /// public.pem in its working directory and trusts its certificate.
+        /// public.pem in its program folder and trusts its certificate.
         /// </summary>
         public class Cloud : IDisposable
         {
             private readonly CloudStandIn _cloud;
-            private readonly string _publicKey = Path.Combine(Environment.CurrentDirectory, "public.pem");
+            private readonly string _publicKey = Path.Combine(AppContext.BaseDirectory, "public.pem");
 
             public Cloud()
             {
@@ -85,6 +85,14 @@ namespace AlarmConfiguration.Tests
             Assert.Equal("expander.bin", files.Files[UpdateType.TypeExpander]);
             Assert.Null(await http.GetPackage("tampered"));
             Assert.Null(await http.GetPackage("missing"));
+
+            // Started from another folder, the configurator still checks with the key in its own.
+            var started = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = Directory.CreateTempSubdirectory("start").FullName;
+            HttpConnection elsewhere;
+            try { elsewhere = new HttpConnection(); }
+            finally { Environment.CurrentDirectory = started; }
+            Assert.NotNull(await elsewhere.GetPackage("good"));
         }
     }
 }

@@ -8,7 +8,6 @@ using System.Text;
 using System.Threading.Tasks;
 using AlarmConfiguration.Update;
 using Newtonsoft.Json;
-using static System.Environment;
 
 namespace AlarmConfiguration.HttpCommunication.Services
 {
@@ -19,10 +18,10 @@ namespace AlarmConfiguration.HttpCommunication.Services
 		readonly string _packageFile = "package.json";
 		readonly string _packageSignFile = "package.signature";
 		/// <summary>
-		/// Read when the service is constructed, so a later change of working directory does not
-		/// move the key lookup.
+		/// The program's own folder, so the folder the program was started from does not move the
+		/// key lookup.
 		/// </summary>
-		readonly string RSAKeysDirectory = CurrentDirectory;
+		readonly string RSAKeysDirectory = AppContext.BaseDirectory;
 		public static string PackagePath = "PackageStorage";
 
 		public PackageService(HttpClient client)
@@ -58,7 +57,7 @@ namespace AlarmConfiguration.HttpCommunication.Services
 					packageBytes = client.DownloadData(fullPath + "/" + _packageFile);
 					signatureBytes = client.DownloadData(fullPath + "/" + _packageSignFile);
 				}
-				// The PEM key is read from the working directory.
+				// The PEM key is read from the program's folder.
 				var rsaProvider = RSAHelper.DecodeX509PublicKey(RSAHelper.DecodeOpenSSLPublicKey(RSAHelper.ReadFromFile(RSAKeysDirectory, "public.pem")));
 				// The signature covers the raw downloaded bytes and is checked with SHA-256 before
 				// parsing. On a mismatch the result stays null.
