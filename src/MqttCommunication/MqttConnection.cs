@@ -1,5 +1,6 @@
 using System;
 using System.Buffers;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
@@ -60,8 +61,10 @@ namespace AlarmConfiguration.MqttCommunication
 
         private System.Timers.Timer timer;
 
-        private Queue<MessageSend> MessageQueue { get; } = new Queue<MessageSend>();
-        public Queue<MessageSend> DeviceSettingsMessagesLog { get; } = new Queue<MessageSend>();
+        // Concurrent, because the ping timer, the broker's receive thread and the UI all enqueue
+        // and dequeue.
+        private ConcurrentQueue<MessageSend> MessageQueue { get; } = new ConcurrentQueue<MessageSend>();
+        public ConcurrentQueue<MessageSend> DeviceSettingsMessagesLog { get; } = new ConcurrentQueue<MessageSend>();
         public CancellationTokenSource TokenSource;
 
         private List<string> Messages;
@@ -268,7 +271,7 @@ namespace AlarmConfiguration.MqttCommunication
                     };
                                         // Failure here skips the timer and the initial requests
                                         // below. The exception is caught at the end of Connect and
-                                        // ends the call without a message.
+                                        // shown there.
                                         await Client.ConnectAsync(options);
                     timer.Enabled = true;
 
@@ -281,11 +284,13 @@ namespace AlarmConfiguration.MqttCommunication
 
                 await Task.Run((Func<Task>)Action);
             }
-            catch (MqttConnectingFailedException)
+            catch (MqttConnectingFailedException e)
             {
+                MessageBox.Show(e.Message, Resources.Translations.ConnectionErrorTitle, MessageBoxButton.OK, MessageBoxImage.Hand);
             }
-            catch (Exception)
+            catch (Exception e)
             {
+                MessageBox.Show(e.Message, Resources.Translations.ConnectionErrorTitle, MessageBoxButton.OK, MessageBoxImage.Hand);
             }
         }
 
@@ -429,8 +434,9 @@ namespace AlarmConfiguration.MqttCommunication
         private async void SendNextSettingsMessage()
         {
             // One token source per settings message. LogReceivedMessage and StopSendingMessages
-            // cancel the one stored here.
+            // cancel the one stored here; every attempt below waits on this message's own token.
             TokenSource = new CancellationTokenSource();
+            var token = TokenSource.Token;
 
             try
             {
@@ -450,12 +456,10 @@ namespace AlarmConfiguration.MqttCommunication
                         return;
                     }
 
-                    if (!DeviceSettingsMessagesLog.Any())
+                    if (!DeviceSettingsMessagesLog.TryDequeue(out MessageSend msg))
                     {
                         return;
                     }
-
-                    MessageSend msg = DeviceSettingsMessagesLog.Dequeue();
 
                     string topic = "";
                     byte[] payload = new byte[0];
@@ -483,7 +487,7 @@ namespace AlarmConfiguration.MqttCommunication
                             break;
  
                     }
-                    Messages.Add(payload.ToString());
+                    Messages.Add(Encoding.UTF8.GetString(payload));
 
                     // Each attempt publishes and then waits up to 15 s. A reply arriving in
                     // LogReceivedMessage cancels the token, which throws out of SendMessage and
@@ -494,7 +498,7 @@ namespace AlarmConfiguration.MqttCommunication
                     {
                         for (int i = 0; i < _numberOfAttempts; i++)
                         {
-                            await SendMessage(topic, payload);
+                            await SendMessage(topic, payload, token);
                         }
 
                         MessageBox.Show(Translations.RemoteConfigMqttError, Translations.RemoteConfigWarning, MessageBoxButton.OK, MessageBoxImage.Hand);
@@ -504,11 +508,11 @@ namespace AlarmConfiguration.MqttCommunication
                     {
                         while (true)
                         { 
-                            await SendMessage(topic, payload);
+                            await SendMessage(topic, payload, token);
                         }
                     }
 
-                }, TokenSource.Token);
+                }, token);
             }
             catch (OperationCanceledException)
             {
@@ -520,14 +524,13 @@ namespace AlarmConfiguration.MqttCommunication
         }
 
         /// <summary>
-        /// Publishes, then waits 15 s unless this message's token is cancelled. The token is taken
-        /// before the publish: a reply cancels it and the next message replaces TokenSource right
+        /// Publishes, then waits 15 s unless the message's token is cancelled. The token comes from
+        /// the caller, because a reply cancels it and the next message replaces TokenSource right
         /// after. Cancellation surfaces as OperationCanceledException, and a full wait returns
         /// normally.
         /// </summary>
-        private async Task SendMessage(string topic, byte[] payload)
+        private async Task SendMessage(string topic, byte[] payload, CancellationToken token)
         {
-            var token = TokenSource.Token;
             await Client.PublishAsync(new MqttApplicationMessage()
             {
                 Topic = topic,
@@ -578,12 +581,10 @@ namespace AlarmConfiguration.MqttCommunication
                 return;
             }
 
-            if (!MessageQueue.Any())
+            if (!MessageQueue.TryDequeue(out var msg))
             {
                 return;
             }
-
-            var msg = MessageQueue.Dequeue();
 
             string topic = "";
             byte[] payload = new byte[0];
