@@ -24,7 +24,7 @@ namespace AlarmConfiguration.HttpCommunication.Services
 		public async Task<bool> Login(string login, string password)
 		{
 			AuthRequestModel req = new AuthRequestModel() { Username = login, Password = password };
-			HttpResponseMessage res = Client.PostAsync(AuthPath, HttpParser.GetContent(req)).Result;
+			HttpResponseMessage res = await Client.PostAsync(AuthPath, HttpParser.GetContent(req));
 			if (res.IsSuccessStatusCode)
 			{
 				// Later requests on this shared client carry the token as a bearer header.

@@ -25,7 +25,7 @@ namespace AlarmConfiguration.HttpCommunication.Services
 			{
 				// Any failure in the request or in parsing is swallowed, and the method then
 				// returns an empty list.
-				logs = JsonConvert.DeserializeObject<List<Models.LogResponseModel>>(await Client.GetAsync(LogPath + $"?SystemId={deviceID}&LogFrom={logFrom}&Count={count}").Result.Content.ReadAsStringAsync());
+				logs = JsonConvert.DeserializeObject<List<Models.LogResponseModel>>(await (await Client.GetAsync(LogPath + $"?SystemId={deviceID}&LogFrom={logFrom}&Count={count}")).Content.ReadAsStringAsync());
 			}
 			catch { }
 			MonitoringReportCode code;
