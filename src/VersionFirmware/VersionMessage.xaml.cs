@@ -19,7 +19,8 @@ namespace AlarmConfiguration.VersionFirmware
         /// Static so ShowVersionsButton_Click can read it; each new window replaces it.
         /// </summary>
         public static List<FirmwareInfo> firmwaresInfo;
-        FirmwareInfo latestFirmware;
+        // An empty list leaves the zero entry, so the window still opens.
+        FirmwareInfo latestFirmware = new FirmwareInfo();
 
         public ObservableCollection<string> DetailsList { get; set; }
 
@@ -51,9 +52,8 @@ namespace AlarmConfiguration.VersionFirmware
                     // every newer release accumulate in list order.
                     if (firmware > actualVersion)
                     {
-                        // The current UI culture name must be a key of Changelog2, otherwise
-                        // KeyNotFoundException.
-                        foreach (var details in line.Changelog2[System.Globalization.CultureInfo.CurrentUICulture.Name])
+                        // An entry without change lines for the current UI culture adds none.
+                        foreach (var details in line.Changelog2.GetValueOrDefault(System.Globalization.CultureInfo.CurrentUICulture.Name, new Dictionary<string, string>()))
                         {
                             AddDetail(details.Value);
                         }

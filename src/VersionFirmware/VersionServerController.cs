@@ -142,7 +142,7 @@ namespace AlarmConfiguration.VersionFirmware
             {
                 var thread = new Thread(() =>
                 {
-                    var versionServer = new VersionServerController();
+                    using var versionServer = new VersionServerController();
 
                     if (versionServer.latestVersion > versionServer.actualVersion)
                     {
@@ -161,6 +161,8 @@ namespace AlarmConfiguration.VersionFirmware
                     else
                     {
                         tcs.SetResult(false);
+                        // No window, so no loop that something would stop.
+                        return;
                     }
 
                     // Pumps messages here. IsBackground lets the process exit while this loop is
