@@ -21,6 +21,10 @@ namespace AlarmConfiguration.Expanders
             DataContext = model;
 			// The handler is attached after the first Load, so only later Load calls raise it.
 			model.Loaded += ExpanderSettingsModel_Loaded;
+			// Listens only while shown, so the singleton holds no page that was left; shown again,
+			// the page rebinds to any load it missed.
+			Loaded += (s, e) => { model.Loaded -= ExpanderSettingsModel_Loaded; model.Loaded += ExpanderSettingsModel_Loaded; ExpanderSettingsModel_Loaded(s, e); };
+			Unloaded += (s, e) => model.Loaded -= ExpanderSettingsModel_Loaded;
 		}
 
 		private void ExpanderSettingsModel_Loaded(object sender, EventArgs e)

@@ -22,6 +22,10 @@ namespace AlarmConfiguration.KeyPads
 			kpSettingsModel.Load();
 			DataContext = kpSettingsModel;
 			kpSettingsModel.Loaded += KeyPadSettingsModel_Loaded;
+			// Listens only while shown, so the singleton holds no page that was left; shown again,
+			// the page rebinds to any load it missed.
+			Loaded += (s, e) => { kpSettingsModel.Loaded -= KeyPadSettingsModel_Loaded; kpSettingsModel.Loaded += KeyPadSettingsModel_Loaded; KeyPadSettingsModel_Loaded(s, e); };
+			Unloaded += (s, e) => kpSettingsModel.Loaded -= KeyPadSettingsModel_Loaded;
 		}
 
 		private void KeyPadSettingsModel_Loaded(object sender, EventArgs e)

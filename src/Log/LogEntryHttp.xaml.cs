@@ -15,6 +15,10 @@ namespace AlarmConfiguration.Log
         {
             InitializeComponent();
             LogEntryModel.Instance.LogChanged += LogChanged;
+            // Listens only while shown, so the shared model holds no page that was left; shown
+            // again, the page rebinds to any change it missed.
+            this.Loaded += (s, e) => { LogEntryModel.Instance.LogChanged -= LogChanged; LogEntryModel.Instance.LogChanged += LogChanged; LogChanged(s, e); };
+            this.Unloaded += (s, e) => LogEntryModel.Instance.LogChanged -= LogChanged;
             this.DataContext = LogEntryModel.Instance;
 
             // This page uses its own HttpConnection, separate from HttpConnection.Instance that

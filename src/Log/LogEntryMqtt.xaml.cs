@@ -14,6 +14,9 @@ namespace AlarmConfiguration.Log
         {
             InitializeComponent();
             LogEntryModel.Instance.LogChanged += LogChanged;
+            // Listens only while shown, so the shared model holds no page that was left.
+            this.Loaded += (s, e) => { LogEntryModel.Instance.LogChanged -= LogChanged; LogEntryModel.Instance.LogChanged += LogChanged; };
+            this.Unloaded += (s, e) => LogEntryModel.Instance.LogChanged -= LogChanged;
             this.DataContext = LogEntryModel.Instance;
         }
 

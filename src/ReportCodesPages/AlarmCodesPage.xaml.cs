@@ -22,6 +22,10 @@ namespace AlarmConfiguration.ReportCodesPages
             // Shared single instance. DefaultCodes calls Load on it after resetting the codes, and
             // this handler is what makes the page show them.
             AlarmCodesModel.Instance.Loaded += AlarmCodesModel_Loaded;
+            // Listens only while shown, so the singleton holds no page that was left; shown again,
+            // the page rebinds to any load it missed.
+            this.Loaded += (s, e) => { AlarmCodesModel.Instance.Loaded -= AlarmCodesModel_Loaded; AlarmCodesModel.Instance.Loaded += AlarmCodesModel_Loaded; AlarmCodesModel_Loaded(s, e); };
+            this.Unloaded += (s, e) => AlarmCodesModel.Instance.Loaded -= AlarmCodesModel_Loaded;
         }
 
         private void AlarmCodesModel_Loaded(object sender, EventArgs e)

@@ -17,8 +17,8 @@ namespace AlarmConfiguration.ReportCodesPages
     public partial class ArmDisarmOtherCodesPage : Page
     {
         /// <summary>
-        /// The page and the model are joined by a process-wide singleton, so every page built adds
-        /// one more handler to the same Loaded event.
+        /// The page and the model are joined by a process-wide singleton; the page keeps its
+        /// handler on the model's Loaded event only while it is shown.
         /// </summary>
         public ArmDisarmOtherCodesPage()
         {
@@ -27,6 +27,10 @@ namespace AlarmConfiguration.ReportCodesPages
             // page has subscribed. So no handler from this page sees that first Loaded.
             this.DataContext = ArmDisarmOtherCodesModel.Instance;
             ArmDisarmOtherCodesModel.Instance.Loaded += ArmDisarmOtherCodesModel_Loaded;
+            // Listens only while shown, so the singleton holds no page that was left; shown again,
+            // the page rebinds to any load it missed.
+            this.Loaded += (s, e) => { ArmDisarmOtherCodesModel.Instance.Loaded -= ArmDisarmOtherCodesModel_Loaded; ArmDisarmOtherCodesModel.Instance.Loaded += ArmDisarmOtherCodesModel_Loaded; ArmDisarmOtherCodesModel_Loaded(s, e); };
+            this.Unloaded += (s, e) => ArmDisarmOtherCodesModel.Instance.Loaded -= ArmDisarmOtherCodesModel_Loaded;
         }
 
         private void ArmDisarmOtherCodesModel_Loaded(object sender, EventArgs e)

@@ -24,11 +24,15 @@ namespace AlarmConfiguration.ReportCodesPages
         {
             InitializeComponent();
             // Load runs before the handler is attached, so this page binds the current list
-            // directly. The Loaded raised here reaches only pages built earlier.
+            // directly.
             ArmDisarmUserCodesModel.Instance.Load();
             var model = ArmDisarmUserCodesModel.Instance;
             this.DataContext = model;
             model.Loaded += ArmDisarmUserCodes_Loaded;
+            // Listens only while shown, so the singleton holds no page that was left; shown again,
+            // the page rebinds to any load it missed.
+            this.Loaded += (s, e) => { model.Loaded -= ArmDisarmUserCodes_Loaded; model.Loaded += ArmDisarmUserCodes_Loaded; ArmDisarmUserCodes_Loaded(s, e); };
+            this.Unloaded += (s, e) => model.Loaded -= ArmDisarmUserCodes_Loaded;
         }
 
         private void ArmDisarmUserCodes_Loaded(object sender, EventArgs e)

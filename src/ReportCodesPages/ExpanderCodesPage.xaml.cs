@@ -20,11 +20,15 @@ namespace AlarmConfiguration.ReportCodesPages
         {
             InitializeComponent();
             // Load runs before the handler below is attached, so this page starts from the current
-            // list. Its own Loaded only reaches pages built earlier.
+            // list.
             ExpanderCodesModel.Instance.Load();
             var model = ExpanderCodesModel.Instance;
             this.DataContext = model;
             model.Loaded += ExpanderCodesModel_Loaded;
+            // Listens only while shown, so the singleton holds no page that was left; shown again,
+            // the page rebinds to any load it missed.
+            this.Loaded += (s, e) => { model.Loaded -= ExpanderCodesModel_Loaded; model.Loaded += ExpanderCodesModel_Loaded; ExpanderCodesModel_Loaded(s, e); };
+            this.Unloaded += (s, e) => model.Loaded -= ExpanderCodesModel_Loaded;
         }
 
         private void ExpanderCodesModel_Loaded(object sender, EventArgs e)

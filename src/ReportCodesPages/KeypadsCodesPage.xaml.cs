@@ -19,12 +19,15 @@ namespace AlarmConfiguration.ReportCodesPages
         public KeypadsCodesPage()
         {
             InitializeComponent();
-            // Load comes before the handler is attached, so this page binds current data. The
-            // Loaded raised here is seen only by pages built earlier.
+            // Load comes before the handler is attached, so this page binds current data.
             KeypadsCodesModel.Instance.Load();
             var model = KeypadsCodesModel.Instance;
             this.DataContext = model;
             model.Loaded += KeypadsCodesModel_Loaded;
+            // Listens only while shown, so the singleton holds no page that was left; shown again,
+            // the page rebinds to any load it missed.
+            this.Loaded += (s, e) => { model.Loaded -= KeypadsCodesModel_Loaded; model.Loaded += KeypadsCodesModel_Loaded; KeypadsCodesModel_Loaded(s, e); };
+            this.Unloaded += (s, e) => model.Loaded -= KeypadsCodesModel_Loaded;
         }
 
         private void KeypadsCodesModel_Loaded(object sender, EventArgs e)

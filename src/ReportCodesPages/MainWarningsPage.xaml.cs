@@ -23,6 +23,10 @@ namespace AlarmConfiguration.ReportCodesPages
             // object.
             DataContext = MainWarningsModel.Instance;
             MainWarningsModel.Instance.Loaded += MainWarningsModel_Loaded;
+            // Listens only while shown, so the singleton holds no page that was left; shown again,
+            // the page rebinds to any load it missed.
+            Loaded += (s, e) => { MainWarningsModel.Instance.Loaded -= MainWarningsModel_Loaded; MainWarningsModel.Instance.Loaded += MainWarningsModel_Loaded; MainWarningsModel_Loaded(s, e); };
+            Unloaded += (s, e) => MainWarningsModel.Instance.Loaded -= MainWarningsModel_Loaded;
         }
 
         private void MainWarningsModel_Loaded(object sender, EventArgs e)

@@ -22,8 +22,12 @@ namespace AlarmConfiguration.ReportCodesPages
             InitializeComponent();
             DataContext = MonitoringOptionsModel.Instance;
             // The model is one instance shared by every page. Any Load on it, including the one
-            // from DefaultCodes, reaches this page through this event.
+            // from DefaultCodes, reaches the shown page through this event.
             MonitoringOptionsModel.Instance.Loaded += MonitoringOptionsModel_Loaded;
+            // Listens only while shown, so the singleton holds no page that was left; shown again,
+            // the page rebinds to any load it missed.
+            this.Loaded += (s, e) => { MonitoringOptionsModel.Instance.Loaded -= MonitoringOptionsModel_Loaded; MonitoringOptionsModel.Instance.Loaded += MonitoringOptionsModel_Loaded; MonitoringOptionsModel_Loaded(s, e); };
+            this.Unloaded += (s, e) => MonitoringOptionsModel.Instance.Loaded -= MonitoringOptionsModel_Loaded;
         }
 
         private void MonitoringOptionsModel_Loaded(object sender, EventArgs e)

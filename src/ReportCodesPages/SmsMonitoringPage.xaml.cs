@@ -20,6 +20,10 @@ namespace AlarmConfiguration.ReportCodesPages
             // filled.
             DataContext = SmsMonitoringModel.Instance;
             SmsMonitoringModel.Instance.Loaded += SmsMonitoringModel_Loaded;
+            // Listens only while shown, so the singleton holds no page that was left; shown again,
+            // the page rebinds to any load it missed.
+            Loaded += (s, e) => { SmsMonitoringModel.Instance.Loaded -= SmsMonitoringModel_Loaded; SmsMonitoringModel.Instance.Loaded += SmsMonitoringModel_Loaded; SmsMonitoringModel_Loaded(s, e); };
+            Unloaded += (s, e) => SmsMonitoringModel.Instance.Loaded -= SmsMonitoringModel_Loaded;
         }
 
         private void SmsMonitoringModel_Loaded(object sender, EventArgs e)

@@ -16,11 +16,15 @@ namespace AlarmConfiguration.ReportCodesPages
             InitializeComponent();
 
             // Load runs before this page subscribes, so this first load does not reach its own
-            // handler. It does refresh any earlier pages bound to the model.
+            // handler.
             ZonesCodesModel.Instance.Load();
             var model = ZonesCodesModel.Instance;
             DataContext = model;
             model.Loaded += ZonesCodesModel_Loaded;
+            // Listens only while shown, so the singleton holds no page that was left; shown again,
+            // the page rebinds to any load it missed.
+            Loaded += (s, e) => { model.Loaded -= ZonesCodesModel_Loaded; model.Loaded += ZonesCodesModel_Loaded; ZonesCodesModel_Loaded(s, e); };
+            Unloaded += (s, e) => model.Loaded -= ZonesCodesModel_Loaded;
         }
 
         private void ZonesCodesModel_Loaded(object sender, EventArgs e)

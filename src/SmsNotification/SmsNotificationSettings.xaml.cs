@@ -20,6 +20,10 @@ namespace AlarmConfiguration.SmsNotification
             pmodel.Load();
             this.DataContext = pmodel;
             pmodel.Loaded += SmsNotificationSettingsModel_Loaded;
+            // Listens only while shown, so the singleton holds no page that was left; shown again,
+            // the page rebinds to any load it missed.
+            this.Loaded += (s, e) => { pmodel.Loaded -= SmsNotificationSettingsModel_Loaded; pmodel.Loaded += SmsNotificationSettingsModel_Loaded; SmsNotificationSettingsModel_Loaded(s, e); };
+            this.Unloaded += (s, e) => pmodel.Loaded -= SmsNotificationSettingsModel_Loaded;
         }
 
         private void SmsNotificationSettingsModel_Loaded(object sender, EventArgs e)

@@ -16,9 +16,11 @@ namespace AlarmConfiguration.SystemSettings
         {
             InitializeComponent();
             DataContext = GeneralSettingsModel.Instance;
-            // The singleton's event holds a reference to this page for as long as the singleton
-            // lives.
             SystemSettingsModel.Instance.LoadedEvent += GeneralSettingsModel_LoadedEvent;
+            // Listens only while shown, so the singleton holds no page that was left; shown again,
+            // the page rebinds to any load it missed.
+            Loaded += (s, e) => { SystemSettingsModel.Instance.LoadedEvent -= GeneralSettingsModel_LoadedEvent; SystemSettingsModel.Instance.LoadedEvent += GeneralSettingsModel_LoadedEvent; GeneralSettingsModel_LoadedEvent(s, e); };
+            Unloaded += (s, e) => SystemSettingsModel.Instance.LoadedEvent -= GeneralSettingsModel_LoadedEvent;
 
         }
 

@@ -17,6 +17,10 @@ namespace AlarmConfiguration.SystemSettings
             InitializeComponent();
             DataContext = SystemSettingsModel.Instance;
             SystemSettingsModel.Instance.LoadedEvent += SystemSettingsModel_LoadedEvent;
+            // Listens only while shown, so the singleton holds no page that was left; shown again,
+            // the page rebinds to any load it missed.
+            Loaded += (s, e) => { SystemSettingsModel.Instance.LoadedEvent -= SystemSettingsModel_LoadedEvent; SystemSettingsModel.Instance.LoadedEvent += SystemSettingsModel_LoadedEvent; SystemSettingsModel_LoadedEvent(s, e); };
+            Unloaded += (s, e) => SystemSettingsModel.Instance.LoadedEvent -= SystemSettingsModel_LoadedEvent;
         }
 
         /// <summary>

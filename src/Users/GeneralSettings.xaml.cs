@@ -16,6 +16,10 @@ namespace AlarmConfiguration.Users
 
             this.DataContext = GeneralSettingsModel.Instance;
             GeneralSettingsModel.Instance.Loaded += GeneralSettingsModel_Loaded;
+            // Listens only while shown, so the singleton holds no page that was left; shown again,
+            // the page rebinds to any load it missed.
+            this.Loaded += (s, e) => { GeneralSettingsModel.Instance.Loaded -= GeneralSettingsModel_Loaded; GeneralSettingsModel.Instance.Loaded += GeneralSettingsModel_Loaded; GeneralSettingsModel_Loaded(s, e); };
+            this.Unloaded += (s, e) => GeneralSettingsModel.Instance.Loaded -= GeneralSettingsModel_Loaded;
         }
 
         void GeneralSettingsModel_Loaded(object sender, EventArgs e)

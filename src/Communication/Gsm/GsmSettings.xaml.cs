@@ -19,6 +19,10 @@ namespace AlarmConfiguration.Communication.Gsm
             DataContext = GsmSettingsModel.Instance;
 
             GsmSettingsModel.Instance.Loaded += GsmSettingsModel_Loaded;
+            // Listens only while shown, so the singleton holds no page that was left; shown again,
+            // the page rebinds to any load it missed.
+            Loaded += (s, e) => { GsmSettingsModel.Instance.Loaded -= GsmSettingsModel_Loaded; GsmSettingsModel.Instance.Loaded += GsmSettingsModel_Loaded; GsmSettingsModel_Loaded(s, e); };
+            Unloaded += (s, e) => GsmSettingsModel.Instance.Loaded -= GsmSettingsModel_Loaded;
         }
 
         /// <summary>

@@ -20,6 +20,10 @@ namespace AlarmConfiguration.Communication.Monitoring
             DataContext = model;
 
             model.Loaded += MonitoringSettingsModel_Loaded;
+            // Listens only while shown, so the singleton holds no page that was left; shown again,
+            // the page rebinds to any load it missed.
+            Loaded += (s, e) => { model.Loaded -= MonitoringSettingsModel_Loaded; model.Loaded += MonitoringSettingsModel_Loaded; MonitoringSettingsModel_Loaded(s, e); };
+            Unloaded += (s, e) => model.Loaded -= MonitoringSettingsModel_Loaded;
         }
 
         /// <summary>

@@ -11,6 +11,10 @@ namespace AlarmConfiguration.Communication.Tcp
             InitializeComponent();
             this.DataContext = TcpSettingsModel.Instance;
             TcpSettingsModel.Instance.Loaded += TcpSettingsModel_Loaded;
+            // Listens only while shown, so the singleton holds no page that was left; shown again,
+            // the page rebinds to any load it missed.
+            this.Loaded += (s, e) => { TcpSettingsModel.Instance.Loaded -= TcpSettingsModel_Loaded; TcpSettingsModel.Instance.Loaded += TcpSettingsModel_Loaded; TcpSettingsModel_Loaded(s, e); };
+            this.Unloaded += (s, e) => TcpSettingsModel.Instance.Loaded -= TcpSettingsModel_Loaded;
         }
 
         /// <summary>
