@@ -18,11 +18,14 @@ namespace AlarmConfiguration.Log
         {
             InitializeComponent();
             LogEntryModel.Instance.LogChanged += LogChanged;
+            // Listens only while shown, so the shared model holds no page that was left.
+            this.Loaded += (s, e) => { LogEntryModel.Instance.LogChanged -= LogChanged; LogEntryModel.Instance.LogChanged += LogChanged; };
+            this.Unloaded += (s, e) => LogEntryModel.Instance.LogChanged -= LogChanged;
             this.DataContext = LogEntryModel.Instance;
 
-            // Saving writes only when the path contains ".txt" or ".csv", and this default path
-            // has neither.
-            fileDialog.Text = @"C:\alarm_configurator_log";
+            // Saving writes only when the path contains ".txt" or ".csv"; the default path saves
+            // text.
+            fileDialog.Text = @"C:\alarm_configurator_log.txt";
         }
 
         private void LogChanged(object sender, EventArgs e)
