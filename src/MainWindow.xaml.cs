@@ -36,7 +36,7 @@ namespace AlarmConfiguration
 
             // The event can be raised off the UI thread, so the button and label updates are
             // dispatched. A serial disconnect also ends any remote broker session.
-            UartCommunication.Communication.Instance.Disconnected += (s, e) =>
+            EventHandler disconnected = (s, e) =>
             {
                 Application.Current.Dispatcher.Invoke(delegate
                 {
@@ -44,15 +44,26 @@ namespace AlarmConfiguration
                     if (Settings.Instance.Connected) MqttConnection.Instance.Disconnect();
                 });
             };
+            UartCommunication.Communication.Instance.Disconnected += disconnected;
 
             // System.Timers.Timer fires on a thread-pool thread. Its handler marshals to the UI
             // thread before touching controls or session state. A tick every 500 ms keeps the
-            // countdown current. It stops with the window, so a window left by Switch system asks
-            // nothing and closes no port.
+            // countdown current. It stops with the window, and the window lets go of the shared
+            // links' events, so a window left by Switch system asks nothing and closes no port.
             var timer = new Timer() {Interval = 500, AutoReset = true};
             timer.Elapsed += TimerOnElapsed;
             timer.Start();
-            Closed += (s, e) => timer.Stop();
+            Closed += (s, e) =>
+            {
+                timer.Stop();
+                System.Instance.UploadProgressEvent -= UploadProgress;
+                UartCommunication.Communication.Instance.Disconnected -= disconnected;
+                Parser.Instance.IncorrectPassword -= IncorrectPassword;
+                Settings.Instance.OnlineChanged -= OnlineChanged;
+                MqttParser.Instance.PingReceived -= PingReceived;
+                MqttParser.Instance.EspOnline -= EspOnlineReceived;
+                MqttParser.Instance.SimOnline -= SimOnlineReceived;
+            };
 
             Parser.Instance.IncorrectPassword += IncorrectPassword;
             Settings.Instance.OnlineChanged += OnlineChanged;
@@ -368,14 +379,12 @@ namespace AlarmConfiguration
             }
             else if (Settings.Instance.IsOnline)
             {
-                // In the remote branch the progress window is shown before the confirmation, so it
-                // stays open even if the user answers No.
-                LoadFromDeviceProgress loadFromDeviceProgress = new LoadFromDeviceProgress();
-                loadFromDeviceProgress.Show();
-
                 if (MessageBoxEx.ShowEx(Translations.MenuWindowDownloadWarning, Translations.Warning,
                         MessageBoxButtonEx.YesNo, MessageBoxImage.Warning) == MessageBoxResultEx.Yes)
                 {
+                    // As for uploads, the progress window opens before the transfer is queued.
+                    LoadFromDeviceProgress loadFromDeviceProgress = new LoadFromDeviceProgress();
+                    loadFromDeviceProgress.Show();
                     System.Instance.LoadFromDeviceByMqtt();
                 }
             }
