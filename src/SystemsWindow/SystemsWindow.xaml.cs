@@ -189,8 +189,9 @@ namespace AlarmConfiguration.SystemsWindow
             else if (result == MessageBoxResult.No)
             {
                 // No puts the items back after 100 ms on the UI thread, because the collection
-                // cannot be changed while it is still raising this event. The list is then
-                // re-sorted by AlarmSystem's comparison.
+                // cannot be changed while it is still raising this event. They go back into the
+                // collection they left, not one Refresh has since read from the database. The
+                // list is then re-sorted by AlarmSystem's comparison.
                 var item = new System.Timers.Timer()
                 {
                     Interval = 100,
@@ -202,9 +203,9 @@ namespace AlarmConfiguration.SystemsWindow
                     {
                         foreach (Data.AlarmSystem oldItem in e.OldItems)
                         {
-                            Systems.Add(oldItem);
+                            ((ObservableCollection<Data.AlarmSystem>)sender).Add(oldItem);
                         }
-                        Systems.Sort();
+                        ((ObservableCollection<Data.AlarmSystem>)sender).Sort();
                     });
                 };
                 item.Start();
