@@ -205,8 +205,8 @@ namespace AlarmConfiguration.SystemSettings
         /// </summary>
         private void OnSetTextChanged(DependencyPropertyChangedEventArgs e)
         {
-            // The new value must not be null, since ToString is called on it directly.
-            TextBoxText = e.NewValue.ToString();
+            // The property holds a string; a source that became null passes on null.
+            TextBoxText = (string)e.NewValue;
         }
 
         /// <summary>
