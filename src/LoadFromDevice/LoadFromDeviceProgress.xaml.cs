@@ -37,7 +37,10 @@ namespace AlarmConfiguration.LoadFromDevice {
         }
 
         private void UpdateProgressBar (object sender, System.ComponentModel.PropertyChangedEventArgs e) {
-            if ( !MqttConnection.Instance.Client.IsConnected ) Close ();
+            if ( !MqttConnection.Instance.Client.IsConnected ) {
+                Close ();
+                return;
+            }
             int AllMessageAmout = MqttConnection.Instance.AllMessagesAmount;
             // A total of zero closes the window and returns before the bar or the percentage are
             // touched.
@@ -83,7 +86,9 @@ namespace AlarmConfiguration.LoadFromDevice {
         [UsedImplicitly]
         private void MetroWindow_Closed ( object sender, EventArgs e ) {
             // Runs for every way the window closes, including completion and disconnect, so
-            // sending stops in each case, and remote polling resumes.
+            // sending stops in each case, and remote polling resumes. The duration timer stops
+            // with it.
+            timer.Stop ();
             MqttConnection.Instance.StopSendingMessages ();
             SystemLoaded.System.Instance.ProgMqttType = SystemLoaded.System.ProgressType.Scan;
         }

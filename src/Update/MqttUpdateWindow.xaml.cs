@@ -21,6 +21,8 @@ namespace AlarmConfiguration.Update
             InitializeComponent();
 
             UpdateModel.Instance.PropertyChanged += UpdateProgressBar;
+            // The shared model must not keep a closed window alive or update its controls.
+            Closed += (s, e) => UpdateModel.Instance.PropertyChanged -= UpdateProgressBar;
             _packageFiles = packageFiles;
             ServerTextBox.Text = Properties.Settings.Default.UpdateServer;
             PortNumericUpDown.Value = int.Parse("10001");
