@@ -69,6 +69,10 @@ namespace AlarmConfiguration.Clocks
             clockModel.Load();
             this.DataContext = (clockModel);
             clockModel.Loaded += ClockModel_Loaded;
+            // Listens only while shown, so the singleton holds no page that was left; shown again,
+            // the page rebinds to any load it missed.
+            this.Loaded += (s, e) => { clockModel.Loaded -= ClockModel_Loaded; clockModel.Loaded += ClockModel_Loaded; ClockModel_Loaded(s, e); };
+            this.Unloaded += (s, e) => clockModel.Loaded -= ClockModel_Loaded;
         }
 
         private void ClockModel_Loaded(object sender, EventArgs e)

@@ -138,6 +138,10 @@ namespace AlarmConfiguration.Communication.Cloud
             // The model already raised its first Loaded inside its constructor, so this handler
             // only sees later reloads.
             CloudSettingsModel.Instance.Loaded += CloudSettingsModel_Loaded;
+            // Listens only while shown, so the singleton holds no page that was left; shown again,
+            // the page rebinds to any load it missed.
+            this.Loaded += (s, e) => { CloudSettingsModel.Instance.Loaded -= CloudSettingsModel_Loaded; CloudSettingsModel.Instance.Loaded += CloudSettingsModel_Loaded; CloudSettingsModel_Loaded(s, e); };
+            this.Unloaded += (s, e) => CloudSettingsModel.Instance.Loaded -= CloudSettingsModel_Loaded;
         }
 
         private void CloudSettingsModel_Loaded(object sender, EventArgs e)
