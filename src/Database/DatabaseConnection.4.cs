@@ -275,11 +275,8 @@ namespace AlarmConfiguration.Database
 
 					Clip.Clip clip;
 					// Clip rows arrive ordered by num and then output_num, so the first row of
-					// each clip creates it and later rows reuse it. This assumes clip numbers
-					// start at 1 and have no gaps. With nums 1, 2, 3, the row for num 3 sees Count
-					// 2 and adds the third clip, while another row for num 2 sees Count 3 and
-					// picks result[1].
-					if (result.Count < num)
+					// each clip creates it and later rows reuse it, the last clip added.
+					if (result.Count == 0 || result.Last().Num != num)
 					{
 						clip =
 							new Clip.Clip()
@@ -293,9 +290,7 @@ namespace AlarmConfiguration.Database
 					}
 					else
 					{
-						// A num at or below Count is taken as a clip already built. The num - 1
-						// turns the 1-based clip number into a list index.
-						clip = result.ElementAt(num - 1);
+						clip = result.Last();
 					}
 
 					// Only output numbers 0 to 18 are copied into ControlTypeO. Rows with a higher
