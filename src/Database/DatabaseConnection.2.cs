@@ -106,13 +106,14 @@ namespace AlarmConfiguration.Database
 
         /// <summary>
         /// Reads the keypad settings for one system in ascending num order. Zero rows give an empty
-        /// list. This query does not join the ambient Transaction.
+        /// list.
         /// </summary>
         public IList<KeyPadOptions> KeyPadOptions(int systemId)
         {
             using (SqliteCommand command = new SqliteCommand(
                 "SELECT * FROM KeyPadSettings WHERE system_id = @SystemId ORDER BY num;", Connection))
             {
+                command.Transaction = Transaction;
                 command.Parameters.AddWithValue("@SystemId", systemId);
                 SqliteDataReader reader = command.ExecuteReader();
                 IList<KeyPadOptions> keyPadOptionsList = new List<KeyPadOptions>();
@@ -262,11 +263,11 @@ namespace AlarmConfiguration.Database
         //  Outputs
         public IList<Output> Outputs(int systemId)
         {
-            // Reads the outputs for one system ordered by num. The reader is never given the
-            // Transaction.
+            // Reads the outputs for one system ordered by num.
             using (SqliteCommand command = new SqliteCommand(
                 "SELECT * FROM Outputs WHERE system_id = @SystemId ORDER BY num;", Connection))
             {
+                command.Transaction = Transaction;
                 command.Parameters.AddWithValue("@SystemId", systemId);
                 SqliteDataReader reader = command.ExecuteReader();
                 IList<Output> outputs = new List<Output>();
@@ -379,6 +380,7 @@ namespace AlarmConfiguration.Database
             using (SqliteCommand command = new SqliteCommand(
                 "SELECT * FROM Lines WHERE system_id = @SystemId ORDER BY num;", Connection))
             {
+                command.Transaction = Transaction;
                 command.Parameters.AddWithValue("@SystemId", systemId);
                 SqliteDataReader reader = command.ExecuteReader();
                 IList<Line> lines = new List<Line>();
@@ -564,6 +566,7 @@ namespace AlarmConfiguration.Database
             using (SqliteCommand command = new SqliteCommand(
                 "SELECT * FROM Partitions WHERE system_id = @SystemId ORDER BY num;", Connection))
             {
+                command.Transaction = Transaction;
                 command.Parameters.AddWithValue("@SystemId", systemId);
                 SqliteDataReader reader = command.ExecuteReader();
                 IList<Partition> partitions = new List<Partition>();
@@ -668,6 +671,7 @@ namespace AlarmConfiguration.Database
             using (SqliteCommand command = new SqliteCommand(
                 "SELECT * FROM Systems;", Connection))
             {
+                command.Transaction = Transaction;
                 SqliteDataReader reader = command.ExecuteReader();
                 IList<AlarmSystem> systems = new List<AlarmSystem>();
                 while (reader.Read())

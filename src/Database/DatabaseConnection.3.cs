@@ -47,6 +47,7 @@ namespace AlarmConfiguration.Database
 
             using (var tableCmd = new SqliteCommand(query, Connection))
             {
+                tableCmd.Transaction = Transaction;
                 tableCmd.Parameters.AddWithValue("@Id", system.Id);
 
                 var reader = tableCmd.ExecuteReader();
@@ -78,6 +79,7 @@ namespace AlarmConfiguration.Database
             var query = "SELECT * FROM AlarmCodes WHERE system_id = @SystemId;";
             using (var tableCmd = new SqliteCommand(query, Connection))
             {
+                tableCmd.Transaction = Transaction;
                 tableCmd.Parameters.AddWithValue("@SystemId", systemId);
 
                 var reader = tableCmd.ExecuteReader();
@@ -206,6 +208,7 @@ namespace AlarmConfiguration.Database
             var query = "SELECT * FROM ArmDisarmOtherCodes WHERE system_id = @SystemId;";
             using (var tableCmd = new SqliteCommand(query, Connection))
             {
+                tableCmd.Transaction = Transaction;
                 tableCmd.Parameters.AddWithValue("@SystemId", systemId);
 
                 var reader = tableCmd.ExecuteReader();
@@ -300,6 +303,7 @@ namespace AlarmConfiguration.Database
             var query = "SELECT * FROM ArmDisarmUsersCodes WHERE system_id = @SystemId ORDER BY num;";
             using (var tableCmd = new SqliteCommand(query, Connection))
             {
+                tableCmd.Transaction = Transaction;
                 tableCmd.Parameters.AddWithValue("@SystemId", systemId);
 
                 var reader = tableCmd.ExecuteReader();
@@ -383,6 +387,7 @@ namespace AlarmConfiguration.Database
             var query = "SELECT * FROM KeypadsCodes WHERE system_id = @SystemId ORDER BY num;";
             using (var tableCmd = new SqliteCommand(query, Connection))
             {
+                tableCmd.Transaction = Transaction;
                 tableCmd.Parameters.AddWithValue("@SystemId", systemId);
 
                 var reader = tableCmd.ExecuteReader();
@@ -464,6 +469,7 @@ namespace AlarmConfiguration.Database
             var query = "SELECT * FROM ZonesCodes WHERE system_id = @SystemId ORDER BY num;";
             using (var tableCmd = new SqliteCommand(query, Connection))
             {
+                tableCmd.Transaction = Transaction;
                 tableCmd.Parameters.AddWithValue("@SystemId", systemId);
 
                 var reader = tableCmd.ExecuteReader();
@@ -560,6 +566,7 @@ namespace AlarmConfiguration.Database
             var query = "SELECT * FROM MainWarnings WHERE system_id = @SystemId;";
             using (var tableCmd = new SqliteCommand(query, Connection))
             {
+                tableCmd.Transaction = Transaction;
                 tableCmd.Parameters.AddWithValue("@SystemId", systemId);
 
                 var reader = tableCmd.ExecuteReader();

@@ -172,6 +172,7 @@ namespace AlarmConfiguration.Database
 
 			using (var command = new SqliteCommand(query, Connection))
 			{
+				command.Transaction = Transaction;
 				command.Parameters.AddWithValue("@SystemId", systemId);
 
 				var reader = command.ExecuteReader();
@@ -262,6 +263,7 @@ namespace AlarmConfiguration.Database
 
 			using (var command = new SqliteCommand(query, Connection))
 			{
+				command.Transaction = Transaction;
 				command.Parameters.AddWithValue("@SystemId", systemId);
 
 				var reader = command.ExecuteReader();
@@ -407,6 +409,7 @@ namespace AlarmConfiguration.Database
 
 			using (var command = new SqliteCommand(query, Connection))
 			{
+				command.Transaction = Transaction;
 				command.Parameters.AddWithValue("@SystemId", systemId);
 
 				var reader = command.ExecuteReader();
@@ -497,6 +500,7 @@ namespace AlarmConfiguration.Database
 
 			using (var command = new SqliteCommand(query, Connection))
 			{
+				command.Transaction = Transaction;
 				command.Parameters.AddWithValue("@SystemId", systemId);
 
 				var reader = command.ExecuteReader();

@@ -115,6 +115,7 @@ namespace AlarmConfiguration.Database
                 new SqliteCommand(@"SELECT * FROM RemoteConnectionMemory WHERE system_id = @SystemId LIMIT 1;",
                     Connection))
             {
+                cmd.Transaction = Transaction;
                 cmd.Parameters.AddWithValue(@"@SystemId", systemId);
                 SqliteDataReader reader = cmd.ExecuteReader();
                 IList<RemoteConnectionMemory> connectionMemories = new List<RemoteConnectionMemory>();

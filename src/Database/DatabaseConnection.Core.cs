@@ -25,8 +25,7 @@ namespace AlarmConfiguration.Database
         public SqliteConnection Connection { get; }
 
         /// <summary>
-        /// The transaction BeginTransaction opened, or null. Writes join it; reads must run
-        /// outside it.
+        /// The transaction BeginTransaction opened, or null. Reads and writes join it.
         /// </summary>
         public SqliteTransaction Transaction { get; private set; }
 
@@ -367,6 +366,7 @@ namespace AlarmConfiguration.Database
         private SqliteCommand SelectRow(string table, int systemId)
         {
             var command = new SqliteCommand($"SELECT * FROM {table} WHERE system_id = @SystemId;", Connection);
+            command.Transaction = Transaction;
             command.Parameters.AddWithValue("@SystemId", systemId);
             return command;
         }

@@ -108,8 +108,8 @@ namespace AlarmConfiguration.Database
                 "WHERE system_id = @SystemId " +
                 "ORDER BY num;", Connection))
             {
-                // Reads do not attach the open transaction. The reader is left to the caller's
-                // connection lifetime.
+                // The reader is left to the caller's connection lifetime.
+                command.Transaction = Transaction;
                 command.Parameters.AddWithValue("@SystemId", systemId);
                 var usersReader = command.ExecuteReader();
                 IList<User> users = new List<User>();
@@ -234,6 +234,7 @@ namespace AlarmConfiguration.Database
                 "WHERE system_id = @SystemId " +
                 "ORDER BY num;", Connection))
             {
+                command.Transaction = Transaction;
                 command.Parameters.AddWithValue("@SystemId", systemId);
                 var smsNotificationReader = command.ExecuteReader();
                 IList<SmsNotification.SmsNotification> smsNotifications = new List<SmsNotification.SmsNotification>();
@@ -321,6 +322,7 @@ namespace AlarmConfiguration.Database
                 "FROM ServiceSettings " +
                 "WHERE system_id = @SystemId;", Connection))
             {
+                command.Transaction = Transaction;
                 command.Parameters.AddWithValue("@SystemId", systemId);
                 var serviceSettingsReader = command.ExecuteReader();
                 ServiceSettings serviceSettings = new ServiceSettings();
@@ -410,6 +412,7 @@ namespace AlarmConfiguration.Database
                 "WHERE system_id = @SystemId " +
                 "ORDER BY num;", Connection))
             {
+                command.Transaction = Transaction;
                 command.Parameters.AddWithValue("@SystemId", systemId);
                 var monitoringReader = command.ExecuteReader();
                 IList<Monitoring> monitorings = new List<Monitoring>();
@@ -546,6 +549,7 @@ namespace AlarmConfiguration.Database
                 "WHERE system_id = @SystemId " +
                 "ORDER BY num;", Connection))
             {
+                command.Transaction = Transaction;
                 command.Parameters.AddWithValue("@SystemId", systemId);
                 var expandersReader = command.ExecuteReader();
                 IList<Expander> users = new List<Expander>();
@@ -618,6 +622,7 @@ namespace AlarmConfiguration.Database
                 "WHERE system_id = @SystemId " +
                 "ORDER BY num;", Connection))
             {
+                command.Transaction = Transaction;
                 command.Parameters.AddWithValue("@SystemId", systemId);
                 var keypadReader = command.ExecuteReader();
                 IList<KeyPad> keyPads = new List<KeyPad>();

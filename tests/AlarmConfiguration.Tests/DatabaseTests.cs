@@ -64,6 +64,33 @@ namespace AlarmConfiguration.Tests
             Assert.Equal(0L, orphans.ExecuteScalar());
         }
 
+        /// <summary>
+        /// Job 19: a CLIP number after a gap comes back once, with its outputs. Job 2: a read
+        /// inside the save's open transaction works.
+        /// </summary>
+        [Fact]
+        public void ClipAfterAGapComesBackOnceAndReadsJoinTheOpenTransaction()
+        {
+            var system = TestSupport.NewSystem();
+            var clip = new Clip.Clip { Num = 2, Phone = "123" };
+            clip.ControlTypeO[3] = Clip.Clip.ClipControlType.TurnOn;
+            Db.ClipUpdate(system.Id, new[] { clip });
+
+            var read = Assert.Single(Db.Clip(system.Id));
+            Assert.Equal((byte)2, read.Num);
+            Assert.Equal(Clip.Clip.ClipControlType.TurnOn, read.ControlTypeO[3]);
+
+            Db.BeginTransaction();
+            try
+            {
+                Assert.Equal("123", Db.Clip(system.Id).Single().Phone);
+            }
+            finally
+            {
+                Db.RollbackTransaction();
+            }
+        }
+
         [Fact]
         public void PasswordChangeNeedsTheOldOneAndRekeysTheFile()
         {
