@@ -7,7 +7,7 @@ namespace AlarmConfiguration.Database
         // https://stackoverflow.com/questions/46960268/c-sharp-conn-open-vs-conn-opentopassword-pragma-key-sqlcipher
         public static void OpenWithPassword(this SqliteConnection connection, string password)
         {
-            var cmd = connection.CreateCommand();
+            using var cmd = connection.CreateCommand();
             // SQLite3 Multiple Ciphers needs the key before any statement reads the file, so the
             // password is quoted here as quote() would, not by a SELECT.
             string quotedPassword = "'" + password.Replace("'", "''") + "'";
@@ -21,7 +21,7 @@ namespace AlarmConfiguration.Database
         /// </summary>
         public static void ChangePassword(this SqliteConnection connection, string password)
         {
-            var cmd = connection.CreateCommand();
+            using var cmd = connection.CreateCommand();
             cmd.CommandText = "SELECT quote($password);";
             cmd.Parameters.AddWithValue("$password", password);
 
