@@ -153,9 +153,8 @@ namespace AlarmConfiguration.Clocks
 
         public string Name
         {
-            // All 20 bytes are decoded, so zero padding comes back as trailing '\0' characters in
-            // the string.
-            get { return Encoding.UTF8.GetString(thisClock.name); }
+            // The name without its zero padding.
+            get { return Encoding.UTF8.GetString(thisClock.name).Trim('\0'); }
             set
             {
                 int len = thisClock.name.Length;

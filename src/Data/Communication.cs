@@ -34,7 +34,7 @@ public class CommunicationGSM : INotifyPropertyChanged
     /// </summary>
     public string GPRS_APN
     {
-        get => System.Text.Encoding.UTF8.GetString(thisGsm.gprsApn);
+        get => System.Text.Encoding.UTF8.GetString(thisGsm.gprsApn).Trim('\0');
         set
         {
             var s = thisGsm.gprsApn.Length;
@@ -50,7 +50,7 @@ public class CommunicationGSM : INotifyPropertyChanged
 
     public string APNUser
     {
-        get => System.Text.Encoding.UTF8.GetString(thisGsm.apnUser);
+        get => System.Text.Encoding.UTF8.GetString(thisGsm.apnUser).Trim('\0');
         set
         {
             var s = thisGsm.apnUser.Length;
@@ -66,7 +66,7 @@ public class CommunicationGSM : INotifyPropertyChanged
 
     public string APNPassword
     {
-        get => System.Text.Encoding.UTF8.GetString(thisGsm.apnPassword);
+        get => System.Text.Encoding.UTF8.GetString(thisGsm.apnPassword).Trim('\0');
         set
         {
             var s = thisGsm.apnPassword.Length;
@@ -81,7 +81,7 @@ public class CommunicationGSM : INotifyPropertyChanged
 
     public string SIM_PinCode
     {
-        get => System.Text.Encoding.UTF8.GetString(thisGsm.simPinCode);
+        get => System.Text.Encoding.UTF8.GetString(thisGsm.simPinCode).Trim('\0');
         set
         {
             var s = thisGsm.simPinCode.Length;

@@ -145,12 +145,11 @@ namespace AlarmConfiguration.Data
         }
 
         /// <summary>
-        /// The getter decodes the whole buffer, so unused trailing zero bytes come back as '\0'
-        /// characters in the string.
+        /// The getters return the text without the zero padding of its field.
         /// </summary>
         public string Ssid
         {
-            get => Encoding.UTF8.GetString(thisTcp.ssid);
+            get => Encoding.UTF8.GetString(thisTcp.ssid).Trim('\0');
             set
             {
                 int bufferLength = thisTcp.ssid.Length;
@@ -166,7 +165,7 @@ namespace AlarmConfiguration.Data
 
         public string WiFiPassword
         {
-            get => Encoding.UTF8.GetString(thisTcp.wifiPassword);
+            get => Encoding.UTF8.GetString(thisTcp.wifiPassword).Trim('\0');
             set
             {
                 int bufferLength = thisTcp.wifiPassword.Length;
@@ -179,7 +178,7 @@ namespace AlarmConfiguration.Data
 
         public string Ip
         {
-            get => Encoding.UTF8.GetString(thisTcp.ip);
+            get => Encoding.UTF8.GetString(thisTcp.ip).Trim('\0');
             set
             {
                 int bufferLength = thisTcp.ip.Length;
@@ -192,7 +191,7 @@ namespace AlarmConfiguration.Data
 
         public string Mask
         {
-            get => Encoding.UTF8.GetString(thisTcp.mask);
+            get => Encoding.UTF8.GetString(thisTcp.mask).Trim('\0');
             set
             {
                 int bufferLength = thisTcp.mask.Length;
@@ -205,7 +204,7 @@ namespace AlarmConfiguration.Data
 
         public string Gateway
         {
-            get => Encoding.UTF8.GetString(thisTcp.gateway);
+            get => Encoding.UTF8.GetString(thisTcp.gateway).Trim('\0');
             set
             {
                 int bufferLength = thisTcp.gateway.Length;
@@ -218,7 +217,7 @@ namespace AlarmConfiguration.Data
 
         public string Dns1
         {
-            get => Encoding.UTF8.GetString(thisTcp.dns1);
+            get => Encoding.UTF8.GetString(thisTcp.dns1).Trim('\0');
             set
             {
                 int bufferLength = thisTcp.dns1.Length;
@@ -231,7 +230,7 @@ namespace AlarmConfiguration.Data
 
         public string Dns2
         {
-            get => Encoding.UTF8.GetString(thisTcp.dns2);
+            get => Encoding.UTF8.GetString(thisTcp.dns2).Trim('\0');
             set
             {
                 int bufferLength = thisTcp.dns2.Length;

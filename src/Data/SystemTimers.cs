@@ -133,12 +133,11 @@ namespace AlarmConfiguration.Data
         }
 
         /// <summary>
-        /// The getter returns all 65 bytes decoded, so trailing '\0' characters remain in the
-        /// string.
+        /// The getter returns the host name without the zero padding of its 65 bytes.
         /// </summary>
         public string NtpServer
         {
-            get => Encoding.UTF8.GetString(thisTimers.ntpServer);
+            get => Encoding.UTF8.GetString(thisTimers.ntpServer).Trim('\0');
             set
             {
                 int bufferLength = thisTimers.ntpServer.Length;

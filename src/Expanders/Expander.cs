@@ -86,8 +86,8 @@ namespace AlarmConfiguration.Expanders
 		}
 		public string Name
 		{
-			// All 20 bytes are decoded, so unused trailing zeros appear as '\0' characters.
-			get { return Encoding.UTF8.GetString(thisObject.name); }
+			// The name without its zero padding.
+			get { return Encoding.UTF8.GetString(thisObject.name).Trim('\0'); }
 			set
 			{
 				int NameArrayMaxLength = thisObject.name.Length;

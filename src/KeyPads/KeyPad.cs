@@ -330,9 +330,8 @@ namespace AlarmConfiguration.KeyPads
 
 		public string Name
 		{
-			// Decodes all 20 bytes, so unused trailing zero bytes come back as '\0' characters in
-			// the string.
-			get => Encoding.UTF8.GetString(thisKeypad.name);
+			// The name without its zero padding.
+			get => Encoding.UTF8.GetString(thisKeypad.name).Trim('\0');
 			set
 			{
 				int size = thisKeypad.name.Length;

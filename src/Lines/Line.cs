@@ -213,11 +213,11 @@ namespace AlarmConfiguration.Lines
 		}
 
 		/// <summary>
-		/// All 20 bytes are decoded, as in the other records.
+		/// The name without its zero padding, as in the other records.
 		/// </summary>
 		public string Name
 		{
-			get => Encoding.UTF8.GetString(thisLine.name);
+			get => Encoding.UTF8.GetString(thisLine.name).Trim('\0');
 			set
 			{
 				Array.Clear(thisLine.name, 0, thisLine.name.Length);

@@ -182,7 +182,7 @@ namespace AlarmConfiguration.Outputs
 
 		public string Name
 		{
-			get => Encoding.UTF8.GetString(thisOutput.name);
+			get => Encoding.UTF8.GetString(thisOutput.name).Trim('\0');
 			set
 			{
 				Array.Clear(thisOutput.name, 0, thisOutput.name.Length);

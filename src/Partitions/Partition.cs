@@ -94,7 +94,7 @@ namespace AlarmConfiguration.Partitions
 
 		public string Name
 		{
-			get => Encoding.UTF8.GetString(thisPartition.name);
+			get => Encoding.UTF8.GetString(thisPartition.name).Trim('\0');
 			set
 			{
 				Array.Clear(thisPartition.name, 0, thisPartition.name.Length);

@@ -170,8 +170,8 @@ namespace AlarmConfiguration.SmsNotification
 
         public string Name
         {
-            // Decodes all 20 bytes, trailing NUL padding included.
-            get => Encoding.UTF8.GetString(thisSms.name);
+            // The name without its zero padding.
+            get => Encoding.UTF8.GetString(thisSms.name).Trim('\0');
             set
             {
                 var size = thisSms.name.Length;
@@ -310,12 +310,11 @@ namespace AlarmConfiguration.SmsNotification
         
         public string Phone
         {
-            // Decodes all 20 bytes with the NUL padding; the setter strips it off again.
-            get => Encoding.UTF8.GetString(thisSms.phone);
+            // The number without its zero padding.
+            get => Encoding.UTF8.GetString(thisSms.phone).Trim('\0');
             set
             {
-                // Text read from the getter carries NUL padding. Cutting at the first NUL lets
-                // that text pass the pattern.
+                // Text is cut at its first NUL before it is checked against the pattern.
                 var end = value.IndexOf('\0');
                 value = end >= 0 ? value.Substring(0, end) : value;
                 // The pattern allows an optional leading '+' and up to 15 digits, at most 16
@@ -325,7 +324,7 @@ namespace AlarmConfiguration.SmsNotification
                 {
                     var size = thisSms.phone.Length;
                     Array.Clear(thisSms.phone, 0, size);
-                    var newPhone = Encoding.UTF8.GetBytes(value);
+                    var newPhone = Encoding.UTF8.GetBytes(value.Trim());
                     Array.Copy(newPhone, thisSms.phone, Math.Min(newPhone.Length, size));
                     OnPropertyChanged("Phone");
                 }

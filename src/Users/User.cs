@@ -119,7 +119,7 @@ namespace AlarmConfiguration.Users
 
 		public string Name
 		{
-			get => Encoding.UTF8.GetString(thisUser.name);
+			get => Encoding.UTF8.GetString(thisUser.name).Trim((char)0);
 			set
 			{
 				Array.Clear(thisUser.name, 0, thisUser.name.Length);

@@ -9,6 +9,7 @@ using AlarmConfiguration.ReportCodes;
 using AlarmConfiguration.Resources;
 using AlarmConfiguration.Users;
 using Xunit;
+using Hub = AlarmConfiguration.SystemLoaded.System;
 
 namespace AlarmConfiguration.Tests
 {
@@ -61,6 +62,34 @@ namespace AlarmConfiguration.Tests
             Assert.False(SmsMonitoring.FromBytes(sms.ToBytes()).ProgrammingStartedEnded);
 
             Assert.Throws<ArgumentException>(() => MainWarnings.FromBytes(new byte[MainWarnings.Size - 1]));
+        }
+
+        /// <summary>
+        /// Jobs 10, 16 and 17: a text setting reads back as typed, without the zero padding of its
+        /// field; phone numbers are stored without the spaces around them, and an account code
+        /// with a space is refused.
+        /// </summary>
+        [Fact]
+        public void TextSettingsReadBackAsTypedAndRefuseSpaces()
+        {
+            var hub = Hub.Instance;
+            hub.CurrentSystem = TestSupport.NewSystem();
+            Assert.True(hub.LoadComponents());
+
+            hub.CommunicationGSM.GPRS_APN = "web";
+            Assert.Equal("web", hub.CommunicationGSM.GPRS_APN);
+            hub.SystemTimers.NtpServer = "pool.ntp.org";
+            Assert.Equal("pool.ntp.org", hub.SystemTimers.NtpServer);
+
+            var station = hub.MonitoringSettings[0];
+            station.PhoneNumber = " 123456 ";
+            Assert.Equal("123456", station.PhoneNumber);
+            station.Account_1 = "AB";
+            station.Account_1 = "1 2";
+            Assert.Equal("AB", station.Account_1);
+            var sms = hub.SmsNotificationSettings[0];
+            sms.Phone = " 600100200 ";
+            Assert.Equal("600100200", sms.Phone);
         }
 
         /// <summary>

@@ -139,8 +139,8 @@ namespace AlarmConfiguration.Communication.Monitoring
 
         public string Name
         {
-            // Returns all 20 bytes, so unused space appears as trailing '\0' characters.
-            get => Encoding.UTF8.GetString(thisMonitoring.name);
+            // The name without its zero padding.
+            get => Encoding.UTF8.GetString(thisMonitoring.name).Trim('\0');
             set
             {
                 // Clears the whole field, then keeps at most 20 characters and then at most 20
@@ -156,11 +156,10 @@ namespace AlarmConfiguration.Communication.Monitoring
 
         public string PhoneNumber
         {
-            get => Encoding.UTF8.GetString(thisMonitoring.phoneNumber);
+            get => Encoding.UTF8.GetString(thisMonitoring.phoneNumber).Trim('\0');
             set
             {
-                // The getter returns the NUL-padded field, so text bound back from it is cut at
-                // the first '\0' before it is validated.
+                // Text is cut at its first '\0' before it is validated.
                 var index = value.IndexOf('\0');
                 value = index >= 0 ? value.Substring(0, index) : value;
 
@@ -171,7 +170,7 @@ namespace AlarmConfiguration.Communication.Monitoring
                 {
                     var size = thisMonitoring.phoneNumber.Length;
                     Array.Clear(thisMonitoring.phoneNumber, 0, size);
-                    var bytes = Encoding.UTF8.GetBytes(value);
+                    var bytes = Encoding.UTF8.GetBytes(value.Trim());
                     Array.Copy(bytes, thisMonitoring.phoneNumber, Math.Min(bytes.Length, size));
                     OnPropertyChanged(nameof(PhoneNumber));
                 }
@@ -189,7 +188,7 @@ namespace AlarmConfiguration.Communication.Monitoring
                 {
                     thisMonitoring.account[0] = 0;
                 }
-                else if (Regex.IsMatch(value, @"^[0-9 a-f A-F]{1,4}$"))
+                else if (Regex.IsMatch(value, @"^[0-9a-fA-F]{1,4}$"))
                 {
                     thisMonitoring.account[0] = Convert.ToUInt16(value, 16);
                 }
@@ -209,7 +208,7 @@ namespace AlarmConfiguration.Communication.Monitoring
                 {
                     thisMonitoring.account[1] = 0;
                 }
-                else if (Regex.IsMatch(value, @"^[0-9 a-f A-F]{1,4}$"))
+                else if (Regex.IsMatch(value, @"^[0-9a-fA-F]{1,4}$"))
                 {
                     thisMonitoring.account[1] = Convert.ToUInt16(value, 16);
                 }
@@ -227,7 +226,7 @@ namespace AlarmConfiguration.Communication.Monitoring
                 {
                     thisMonitoring.account[2] = 0;
                 }
-                else if (Regex.IsMatch(value, @"^[0-9 a-f A-F]{1,4}$"))
+                else if (Regex.IsMatch(value, @"^[0-9a-fA-F]{1,4}$"))
                 {
                     thisMonitoring.account[2] = Convert.ToUInt16(value, 16);
                 }
@@ -245,7 +244,7 @@ namespace AlarmConfiguration.Communication.Monitoring
                 {
                     thisMonitoring.account[3] = 0;
                 }
-                else if (Regex.IsMatch(value, @"^[0-9 a-f A-F]{1,4}$"))
+                else if (Regex.IsMatch(value, @"^[0-9a-fA-F]{1,4}$"))
                 {
                     thisMonitoring.account[3] = Convert.ToUInt16(value, 16);
                 }
@@ -263,7 +262,7 @@ namespace AlarmConfiguration.Communication.Monitoring
                 {
                     thisMonitoring.account[4] = 0;
                 }
-                else if (Regex.IsMatch(value, @"^[0-9 a-f A-F]{1,4}$"))
+                else if (Regex.IsMatch(value, @"^[0-9a-fA-F]{1,4}$"))
                 {
                     thisMonitoring.account[4] = Convert.ToUInt16(value, 16);
                 }
@@ -281,7 +280,7 @@ namespace AlarmConfiguration.Communication.Monitoring
                 {
                     thisMonitoring.account[5] = 0;
                 }
-                else if (Regex.IsMatch(value, @"^[0-9 a-f A-F]{1,4}$"))
+                else if (Regex.IsMatch(value, @"^[0-9a-fA-F]{1,4}$"))
                 {
                     thisMonitoring.account[5] = Convert.ToUInt16(value, 16);
                 }
@@ -299,7 +298,7 @@ namespace AlarmConfiguration.Communication.Monitoring
                 {
                     thisMonitoring.account[6] = 0;
                 }
-                else if (Regex.IsMatch(value, @"^[0-9 a-f A-F]{1,4}$"))
+                else if (Regex.IsMatch(value, @"^[0-9a-fA-F]{1,4}$"))
                 {
                     thisMonitoring.account[6] = Convert.ToUInt16(value, 16);
                 }
@@ -317,7 +316,7 @@ namespace AlarmConfiguration.Communication.Monitoring
                 {
                     thisMonitoring.account[7] = 0;
                 }
-                else if (Regex.IsMatch(value, @"^[0-9 a-f A-F]{1,4}$"))
+                else if (Regex.IsMatch(value, @"^[0-9a-fA-F]{1,4}$"))
                 {
                     thisMonitoring.account[7] = Convert.ToUInt16(value, 16);
                 }
@@ -330,7 +329,7 @@ namespace AlarmConfiguration.Communication.Monitoring
         {
             // Free text such as an address or a host name; only trimmed and length-limited, never
             // checked for format.
-            get => Encoding.UTF8.GetString(thisMonitoring.ip);
+            get => Encoding.UTF8.GetString(thisMonitoring.ip).Trim('\0');
             set
             {
                 var size = thisMonitoring.ip.Length;
@@ -346,7 +345,7 @@ namespace AlarmConfiguration.Communication.Monitoring
 
         public string KronosPassword
         {
-            get => Encoding.UTF8.GetString(thisMonitoring.kronosPassword);
+            get => Encoding.UTF8.GetString(thisMonitoring.kronosPassword).Trim('\0');
             set
             {
                 // Matches the 17-byte field: either empty, or 1 to 17 characters without
@@ -354,8 +353,8 @@ namespace AlarmConfiguration.Communication.Monitoring
                 int    maxLength = 17;
                 string pattern   = $@"^(?:[^\s]{{1,{maxLength}}}|)$";
 
-                // '\0' is trimmed so the padded value from the getter passes the check when it is
-                // bound back. Input that fails is dropped without notification.
+                // '\0' is trimmed before the check. Input that fails is dropped without
+                // notification.
                 if (Regex.IsMatch(value.Trim('\0'), pattern))
                 {
                     var size = thisMonitoring.kronosPassword.Length;
@@ -573,7 +572,7 @@ namespace AlarmConfiguration.Communication.Monitoring
         /// </summary>
         public string IpBackup
         {
-            get => Encoding.UTF8.GetString(thisMonitoring.ipBackup);
+            get => Encoding.UTF8.GetString(thisMonitoring.ipBackup).Trim('\0');
             set
             {
                 var size = thisMonitoring.ipBackup.Length;
