@@ -165,7 +165,10 @@ namespace AlarmConfiguration.Clocks
                 // and only the first 10 characters remain.
                 var truncateValue = value.Substring(0, Math.Min(value.Length, len));
                 byte[] convertedNameBytes = Encoding.UTF8.GetBytes(truncateValue);
-                Array.Copy(convertedNameBytes, thisClock.name, Math.Min(convertedNameBytes.Length, 20));
+                // The byte cut backs off to the start of a character, so none is stored in half.
+                var count = Math.Min(convertedNameBytes.Length, len);
+                while (count < convertedNameBytes.Length && (convertedNameBytes[count] & 0xC0) == 0x80) count--;
+                Array.Copy(convertedNameBytes, thisClock.name, count);
                 OnPropertyChanged();
             }
         }

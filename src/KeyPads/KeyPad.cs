@@ -340,7 +340,10 @@ namespace AlarmConfiguration.KeyPads
 				// encode to 30 bytes, only 20 bytes are stored, and 10 characters come back.
 				string valueTrunc = value.Substring(0, Math.Min(value.Length, size));
 				byte[] nameBytes = Encoding.UTF8.GetBytes(valueTrunc);
-				Array.Copy(nameBytes, thisKeypad.name, Math.Min(nameBytes.Length, size));
+				// The byte cut backs off to the start of a character, so none is stored in half.
+				int count = Math.Min(nameBytes.Length, size);
+				while (count < nameBytes.Length && (nameBytes[count] & 0xC0) == 0x80) count--;
+				Array.Copy(nameBytes, thisKeypad.name, count);
 				OnPropertyChanged();
 			}
 		}

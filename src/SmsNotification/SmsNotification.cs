@@ -180,7 +180,10 @@ namespace AlarmConfiguration.SmsNotification
                 // two-byte letters encode to 30 bytes, and only the first 20 are kept.
                 var stringToBytes = value.Substring(0, Math.Min(value.Length, size));
                 var newName = Encoding.UTF8.GetBytes(stringToBytes);
-                Array.Copy(newName, thisSms.name, Math.Min(newName.Length, size));
+                // The byte cut backs off to the start of a character, so none is stored in half.
+                var count = Math.Min(newName.Length, size);
+                while (count < newName.Length && (newName[count] & 0xC0) == 0x80) count--;
+                Array.Copy(newName, thisSms.name, count);
                 OnPropertyChanged("Name");
             }
         }
