@@ -185,7 +185,7 @@ namespace AlarmConfiguration.Data
                 Array.Clear(thisTcp.ip, 0, bufferLength);
                 var cropStr = value.Substring(0, Math.Min(value.Length, bufferLength));
                 var stringData = Encoding.UTF8.GetBytes(cropStr);
-                Array.Copy(stringData, thisTcp.ip, Math.Min(stringData.Length, 20));
+                Array.Copy(stringData, thisTcp.ip, Math.Min(stringData.Length, bufferLength));
             }
         }
 
@@ -198,7 +198,7 @@ namespace AlarmConfiguration.Data
                 Array.Clear(thisTcp.mask, 0, bufferLength);
                 var cropStr = value.Substring(0, Math.Min(value.Length, bufferLength));
                 var stringData = Encoding.UTF8.GetBytes(cropStr);
-                Array.Copy(stringData, thisTcp.mask, Math.Min(stringData.Length, 20));
+                Array.Copy(stringData, thisTcp.mask, Math.Min(stringData.Length, bufferLength));
             }
         }
 
@@ -211,7 +211,7 @@ namespace AlarmConfiguration.Data
                 Array.Clear(thisTcp.gateway, 0, bufferLength);
                 var cropStr = value.Substring(0, Math.Min(value.Length, bufferLength));
                 var stringData = Encoding.UTF8.GetBytes(cropStr);
-                Array.Copy(stringData, thisTcp.gateway, Math.Min(stringData.Length, 20));
+                Array.Copy(stringData, thisTcp.gateway, Math.Min(stringData.Length, bufferLength));
             }
         }
 
@@ -224,7 +224,7 @@ namespace AlarmConfiguration.Data
                 Array.Clear(thisTcp.dns1, 0, bufferLength);
                 var cropStr = value.Substring(0, Math.Min(value.Length, bufferLength));
                 var stringData = Encoding.UTF8.GetBytes(cropStr);
-                Array.Copy(stringData, thisTcp.dns1, Math.Min(stringData.Length, 20));
+                Array.Copy(stringData, thisTcp.dns1, Math.Min(stringData.Length, bufferLength));
             }
         }
 
@@ -237,7 +237,7 @@ namespace AlarmConfiguration.Data
                 Array.Clear(thisTcp.dns2, 0, bufferLength);
                 var cropStr = value.Substring(0, Math.Min(value.Length, bufferLength));
                 var stringData = Encoding.UTF8.GetBytes(cropStr);
-                Array.Copy(stringData, thisTcp.dns2, Math.Min(stringData.Length, 20));
+                Array.Copy(stringData, thisTcp.dns2, Math.Min(stringData.Length, bufferLength));
             }
         }
 
