@@ -105,9 +105,8 @@ namespace AlarmConfiguration.Log
             }
             set
             {
-                // The cast takes the offset from the value's Kind and treats Unspecified as local
-                // time.
-                thisLog.dateTime = ((DateTimeOffset)value).ToUnixTimeSeconds();
+                // The inverse of the getter: seconds since 1970, whatever the value's Kind.
+                thisLog.dateTime = (long)(value - new DateTime(1970, 1, 1)).TotalSeconds;
             }
         }
         public byte PartitionNum

@@ -22,9 +22,8 @@ namespace AlarmConfiguration.Structs
             for (var i = 0; i < 17; i++)
             {
                 var date = BitConverter.ToUInt32(data, 1 + i * 4);
-                // The epoch is treated as UTC and shifted to local time. For example, 86400 gives
-                // one day after that local epoch.
-                moduleVersions.CompilationDates[i] = new DateTime(1970, 1, 1).ToLocalTime().AddSeconds(date);
+                // Seconds since the UTC epoch, shown in local time with the offset of that date.
+                moduleVersions.CompilationDates[i] = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc).AddSeconds(date).ToLocalTime();
             }
             return moduleVersions;
         }
