@@ -498,7 +498,7 @@ namespace AlarmConfiguration.SystemSettings
 
         /// <summary>
         /// This is the exact inverse of CalculateTimeZone. A stored hours/minutes pair that matches
-        /// no entry in the list falls through to the final return.
+        /// no entry in the list falls through to the final return, UTC.
         /// </summary>
         private int CalculateTimeZoneComboBoxIndex()
         {
@@ -576,7 +576,7 @@ namespace AlarmConfiguration.SystemSettings
                 return 35;
             if (System.Instance.SystemTimers.TimeZoneHours == 14 && System.Instance.SystemTimers.TimeZoneMinutes == 0)
                 return 36;
-            return 13;
+            return 14;
         }
 
         /// <summary>
