@@ -18,7 +18,18 @@ namespace AlarmConfiguration.Log
         {
             // On success the LogPage frame moves to the HTTP log page; on failure this page stays
             // and shows the message.
-            if (await HttpConnection.Instance.Login(this.LoginBox.Text, this.PasswordBox.Password))
+            // A cloud that cannot be reached is shown here too, instead of escaping the handler.
+            bool loggedIn;
+            try
+            {
+                loggedIn = await HttpConnection.Instance.Login(this.LoginBox.Text, this.PasswordBox.Password);
+            }
+            catch (System.Exception ex)
+            {
+                this.LoginResult.Content = ex.Message;
+                return;
+            }
+            if (loggedIn)
             {
                 _logPage.LogEntry.Navigate(new LogEntryPage());
             }
