@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Data.Common;
 using AlarmConfiguration.Data;
 using AlarmConfiguration.KeyPads;
 using AlarmConfiguration.Lines;

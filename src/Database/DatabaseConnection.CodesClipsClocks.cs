@@ -1,11 +1,9 @@
-using AlarmConfiguration.Clip;
 using AlarmConfiguration.Clocks;
 using AlarmConfiguration.ReportCodes;
 using Microsoft.Data.Sqlite;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Windows;
 
 // ReSharper disable AccessToDisposedClosure InconsistentNaming
 

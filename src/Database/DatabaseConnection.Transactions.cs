@@ -1,13 +1,8 @@
 using System.Collections.Generic;
 using System.Linq;
-using System.Windows;
-using System.Windows.Input;
 using Microsoft.Data.Sqlite;
 using AlarmConfiguration.RemoteConnectionMemories;
 using AlarmConfiguration.ReportCodes;
-using AlarmConfiguration.Users;
-using Newtonsoft.Json;
-using Cursor = System.Windows.Input.Cursor;
 
 namespace AlarmConfiguration.Database
 {

@@ -1,13 +1,11 @@
 using System;
 using System.Collections.Generic;
-using System.Data.Common;
 using System.Globalization;
 using Microsoft.Data.Sqlite;
 using AlarmConfiguration.Communication.Monitoring;
 using AlarmConfiguration.Data;
 using AlarmConfiguration.Expanders;
 using AlarmConfiguration.KeyPads;
-using AlarmConfiguration.SmsNotification;
 using AlarmConfiguration.Users;
 
 namespace AlarmConfiguration.Database
