@@ -295,7 +295,7 @@ namespace AlarmConfiguration.Database
 
 					// Only output numbers 0 to 18 are copied into ControlTypeO. Rows with a higher
 					// output_num are read but dropped.
-					if (outputNum < 19)
+					if (outputNum < Constants.CONFIG_OUTPUT_NUM)
 					{
 						// The stored action is narrowed to a byte before the enum cast, the same
 						// width that ClipUpdate writes with (byte)control.
