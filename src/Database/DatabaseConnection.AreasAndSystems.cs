@@ -727,7 +727,7 @@ namespace AlarmConfiguration.Database
         /// </summary>
         public bool AlarmSystemUpdate(AlarmSystem system)
         {
-            using (SqliteCommand deleteCommand = new SqliteCommand(
+            using (SqliteCommand updateCommand = new SqliteCommand(
                 "UPDATE Systems SET " +
                 "name=@Name, " +
                 "date=@Date, " +
@@ -737,13 +737,13 @@ namespace AlarmConfiguration.Database
             {
                 if (Transaction != null)
                 {
-                    deleteCommand.Transaction = Transaction;
+                    updateCommand.Transaction = Transaction;
                 }
-                deleteCommand.Parameters.AddWithValue("@Id", system.Id);
-                deleteCommand.Parameters.AddWithValue("@Name", system.Name);
-                deleteCommand.Parameters.AddWithValue("@Date", system.Date);
-                deleteCommand.Parameters.AddWithValue("@ModifyDate", DateTime.Now);
-                deleteCommand.ExecuteNonQuery();
+                updateCommand.Parameters.AddWithValue("@Id", system.Id);
+                updateCommand.Parameters.AddWithValue("@Name", system.Name);
+                updateCommand.Parameters.AddWithValue("@Date", system.Date);
+                updateCommand.Parameters.AddWithValue("@ModifyDate", DateTime.Now);
+                updateCommand.ExecuteNonQuery();
             }
 
             return true;

@@ -13,10 +13,10 @@ namespace AlarmConfiguration.Database
         /// </summary>
         public bool AlarmSystemPinCodeUpdate(AlarmSystem system, int? pinCode)
         {
-            var insertCmd = "UPDATE Systems " +
+            var updateCmd = "UPDATE Systems " +
                         "SET pin_code=@PinCode " +
                         "WHERE id=@Id;";
-            using (var tableCmd = new SqliteCommand(insertCmd, Connection))
+            using (var tableCmd = new SqliteCommand(updateCmd, Connection))
             {
                 // The command is attached to the shared Transaction only when one is open;
                 // otherwise it runs in autocommit mode.
@@ -157,7 +157,7 @@ namespace AlarmConfiguration.Database
         /// </summary>
         public bool AlarmCodesUpdate(int systemId, AlarmCodes alarmCodes)
         {
-            var insertCmd = "UPDATE AlarmCodes SET" +
+            var updateCmd = "UPDATE AlarmCodes SET" +
                 "     panic_code_event = @PanicCodeEvent," +
                 "     panic_code_restore = @PanicCodeRestore," +
                 "     fire_code_event = @FireCodeEvent," +
@@ -171,7 +171,7 @@ namespace AlarmConfiguration.Database
                 "     holdup_code_event = @HoldupAlarmCodeEvent," +
                 "     holdup_code_restore = @HoldupAlarmCodeEventRestore " +
                 "WHERE system_id = @SystemId;";
-            using (var tableCmd = new SqliteCommand(insertCmd, Connection))
+            using (var tableCmd = new SqliteCommand(updateCmd, Connection))
             {
                 if (Transaction != null)
                 {
@@ -266,7 +266,7 @@ namespace AlarmConfiguration.Database
         /// </summary>
         public bool ArmDisarmOtherCodesUpdate(int systemId, ArmDisarmOtherCodes armDisarmOtherCodes)
         {
-            var insertCmd = "UPDATE ArmDisarmOtherCodes SET" +
+            var updateCmd = "UPDATE ArmDisarmOtherCodes SET" +
                 "     key_switch_event = @KeySwitchEvent," +
                 "     key_switch_restore = @KeySwitchRestore," +
                 "     auto_arm_disarm_event = @AutoArmDisarmEvent," +
@@ -274,7 +274,7 @@ namespace AlarmConfiguration.Database
                 "     quick_arm_event = @QuickArmEvent," +
                 "     auto_arm_fail_event = @AutoArmFailEvent " +
                 "WHERE system_id = @SystemId;";
-            using (var tableCmd = new SqliteCommand(insertCmd, Connection))
+            using (var tableCmd = new SqliteCommand(updateCmd, Connection))
             {
                 if (Transaction != null)
                 {
@@ -334,7 +334,7 @@ namespace AlarmConfiguration.Database
         /// inserted again. An empty list leaves the system with no user rows. Nothing here removes
         /// duplicate Num values, so whatever the caller passes is stored as given.
         /// </summary>
-        public bool ArmDisarmUsersCodesUpdate(int systemId, IList<ArmDisarmUsersCodes> armDisarmOtherCodes)
+        public bool ArmDisarmUsersCodesUpdate(int systemId, IList<ArmDisarmUsersCodes> armDisarmUsersCodes)
         {
             // The delete and the inserts that follow share the open Transaction when there is one.
             // Without a transaction, a failed insert leaves the table with only the rows written
@@ -353,7 +353,7 @@ namespace AlarmConfiguration.Database
             }
 
             // Each item gets its own command, created inside the loop and disposed after it runs.
-            foreach (var armDisarmOtherCode in armDisarmOtherCodes)
+            foreach (var armDisarmUsersCode in armDisarmUsersCodes)
             {
                 var insertCmd = "INSERT INTO ArmDisarmUsersCodes(system_id, num, arm_code, disarm_code, arm_night_code) " +
                     "VALUES (@SystemId, @Num, @ArmCode, @DisarmCode, @ArmNightCode);";
@@ -366,10 +366,10 @@ namespace AlarmConfiguration.Database
 
                     tableCmd.Parameters.AddWithValue("@SystemId", systemId);
                     // Num is stored as given. The readers later parse it back with byte.Parse.
-                    tableCmd.Parameters.AddWithValue("@Num", armDisarmOtherCode.Num);
-                    tableCmd.Parameters.AddWithValue("@ArmCode", armDisarmOtherCode.ArmCode);
-                    tableCmd.Parameters.AddWithValue("@DisarmCode", armDisarmOtherCode.DisarmCode);
-                    tableCmd.Parameters.AddWithValue("@ArmNightCode", armDisarmOtherCode.ArmNightCode);
+                    tableCmd.Parameters.AddWithValue("@Num", armDisarmUsersCode.Num);
+                    tableCmd.Parameters.AddWithValue("@ArmCode", armDisarmUsersCode.ArmCode);
+                    tableCmd.Parameters.AddWithValue("@DisarmCode", armDisarmUsersCode.DisarmCode);
+                    tableCmd.Parameters.AddWithValue("@ArmNightCode", armDisarmUsersCode.ArmNightCode);
 
                     tableCmd.ExecuteNonQuery();
                 }

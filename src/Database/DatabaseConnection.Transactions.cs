@@ -141,7 +141,7 @@ namespace AlarmConfiguration.Database
         public bool BeginTransaction()
         {
             if (Transaction != null)
-                CommitTranscation();
+                CommitTransaction();
             Transaction = Connection.BeginTransaction();
             return true;
         }
@@ -150,7 +150,7 @@ namespace AlarmConfiguration.Database
         /// Must be called only while a transaction is open, because Transaction is used without a
         /// null check. Clearing the field lets later commands run outside any transaction.
         /// </summary>
-        public bool CommitTranscation()
+        public bool CommitTransaction()
         {
             Transaction.Commit();
             Transaction.Dispose();
@@ -178,16 +178,16 @@ namespace AlarmConfiguration.Database
         /// NULL and empty text both yield defaultValue. Any other non-integer text throws
         /// FormatException. Example: "" gives defaultValue and "12" gives 12.
         /// </summary>
-        private static int ParseQuery(string name, int defaultValue, SqliteDataReader query)
+        private static int ParseQuery(string name, int defaultValue, SqliteDataReader reader)
         {
-            if (query[name].ToString() == "") return defaultValue;
-            return int.Parse(query[name].ToString());
+            if (reader[name].ToString() == "") return defaultValue;
+            return int.Parse(reader[name].ToString());
         }
 
-        private static string ParseQuery(string name, string defaultValue, SqliteDataReader query)
+        private static string ParseQuery(string name, string defaultValue, SqliteDataReader reader)
         {
-            if (string.IsNullOrEmpty(query[name].ToString())) return defaultValue;
-            return query[name].ToString();
+            if (string.IsNullOrEmpty(reader[name].ToString())) return defaultValue;
+            return reader[name].ToString();
         }
     }
 }

@@ -534,7 +534,7 @@ namespace AlarmConfiguration.Database
             return true;
         }
         #endregion
-        #region Extenders
+        #region Expanders
         /// <summary>
         /// Returns expansion modules ordered by num. Only an impulse_power_supply value of 1 reads
         /// as true.
@@ -550,7 +550,7 @@ namespace AlarmConfiguration.Database
                 command.Transaction = Transaction;
                 command.Parameters.AddWithValue("@SystemId", systemId);
                 var expandersReader = command.ExecuteReader();
-                IList<Expander> users = new List<Expander>();
+                IList<Expander> expanders = new List<Expander>();
                 while (expandersReader.Read())
                 {
                     var expander = new Expander
@@ -559,9 +559,9 @@ namespace AlarmConfiguration.Database
                         Name = expandersReader["name"].ToString(),
                         ImpulsePowerSupply = ParseQuery("impulse_power_supply", 0, expandersReader) == 1
                     };
-                    users.Add(expander);
+                    expanders.Add(expander);
                 }
-                return users;
+                return expanders;
             }
         }
 

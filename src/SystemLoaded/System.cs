@@ -296,7 +296,7 @@ namespace AlarmConfiguration.SystemLoaded
                 db.ArmDisarmOtherCodesUpdate(id, ArmDisarmOtherCodes);
                 db.MainWarningsUpdate(id, MainWarnings);
                 db.SmsMonitoringUpdate(id, SmsMonitoring);
-                db.CommitTranscation();
+                db.CommitTransaction();
                 return true;
             }
             catch (Exception)
