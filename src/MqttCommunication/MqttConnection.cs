@@ -209,7 +209,7 @@ namespace AlarmConfiguration.MqttCommunication
                         MessageBox.Show(Resources.Translations.RemoteConnectErrorUser, Resources.Translations.ConnectionErrorTitle, MessageBoxButton.OK, MessageBoxImage.Hand);
                         return;
                     }
-                    if (statusCode == (HttpStatusCode)422)
+                    if (statusCode == HttpStatusCode.UnprocessableEntity)
                     {
                         MessageBox.Show(Resources.Translations.RemoteConnectErrorDevice, Resources.Translations.ConnectionErrorTitle, MessageBoxButton.OK, MessageBoxImage.Hand);
                         return;

@@ -25,7 +25,7 @@ namespace AlarmConfiguration.Update
             Closed += (s, e) => UpdateModel.Instance.PropertyChanged -= UpdateProgressBar;
             _packageFiles = packageFiles;
             ServerTextBox.Text = Properties.Settings.Default.UpdateServer;
-            PortNumericUpDown.Value = int.Parse("10001");
+            PortNumericUpDown.Value = int.Parse(HttpCommunication.HttpConnection.ApiPort);
             PackageTextBox.Text = packageName;
         }
 
