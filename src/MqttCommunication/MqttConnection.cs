@@ -141,8 +141,8 @@ namespace AlarmConfiguration.MqttCommunication
             {
                 try
                 {
-                    HttpContent c = new StringContent(body, Encoding.UTF8, "application/json");
-                    var response = await client.PostAsync(url, c);
+                    HttpContent content = new StringContent(body, Encoding.UTF8, "application/json");
+                    var response = await client.PostAsync(url, content);
 
                     // Adds one second before every connection attempt continues.
                     await Task.Delay(1000);
@@ -219,7 +219,7 @@ namespace AlarmConfiguration.MqttCommunication
                 }
 
 
-                async Task Action()
+                async Task ConnectToBroker()
                 {
                     var tlsParameters = new MqttClientTlsOptionsBuilder()
                         .WithAllowUntrustedCertificates(false)
@@ -282,7 +282,7 @@ namespace AlarmConfiguration.MqttCommunication
 
                 }
 
-                await Task.Run((Func<Task>)Action);
+                await Task.Run((Func<Task>)ConnectToBroker);
             }
             catch (MqttConnectingFailedException e)
             {

@@ -66,12 +66,12 @@ namespace AlarmConfiguration.Update
             }
         }
 
-        private void DomainTextBox_TextChanged(object sender, TextChangedEventArgs e)
+        private void ServerTextBox_TextChanged(object sender, TextChangedEventArgs e)
         {
             UpdateUrl();
         }
 
-        private void UrlTextBox_TextChanged(object sender, TextChangedEventArgs e)
+        private void PackageTextBox_TextChanged(object sender, TextChangedEventArgs e)
         {
             UpdateUrl();
         }

@@ -112,11 +112,11 @@ namespace AlarmConfiguration.VersionFirmware
         private void ShowVersionsButton_Click(object sender, RoutedEventArgs e)
         {
             // Shows every fetched entry, not only the newer ones.
-            List<FirmwareViewModel> ct_vm = VersionMessage.firmwaresInfo
+            List<FirmwareViewModel> viewModels = VersionMessage.firmwaresInfo
                .Select(fi => new FirmwareViewModel(fi))
                .ToList();
 
-            VersionsList versionsList = new VersionsList(ct_vm);
+            VersionsList versionsList = new VersionsList(viewModels);
             versionsList.Show();
         }
 

@@ -38,7 +38,7 @@ namespace AlarmConfiguration.VersionFirmware
             // A failed request or an error status throws before the file is opened, so any earlier
             // cached copy stays and is parsed.
             DownloadFile();
-            JsonParseAsync();
+            ParseJson();
             AnalyzeVersions();
         }
 
@@ -70,7 +70,7 @@ namespace AlarmConfiguration.VersionFirmware
         /// Sets the static firmwareInfo. When the file is missing or unreadable, the previous value
         /// is kept.
         /// </summary>
-        public void JsonParseAsync()
+        public void ParseJson()
         {
             try
             {
