@@ -282,7 +282,7 @@ namespace AlarmConfiguration.MqttCommunication
 
                 }
 
-                await Task.Run((Func<Task>)ConnectToBroker);
+                await Task.Run(ConnectToBroker);
             }
             catch (MqttConnectingFailedException e)
             {
