@@ -104,8 +104,7 @@ namespace AlarmConfiguration.MqttCommunication
             var msg = new MessageSend();
             msg.Type = MessageSendType.ConfPing;
             msg.Bytes = UartCommunication.Communication.Instance.GetCommand(Commands.COMMAND_PING_PONG_PC, new byte[0]);
-            var con = Instance;
-            con.SendMessage(msg);
+            Instance.SendMessage(msg);
         }
 
         private void Parser_MessageReceived(object sender, EventArgs e)

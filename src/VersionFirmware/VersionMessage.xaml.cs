@@ -68,18 +68,15 @@ namespace AlarmConfiguration.VersionFirmware
             string final = $"{latestFirmware.Version}.{latestFirmware.SubVersion}.{latestFirmware.Day}.{latestFirmware.Seconds}";
             latestVersionText.Text = Translations.VersionFirmwareLastVersion + ": " + final;
 
-            string current = $"{actualVersion.Major}.{actualVersion.Minor}.{actualVersion.Build}.{actualVersion.Revision}"; ;
+            string current = $"{actualVersion.Major}.{actualVersion.Minor}.{actualVersion.Build}.{actualVersion.Revision}";
             actualVersionText.Text = Translations.VersionFirmwareActualVersion + ": " + current;
 
-            string date = $"{Assembly.GetExecutingAssembly().GetLinkerTime()}";
-            actualVersionTextDate.Text = date;
+            actualVersionTextDate.Text = $"{Assembly.GetExecutingAssembly().GetLinkerTime()}";
 
             // Build and Revision of the latest entry count days and seconds from the base date;
             // see ConvertVersionToDate.
             var latestVersion = new Version(latestFirmware.Version, latestFirmware.SubVersion, latestFirmware.Day, latestFirmware.Seconds);
-            string lastVersionDate = $"{VersionServerController.ConvertVersionToDate(latestVersion)}";
-
-            latestVersionTextDate.Text = lastVersionDate;
+            latestVersionTextDate.Text = $"{VersionServerController.ConvertVersionToDate(latestVersion)}";
         }
 
         private void ToggleDetailsButton_Click(object sender, RoutedEventArgs e)
