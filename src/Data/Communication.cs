@@ -133,13 +133,13 @@ public class CommunicationGSM : INotifyPropertyChanged
 
     public static CommunicationGSM FromBytes(byte[] data)
     {
-        var a = new CommunicationGSM();
+        var gsm = new CommunicationGSM();
         var mem = Marshal.AllocHGlobal(Size);
         // Zeroing the buffer first means a short block leaves the trailing fields empty. Longer
         // input is cut to Size.
         Marshal.Copy(new byte[Size], 0, mem, Size);
         Marshal.Copy(data, 0, mem, Math.Min(Size, data.Length));
-        a.thisGsm = Marshal.PtrToStructure<ThisGsm>(mem);
+        gsm.thisGsm = Marshal.PtrToStructure<ThisGsm>(mem);
         Marshal.FreeHGlobal(mem);
 
         // The parsed object is returned even when the size differs. The warning only informs the
@@ -149,7 +149,7 @@ public class CommunicationGSM : INotifyPropertyChanged
                 Translations.Warning,
                 MessageBoxButton.OK, MessageBoxImage.Warning);
 
-        return a;
+        return gsm;
     }
 
     public event PropertyChangedEventHandler PropertyChanged;
@@ -266,17 +266,17 @@ public class CommunicationCloud
     /// </summary>
     public static CommunicationCloud FromBytes(byte[] data)
     {
-        var a = new CommunicationCloud();
+        var cloud = new CommunicationCloud();
         var mem = Marshal.AllocHGlobal(Size);
         Marshal.Copy(new byte[Size], 0, mem, Size);
         Marshal.Copy(data, 0, mem, Math.Min(Size, data.Length));
-        a.thisCloud = Marshal.PtrToStructure<ThisCloud>(mem);
+        cloud.thisCloud = Marshal.PtrToStructure<ThisCloud>(mem);
         Marshal.FreeHGlobal(mem);
         if (data.Length != Size)
             MessageBox.Show(String.Format(Translations.MenuWindowDownloadSizeWarning, Translations.MenuTreeCloud),
                 Translations.Warning,
                 MessageBoxButton.OK, MessageBoxImage.Warning);
 
-        return a;
+        return cloud;
     }
 }

@@ -22,7 +22,7 @@ public class MonitoringOptions : INotifyPropertyChanged
         var data = new byte[Size];
         Array.Clear(data, 0, Size);
         var mem = Marshal.AllocHGlobal(Size);
-        Marshal.StructureToPtr(thisGsm, mem, false);
+        Marshal.StructureToPtr(thisOptions, mem, false);
         Marshal.Copy(mem, data, 0, Size);
         Marshal.FreeHGlobal(mem);
         return data;
@@ -36,14 +36,14 @@ public class MonitoringOptions : INotifyPropertyChanged
     {
         set
         {
-            thisGsm.hour = (byte) value.Hour;
-            thisGsm.minute = (byte) value.Minute;
+            thisOptions.hour = (byte) value.Hour;
+            thisOptions.minute = (byte) value.Minute;
         }
         get
         {
             var zeroTime = DateTime.MinValue;
             return
-                zeroTime.Add(new TimeSpan((int)thisGsm.hour, (int)thisGsm.minute, 0));
+                zeroTime.Add(new TimeSpan((int)thisOptions.hour, (int)thisOptions.minute, 0));
         }
     }
 
@@ -52,12 +52,12 @@ public class MonitoringOptions : INotifyPropertyChanged
     /// Pack = 1 keeps the block at exactly 2 bytes, hour then minute.
     /// </summary>
     [StructLayout(LayoutKind.Sequential, Pack = 1)]
-    class ThisGsm
+    class ThisOptions
     {
         [MarshalAs(UnmanagedType.I1)] public byte hour;
         [MarshalAs(UnmanagedType.I1)] public byte minute;
 
-        public ThisGsm()
+        public ThisOptions()
         {
             // The default time is 23:59.
             var d = DateTime.MinValue.Add(new TimeSpan(23, 59, 0));
@@ -66,17 +66,17 @@ public class MonitoringOptions : INotifyPropertyChanged
         }
     }
 
-    private ThisGsm thisGsm = new();
+    private ThisOptions thisOptions = new();
 
     public static MonitoringOptions FromBytes(byte[] data)
     {
-        var a = new MonitoringOptions();
+        var options = new MonitoringOptions();
         var mem = Marshal.AllocHGlobal(Size);
         // AllocHGlobal memory is not zeroed. Clearing it first makes a short input leave the
         // missing fields at zero.
         Marshal.Copy(new byte[Size], 0, mem, Size);
         Marshal.Copy(data, 0, mem, Math.Min(Size, data.Length));
-        a.thisGsm = Marshal.PtrToStructure<ThisGsm>(mem);
+        options.thisOptions = Marshal.PtrToStructure<ThisOptions>(mem);
         Marshal.FreeHGlobal(mem);
 
         // The block is still returned after the size warning. Bytes beyond Size are ignored.
@@ -86,7 +86,7 @@ public class MonitoringOptions : INotifyPropertyChanged
                 MessageBoxButton.OK, MessageBoxImage.Warning);
 
 
-        return a;
+        return options;
     }
 
     public event PropertyChangedEventHandler PropertyChanged;
@@ -98,5 +98,5 @@ public class MonitoringOptions : INotifyPropertyChanged
         PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
     }
 
-    public static int Size { get; } = Marshal.SizeOf(typeof(ThisGsm));
+    public static int Size { get; } = Marshal.SizeOf(typeof(ThisOptions));
 }

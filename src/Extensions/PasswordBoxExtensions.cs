@@ -35,10 +35,10 @@ namespace AlarmConfiguration.Extensions
 
 			err.Child = dp;
 
-			int lenght = pBox.Password.Length;
+			int length = pBox.Password.Length;
 			// The password is valid only when its length exactly equals the configured user code
 			// length.
-			if (lenght.Equals((int)Instance.UsersGeneral.Length))
+			if (length.Equals((int)Instance.UsersGeneral.Length))
 			{
 				pBox.ToolTip = null;
 				// The background is reset only here; the mismatch branch leaves it unchanged.
