@@ -26,7 +26,7 @@ namespace AlarmConfiguration.Converter
                 case INSTALLER_USER:
                     return "Instalator";
                 default:
-                    return (int) value;
+                    return value;
             }
         }
 

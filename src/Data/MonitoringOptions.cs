@@ -43,7 +43,7 @@ public class MonitoringOptions : INotifyPropertyChanged
         {
             var zeroTime = DateTime.MinValue;
             return
-                zeroTime.Add(new TimeSpan((int)thisOptions.hour, (int)thisOptions.minute, 0));
+                zeroTime.Add(new TimeSpan(thisOptions.hour, thisOptions.minute, 0));
         }
     }
 

@@ -28,9 +28,7 @@ namespace AlarmConfiguration.Extensions
 
 			// A null target means local time.
 			var tz = target ?? TimeZoneInfo.Local;
-			var localTime = TimeZoneInfo.ConvertTimeFromUtc(linkTimeUtc, tz);
-
-			return localTime;
+			return TimeZoneInfo.ConvertTimeFromUtc(linkTimeUtc, tz);
 		}
 	}
 }

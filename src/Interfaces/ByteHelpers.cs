@@ -12,8 +12,7 @@ namespace AlarmConfiguration.Interfaces
 		/// </summary>
 		public static void CopyStringOrClear(string value, byte[] bytes, int bytesOffset, int maxSize)
 		{
-			var valueBytes = Encoding.ASCII.GetBytes(value ?? "")
-			                                                                       .ToArray();
+			var valueBytes = Encoding.ASCII.GetBytes(value ?? "");
 			if (valueBytes.Count() > maxSize)
 			{
 				Array.Clear(bytes, bytesOffset, maxSize);
@@ -27,8 +26,7 @@ namespace AlarmConfiguration.Interfaces
 		/// </summary>
 		public static void CopyStringOrTrancuate(string value, byte[] bytes, int bytesOffset, int maxSize)
 		{
-			var valueBytes = Encoding.UTF8.GetBytes(value is null ? "" : value)
-			                                                                       .ToArray();
+			var valueBytes = Encoding.UTF8.GetBytes(value is null ? "" : value);
 			if (valueBytes.Count() > maxSize)
 			{
 				Array.Copy(valueBytes, 0, bytes, bytesOffset, maxSize);

@@ -85,7 +85,7 @@ namespace AlarmConfiguration.ReportCodes
 
             // Each slot decodes to three characters only while the stored bytes are single-byte
             // UTF-8, such as digits.
-            var result = new AlarmCodes()
+            return new AlarmCodes()
             {
                 PanicCodeEvent = Encoding.UTF8.GetString(data, 0 * 3, 3),
                 PanicCodeRestore = Encoding.UTF8.GetString(data, 1 * 3, 3),
@@ -100,8 +100,6 @@ namespace AlarmConfiguration.ReportCodes
                 HoldupAlarmCodeEvent = Encoding.UTF8.GetString(data, 10 * 3, 3),
                 HoldupAlarmCodeRestore = Encoding.UTF8.GetString(data, 11 * 3, 3),
             };
-
-            return result;
         }
     }
 }

@@ -60,7 +60,7 @@ namespace AlarmConfiguration.ReportCodes
             }
 
             // Slot order must match ToBytes.
-            var result = new ArmDisarmOtherCodes()
+            return new ArmDisarmOtherCodes()
             {
                 KeySwitchEvent = Encoding.UTF8.GetString(data, 0 * 3, 3),
                 KeySwitchRestore = Encoding.UTF8.GetString(data, 1 * 3, 3),
@@ -69,8 +69,6 @@ namespace AlarmConfiguration.ReportCodes
                 QuickArmEvent = Encoding.UTF8.GetString(data, 4 * 3, 3),
                 AutoArmFailEvent = Encoding.UTF8.GetString(data, 5 * 3, 3),
             };
-
-            return result;
         }
     }
 }

@@ -132,15 +132,13 @@ namespace AlarmConfiguration.ReportCodes
 
             // Codes pass through the validating setters, so a slot that fails the pattern keeps
             // the default code instead of raising an error.
-            var result = new ArmDisarmUsersCodes()
+            return new ArmDisarmUsersCodes()
             {
                 Num = data[0],
                 ArmCode = Encoding.UTF8.GetString(data, 1, 3),
                 DisarmCode = Encoding.UTF8.GetString(data, 4, 3),
                 ArmNightCode = Encoding.UTF8.GetString(data, 7, 3)
             };
-
-            return result;
         }
 
         public event PropertyChangedEventHandler PropertyChanged;

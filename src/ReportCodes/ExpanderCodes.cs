@@ -174,7 +174,7 @@ namespace AlarmConfiguration.ReportCodes
 
             // Each decoded string goes through its setter, so a slot that isn't three digits or
             // '?' keeps its default code.
-            var ret = new ExpanderCodes
+            return new ExpanderCodes
             {
                 Num = data[0],
                 TamperEvent = Encoding.UTF8.GetString(data, 1, 3),
@@ -184,8 +184,6 @@ namespace AlarmConfiguration.ReportCodes
                 CommunicationProblemEvent = Encoding.UTF8.GetString(data, 13, 3),
                 CommunicationProblemRestore = Encoding.UTF8.GetString(data, 16, 3),
             };
-
-            return ret;
         }
 
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;

@@ -175,7 +175,7 @@ namespace AlarmConfiguration.ReportCodes
 
             // Values pass through the setters, so slots that don't match the pattern leave the
             // defaults in place.
-            var ret = new KeypadsCodes
+            return new KeypadsCodes
             {
                 Num = data[0],
                 TamperEvent = Encoding.UTF8.GetString(data, 1, 3),
@@ -185,8 +185,6 @@ namespace AlarmConfiguration.ReportCodes
                 CommunicationProblemEvent = Encoding.UTF8.GetString(data, 13, 3),
                 CommunicationProblemRestore = Encoding.UTF8.GetString(data, 16, 3),
             };
-
-            return ret;
         }
 
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;

@@ -26,7 +26,7 @@ namespace AlarmConfiguration.Structs
         public static CommandHeader FromBytes(byte[] data)
         {
             if (data.Length < Size) return null;
-            var header = new CommandHeader
+            return new CommandHeader
             {
                 Preamble =
                 {
@@ -40,8 +40,6 @@ namespace AlarmConfiguration.Structs
                 SenderAddress = data[9],
                 Command = (Commands)BitConverter.ToUInt16(data, 10)
             };
-            
-            return header;
         }
         
         public byte[] ToBytes()
