@@ -75,7 +75,7 @@ namespace AlarmConfiguration.Structs
             bytes[9] = SenderAddress;
             Array.Copy(BitConverter.GetBytes((ushort) Command), 0, bytes, 10, 2);
             // The payload starts right after the 12 header bytes and is included in the CRC.
-            Array.Copy(dataToSend, 0, bytes, 12, dataToSend.Length);
+            Array.Copy(dataToSend, 0, bytes, Size, dataToSend.Length);
 
             Crc = Crc16_CCITT(bytes);
             bytes[0] = Preamble[0];
