@@ -123,22 +123,22 @@ namespace AlarmConfiguration.Clocks
 
         public static Clock FromBytes(byte[] data)
         {
-            Clock thisClock = new Clock();
+            Clock clock = new Clock();
             IntPtr ptr = Marshal.AllocHGlobal(Size);
             // The buffer is zeroed first so a short input leaves its missing trailing fields at
             // zero. For example, 10 bytes fill num and 9 name bytes; hour, minute, days and the
             // rest read as 0. Bytes beyond Size are ignored.
             Marshal.Copy(new byte[Size], 0, ptr, Size);
             Marshal.Copy(data, 0, ptr, Math.Min(Size, data.Length));
-            thisClock.thisClock = (ThisClock)Marshal.PtrToStructure(ptr, typeof(ThisClock));
+            clock.thisClock = (ThisClock)Marshal.PtrToStructure(ptr, typeof(ThisClock));
             Marshal.FreeHGlobal(ptr);
 
             // Only the record with Num 1 raises the size warning, so a mismatch shows one dialog
             // rather than one per record.
-            if (data.Length != Size && thisClock.Num == 1)
+            if (data.Length != Size && clock.Num == 1)
                 MessageBox.Show(String.Format(Translations.MenuWindowDownloadSizeWarning, Translations.MenuTreeSchedule), Translations.Warning, MessageBoxButton.OK,
                     MessageBoxImage.Warning);
-            return thisClock;
+            return clock;
         }
 
         public byte Num

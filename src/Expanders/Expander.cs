@@ -55,18 +55,18 @@ namespace AlarmConfiguration.Expanders
 
 		public static Expander FromBytes(byte[] data)
 		{
-			Expander x = new Expander();
+			Expander expander = new Expander();
 			IntPtr ptr = Marshal.AllocHGlobal(Size);
 			// The buffer is zeroed first, so shorter input leaves the remaining fields zero.
 			// Longer input is cut to Size.
 			Marshal.Copy(new byte[Size], 0, ptr, Size);
 			Marshal.Copy(data, 0, ptr, Math.Min(Size, data.Length));
-			x.thisObject = (ThisObject)Marshal.PtrToStructure(ptr, typeof(ThisObject));
+			expander.thisObject = (ThisObject)Marshal.PtrToStructure(ptr, typeof(ThisObject));
 			Marshal.FreeHGlobal(ptr);
 			// Only the record numbered 1 warns, so a list of expanders shows the message once.
-			if (data.Length != Size && x.Num == 1)
+			if (data.Length != Size && expander.Num == 1)
 				MessageBox.Show(string.Format(Translations.MenuWindowDownloadSizeWarning, Translations.MenuTreeExpanders), Translations.Warning, MessageBoxButton.OK, MessageBoxImage.Warning);
-			return x;
+			return expander;
 		}
 
 		public Expander(byte num, string name) 

@@ -90,25 +90,25 @@ namespace AlarmConfiguration.SmsNotification
         
         public static SmsNotification FromBytes(byte[] data)
         {
-            var thisSms = new SmsNotification();
+            var notification = new SmsNotification();
             var ptr = Marshal.AllocHGlobal(Size);
             // The buffer is zeroed first so a short input leaves the trailing fields zero: empty
             // strings, false flags, no partitions. Input longer than Size is cut at Size.
             Marshal.Copy(new byte[Size], 0, ptr, Size);
             Marshal.Copy(data, 0, ptr, Math.Min(Size, data.Length));
-            thisSms.thisSms = Marshal.PtrToStructure<ThisSms>(ptr);
+            notification.thisSms = Marshal.PtrToStructure<ThisSms>(ptr);
             Marshal.FreeHGlobal(ptr);
             
             // A size mismatch warns only for the record whose Num is 1, not for every record. The
             // record is still returned either way.
-            if (data.Length != Size && thisSms.Num == 1)
+            if (data.Length != Size && notification.Num == 1)
             {
                 MessageBox.Show(string.Format(Translations.MenuWindowDownloadSizeWarning, 
                         Translations.MenuTreeSMSNotifications),
                     Translations.Warning, MessageBoxButton.OK, MessageBoxImage.Warning);
             }
 
-            return thisSms;
+            return notification;
         }
 
         /// <summary>
