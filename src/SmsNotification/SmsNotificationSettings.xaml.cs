@@ -14,16 +14,16 @@ namespace AlarmConfiguration.SmsNotification
         public SmsNotificationSettings()
         {
             InitializeComponent();
-            var pmodel = SmsNotificationSettingsModel.Instance;
+            var model = SmsNotificationSettingsModel.Instance;
             // Load runs before the Loaded handler is attached. This first load therefore reaches
             // the page through the DataContext set below, not through the event.
-            pmodel.Load();
-            this.DataContext = pmodel;
-            pmodel.Loaded += SmsNotificationSettingsModel_Loaded;
+            model.Load();
+            this.DataContext = model;
+            model.Loaded += SmsNotificationSettingsModel_Loaded;
             // Listens only while shown, so the singleton holds no page that was left; shown again,
             // the page rebinds to any load it missed.
-            this.Loaded += (s, e) => { pmodel.Loaded -= SmsNotificationSettingsModel_Loaded; pmodel.Loaded += SmsNotificationSettingsModel_Loaded; SmsNotificationSettingsModel_Loaded(s, e); };
-            this.Unloaded += (s, e) => pmodel.Loaded -= SmsNotificationSettingsModel_Loaded;
+            this.Loaded += (s, e) => { model.Loaded -= SmsNotificationSettingsModel_Loaded; model.Loaded += SmsNotificationSettingsModel_Loaded; SmsNotificationSettingsModel_Loaded(s, e); };
+            this.Unloaded += (s, e) => model.Loaded -= SmsNotificationSettingsModel_Loaded;
         }
 
         private void SmsNotificationSettingsModel_Loaded(object sender, EventArgs e)
