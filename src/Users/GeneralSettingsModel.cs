@@ -194,10 +194,10 @@ namespace AlarmConfiguration.Users
                 
                 var encoder = new QrEncoder(ErrorCorrectionLevel.H);
 
-                var special = DiagnosticSpecialModel.Instance.SerialNumber;
+                var serialNumber = DiagnosticSpecialModel.Instance.SerialNumber;
                 // Without a serial number there is nothing to show, so only an error message
                 // appears.
-                if (string.IsNullOrEmpty(special))
+                if (string.IsNullOrEmpty(serialNumber))
                 {
                     MessageBox.Show(Translations.UsersQrCodeError);
                     return;
@@ -208,7 +208,7 @@ namespace AlarmConfiguration.Users
                 
                 // Payload is semicolon-separated: "1;address;port;mainCode;serial", with 1 as the
                 // QR type.
-                encoder.TryEncode($"{qrType};{SystemLoaded.System.Instance.CommunicationCloud.CloudAddress};{SystemLoaded.System.Instance.CommunicationCloud.Port};{SystemLoaded.System.Instance.UsersGeneral.MainUserCode};{special}", out var qrCode);
+                encoder.TryEncode($"{qrType};{SystemLoaded.System.Instance.CommunicationCloud.CloudAddress};{SystemLoaded.System.Instance.CommunicationCloud.Port};{SystemLoaded.System.Instance.UsersGeneral.MainUserCode};{serialNumber}", out var qrCode);
                 var renderer = new WriteableBitmapRenderer(new FixedModuleSize(moduleSize, quietZone), Colors.Black, Colors.White);
                 // Bitmap size is (modules + 2 * quiet zone) * module size. A 21-module matrix
                 // gives (21 + 4) * 2 = 50 pixels.
