@@ -50,19 +50,16 @@ namespace AlarmConfiguration.Users
         public void Load()
         {
             CodesSettings = new List<SingleSetting>();
-            SingleSetting codeMainUser = new SingleSetting();
-            codeMainUser = new SingleSetting() { Title = Translations.UsersCodesMainUser, ToolTip = Translations.ToolTipUserMaster, ButtonVisible = true, ButtonCommand = new SetCodeCommand(SystemLoaded.System.UserType.Main) };
+            SingleSetting codeMainUser = new SingleSetting() { Title = Translations.UsersCodesMainUser, ToolTip = Translations.ToolTipUserMaster, ButtonVisible = true, ButtonCommand = new SetCodeCommand(SystemLoaded.System.UserType.Main) };
             CodesSettings.Add(codeMainUser);
             CodesSettings.Add(new SingleSetting()
             {
                 Title = Translations.UsersCodesMainUserQrCode, ToolTip = Translations.ToolTipUsersCodesMainUserQrCode,
                 ButtonVisible = true, ButtonCommand = new ShowQrCodeCommand()
             });
-            SingleSetting codeInstaller = new SingleSetting();
-            codeInstaller = new SingleSetting() { Title = Translations.UsersCodesInstaller, ToolTip = Translations.ToolTipUserInstaller, ButtonVisible = true, ButtonCommand = new SetCodeCommand(SystemLoaded.System.UserType.Installer) };
+            SingleSetting codeInstaller = new SingleSetting() { Title = Translations.UsersCodesInstaller, ToolTip = Translations.ToolTipUserInstaller, ButtonVisible = true, ButtonCommand = new SetCodeCommand(SystemLoaded.System.UserType.Installer) };
             CodesSettings.Add(codeInstaller);
-            SingleSetting codeAdministrator = new SingleSetting();
-            codeAdministrator = new SingleSetting() { Title = Translations.UsersCodesAdmin, ToolTip = Translations.ToolTipUserAdmin, ButtonVisible = true, ButtonCommand = new SetCodeCommand(SystemLoaded.System.UserType.Administrator) };
+            SingleSetting codeAdministrator = new SingleSetting() { Title = Translations.UsersCodesAdmin, ToolTip = Translations.ToolTipUserAdmin, ButtonVisible = true, ButtonCommand = new SetCodeCommand(SystemLoaded.System.UserType.Administrator) };
             CodesSettings.Add(codeAdministrator);
 
             // ChangeCodeLengths receives the stored length before it is overwritten, so these two
