@@ -30,7 +30,7 @@ namespace AlarmConfiguration.Clocks
         {
             [MarshalAs(UnmanagedType.I1)]
             public byte num;
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 20)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = Constants.CONFIG_NAME_SIZE)]
             public byte[] name;
             [MarshalAs(UnmanagedType.I1)]
             public byte hour;
@@ -55,7 +55,7 @@ namespace AlarmConfiguration.Clocks
             {
                 // The name array must exist and hold 20 bytes to match SizeConst before it is
                 // marshalled.
-                name = new byte[20];
+                name = new byte[Constants.CONFIG_NAME_SIZE];
             }
         }
 

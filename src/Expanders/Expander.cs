@@ -23,7 +23,7 @@ namespace AlarmConfiguration.Expanders
 			[MarshalAs(UnmanagedType.I1)]
 			public byte num;
 
-			[MarshalAs(UnmanagedType.ByValArray, SizeConst = 20)]
+			[MarshalAs(UnmanagedType.ByValArray, SizeConst = Constants.CONFIG_NAME_SIZE)]
 			public byte[] name;
 
 			/// <summary>
@@ -33,7 +33,7 @@ namespace AlarmConfiguration.Expanders
 			public bool impulsePowerSupply;
 			public ThisObject()
 			{
-				name = new byte[20];
+				name = new byte[Constants.CONFIG_NAME_SIZE];
 			}
 		}
 

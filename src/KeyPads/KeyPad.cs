@@ -61,7 +61,7 @@ namespace AlarmConfiguration.KeyPads
 			/// <summary>
 			/// Keep this array exactly 20 long to match SizeConst; the constructor allocates it.
 			/// </summary>
-			[MarshalAs(UnmanagedType.ByValArray, SizeConst = 20)] public byte[] name;
+			[MarshalAs(UnmanagedType.ByValArray, SizeConst = Constants.CONFIG_NAME_SIZE)] public byte[] name;
 			/// <summary>
 			/// The ushort flags are written as two bytes in the machine's byte order.
 			/// </summary>
@@ -82,7 +82,7 @@ namespace AlarmConfiguration.KeyPads
 
 			public ThisKeypad()
 			{
-				name = new byte[20];
+				name = new byte[Constants.CONFIG_NAME_SIZE];
 			}
 		}
 

@@ -124,7 +124,7 @@ namespace AlarmConfiguration.Lines
 		private class ThisLine
 		{
 			[MarshalAs(UnmanagedType.I1)] public byte num;
-			[MarshalAs(UnmanagedType.ByValArray, SizeConst = 20)] public byte[] name = new byte[20];
+			[MarshalAs(UnmanagedType.ByValArray, SizeConst = Constants.CONFIG_NAME_SIZE)] public byte[] name = new byte[Constants.CONFIG_NAME_SIZE];
 			/// <summary>
 			/// Serial number of the radio device learnt for this line, 0 when none.
 			/// </summary>

@@ -116,7 +116,7 @@ namespace AlarmConfiguration.Outputs
 		private class ThisOutput
 		{
 			[MarshalAs(UnmanagedType.I1)] public byte num;
-			[MarshalAs(UnmanagedType.ByValArray, SizeConst = 20)] public byte[] name = new byte[20];
+			[MarshalAs(UnmanagedType.ByValArray, SizeConst = Constants.CONFIG_NAME_SIZE)] public byte[] name = new byte[Constants.CONFIG_NAME_SIZE];
 			/// <summary>
 			/// Serial number of a radio output module, 0 for a wired output.
 			/// </summary>

@@ -39,7 +39,7 @@ namespace AlarmConfiguration.Partitions
 		private class ThisPartition
 		{
 			[MarshalAs(UnmanagedType.I1)] public byte num;
-			[MarshalAs(UnmanagedType.ByValArray, SizeConst = 20)] public byte[] name = new byte[20];
+			[MarshalAs(UnmanagedType.ByValArray, SizeConst = Constants.CONFIG_NAME_SIZE)] public byte[] name = new byte[Constants.CONFIG_NAME_SIZE];
 			[MarshalAs(UnmanagedType.I1)] public bool active;
 			[MarshalAs(UnmanagedType.U2)] public ushort enterTime1 = 30;
 			[MarshalAs(UnmanagedType.U2)] public ushort enterTime2 = 30;

@@ -121,7 +121,7 @@ namespace AlarmConfiguration.SmsNotification
             [MarshalAs(UnmanagedType.I1)]
             public byte num;
             
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 20)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = Constants.CONFIG_NAME_SIZE)]
             public byte[] name;
             
             /// <summary>
@@ -130,7 +130,7 @@ namespace AlarmConfiguration.SmsNotification
             [MarshalAs(UnmanagedType.I2)]
             public Partition partitions;
             
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 20)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = Constants.CONFIG_PHONE_SIZE)]
             public byte[] phone;
             
             /// <summary>
@@ -153,8 +153,8 @@ namespace AlarmConfiguration.SmsNotification
 
             public ThisSms()
             {
-                name = new byte[20];
-                phone = new byte[20];
+                name = new byte[Constants.CONFIG_NAME_SIZE];
+                phone = new byte[Constants.CONFIG_PHONE_SIZE];
             }
         }
         

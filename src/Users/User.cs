@@ -53,7 +53,7 @@ namespace AlarmConfiguration.Users
 		private class ThisUser
 		{
 			[MarshalAs(UnmanagedType.I1)] public byte num;
-			[MarshalAs(UnmanagedType.ByValArray, SizeConst = 20)] public byte[] name = new byte[20];
+			[MarshalAs(UnmanagedType.ByValArray, SizeConst = Constants.CONFIG_NAME_SIZE)] public byte[] name = new byte[Constants.CONFIG_NAME_SIZE];
 			[MarshalAs(UnmanagedType.I2)] public Partition partitions;
 			/// <summary>
 			/// Digits of the code, zero padded; an empty code means the user has none.
