@@ -24,8 +24,8 @@ namespace AlarmConfiguration.Tests
         }
 
         /// <summary>
-        /// Job 1: SystemsWindow's model lists a created installation; the confirmed delete removes
-        /// it with its rows, the clicked one of two sharing a name. Job 3: the installer PIN is kept
+        /// SystemsWindow's model lists a created installation; the confirmed delete removes
+        /// it with its rows, the clicked one of two sharing a name. The installer PIN is kept
         /// per installation until cleared.
         /// </summary>
         [Fact]
@@ -65,7 +65,7 @@ namespace AlarmConfiguration.Tests
         }
 
         /// <summary>
-        /// Job 19: a CLIP number after a gap comes back once, with its outputs. Job 2: a read
+        /// A CLIP number after a gap comes back once, with its outputs. A read
         /// inside the save's open transaction works.
         /// </summary>
         [Fact]

@@ -36,8 +36,8 @@ namespace AlarmConfiguration.Tests
         }
 
         /// <summary>
-        /// The commands the jobs send: the USB log request (job 23), the clock (7), the zone
-        /// polls (22), the installer PIN (3) and an output switched on the diagnostic page (22).
+        /// The commands sent over the link: the USB log request, the clock, the zone polls, the
+        /// installer PIN and an output switched on the diagnostic page.
         /// </summary>
         [Fact]
         public async Task SentFramesCarryHeaderLengthCrcAndPayload()

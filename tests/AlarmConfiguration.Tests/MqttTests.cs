@@ -24,7 +24,7 @@ namespace AlarmConfiguration.Tests
         private static void Receive(string topic, string payload) => Receive(topic, Encoding.UTF8.GetBytes(payload));
 
         /// <summary>
-        /// Job 8, the status bar: the panel's ping carries its signal levels; it is online while
+        /// The status bar: the panel's ping carries its signal levels; it is online while
         /// either of its links (ESP, SIM) is, and never while the broker connection is lost.
         /// </summary>
         [Fact]
@@ -69,7 +69,7 @@ namespace AlarmConfiguration.Tests
         }
 
         /// <summary>
-        /// Jobs 4 and 5 over the broker: the panel's reply ends the wait of the settings message
+        /// Load and upload over the broker: the panel's reply ends the wait of the settings message
         /// in flight; the configurator's own request echoed back does not.
         /// </summary>
         [Fact]
@@ -98,7 +98,7 @@ namespace AlarmConfiguration.Tests
         }
 
         /// <summary>
-        /// Job 8 refused: the temporary access service answers 422 for a system id it does not
+        /// Remote connection refused: the temporary access service answers 422 for a system id it does not
         /// know. Connect (async void) names MessageBox in its body, so the request it makes
         /// is called directly.
         /// </summary>

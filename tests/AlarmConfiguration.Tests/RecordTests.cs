@@ -38,7 +38,7 @@ namespace AlarmConfiguration.Tests
         }
 
         /// <summary>
-        /// Job 21: report codes go to the panel in 3-byte slots; longer text is cut, and a zone
+        /// Report codes go to the panel in 3-byte slots; longer text is cut, and a zone
         /// code takes only three digits or '?'.
         /// </summary>
         [Fact]
@@ -65,7 +65,7 @@ namespace AlarmConfiguration.Tests
         }
 
         /// <summary>
-        /// Jobs 10, 16 and 17: a text setting reads back as typed, without the zero padding of its
+        /// A text setting reads back as typed, without the zero padding of its
         /// field; phone numbers are stored without the spaces around them, and an account code
         /// with a space is refused.
         /// </summary>
@@ -93,7 +93,7 @@ namespace AlarmConfiguration.Tests
         }
 
         /// <summary>
-        /// Job 23: a 64-byte event of the panel's log, as Parser (USB) and MqttParser (broker)
+        /// A 64-byte event of the panel's log, as Parser (USB) and MqttParser (broker)
         /// read it: seconds since 1970, partition, report code, zone or user and two names; every
         /// report code has a text.
         /// </summary>

@@ -69,7 +69,7 @@ namespace AlarmConfiguration.Tests
         }
 
         /// <summary>
-        /// Job 2 (save) and job 28 (switch installation): every column of every area is written
+        /// Saving and switching installations: every column of every area is written
         /// and read back; another installation shows its own settings.
         /// </summary>
         [Fact]
@@ -130,7 +130,7 @@ namespace AlarmConfiguration.Tests
         }
 
         /// <summary>
-        /// Job 18: CheckIfCodeUsed is true when the code is free: empty, or held by no other user.
+        /// CheckIfCodeUsed is true when the code is free: empty, or held by no other user.
         /// </summary>
         [Fact]
         public void CodeIsFreeUnlessAnotherUserHoldsIt()
@@ -148,7 +148,7 @@ namespace AlarmConfiguration.Tests
         }
 
         /// <summary>
-        /// Job 18: a new code length pads every stored code with zeros or cuts it; empty stays empty.
+        /// A new code length pads every stored code with zeros or cuts it; empty stays empty.
         /// </summary>
         [Fact]
         public void CodeLengthChangePadsOrCutsEveryStoredCode()
@@ -170,7 +170,7 @@ namespace AlarmConfiguration.Tests
         }
 
         /// <summary>
-        /// Job 12: switching a partition off is announced, and the keypads leave it.
+        /// Switching a partition off is announced, and the keypads leave it.
         /// </summary>
         [Fact]
         public void SwitchingPartitionOffIsAnnounced()
@@ -188,7 +188,7 @@ namespace AlarmConfiguration.Tests
         }
 
         /// <summary>
-        /// Job 22 and 6: the readings Parser hands the diagnostic rows (COMMAND_LINE_VALUES_GET,
+        /// The readings Parser hands the diagnostic rows (COMMAND_LINE_VALUES_GET,
         /// COMMAND_SCAN_FINNISHED) show as zone states under the installation's resistors
         /// (12.5% bands; DEOL On up to twice the Off band, Tamper above), end a waiting walk
         /// test, and mark the modules online.
@@ -224,7 +224,7 @@ namespace AlarmConfiguration.Tests
         }
 
         /// <summary>
-        /// Job 5 (upload) and job 4 (load): each area's SET carries its records' bytes, one
+        /// Upload and load: each area's SET carries its records' bytes, one
         /// progress step each; the load asks with the matching GET for each record by its number
         /// (no data for a single record).
         /// </summary>

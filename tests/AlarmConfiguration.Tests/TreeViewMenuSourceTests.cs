@@ -6,7 +6,7 @@ namespace AlarmConfiguration.Tests
     public class TreeViewMenuSourceTests
     {
         /// <summary>
-        /// Job 9: the update entries join the tree only when asked for (both Shifts and Ctrls).
+        /// The update entries join the tree only when asked for (both Shifts and Ctrls).
         /// </summary>
         [Fact]
         public void UpdateEntriesStayHiddenUntilAskedForAndJoinOnce()

@@ -9,7 +9,7 @@ namespace AlarmConfiguration.Tests
     public class UpdateTests
     {
         /// <summary>
-        /// Job 24 over USB: UpdateWindow announces the module and file size, then sends the file
+        /// Firmware update over USB: UpdateWindow announces the module and file size, then sends the file
         /// in chunks of at most 256 bytes, one COMMAND_UPDATE_SEND each.
         /// </summary>
         [Fact]
