@@ -229,7 +229,7 @@ namespace AlarmConfiguration.UartCommunication
             {
                 Partition part = Partition.FromBytes(data);
                 AlarmConfiguration.SystemLoaded.System.Instance.PartitionsSettings[part.Num - 1] = part;
-                if (part.Num == 8)
+                if (part.Num == Constants.CONFIG_PARTITION_NUM)
                 {
                     PartitionsSettingsModel.Instance.Load();
                 }
@@ -238,7 +238,7 @@ namespace AlarmConfiguration.UartCommunication
             {
                 Line line = Line.FromBytes(data);
                 AlarmConfiguration.SystemLoaded.System.Instance.LinesSettings[line.Num - 1] = line;
-                if (line.Num == 80)
+                if (line.Num == Constants.CONFIG_LINE_NUM)
                 {
                     LinesSettingsModel.Instance.Load();
                 }
@@ -249,7 +249,7 @@ namespace AlarmConfiguration.UartCommunication
                 {
                     return;
                 }
-                if (data[1] < 1 || data[1] > 80)
+                if (data[1] < 1 || data[1] > Constants.CONFIG_LINE_NUM)
                 {
                     return;
                 }
@@ -261,7 +261,7 @@ namespace AlarmConfiguration.UartCommunication
                 {
                     byte lineNum = data[1];
                     uint devNum = BitConverter.ToUInt32(data, 2);
-                    if (lineNum > 80)
+                    if (lineNum > Constants.CONFIG_LINE_NUM)
                     {
                         return;
                     }
@@ -310,7 +310,7 @@ namespace AlarmConfiguration.UartCommunication
                 {
                     byte lineNum3 = data[1];
                     uint devNum2 = BitConverter.ToUInt32(data, 2);
-                    if (lineNum3 > 80)
+                    if (lineNum3 > Constants.CONFIG_LINE_NUM)
                     {
                         return;
                     }
@@ -329,7 +329,7 @@ namespace AlarmConfiguration.UartCommunication
             {
                 Output output = Output.FromBytes(data);
                 AlarmConfiguration.SystemLoaded.System.Instance.OutputsSettings[output.Num - 1] = output;
-                if (output.Num == 19)
+                if (output.Num == Constants.CONFIG_OUTPUT_NUM)
                 {
                     OutputsSettingsModel.Instance.Load();
                 }
@@ -338,7 +338,7 @@ namespace AlarmConfiguration.UartCommunication
             {
                 KeyPad keyPad = KeyPad.FromBytes(data);
                 AlarmConfiguration.SystemLoaded.System.Instance.KeyPadsSettings[keyPad.Num - 1] = keyPad;
-                if (keyPad.Num == 8)
+                if (keyPad.Num == Constants.CONFIG_KEYPAD_NUM)
                 {
                     KeyPadsSettingsModel.Instance.Load();
                 }
@@ -347,7 +347,7 @@ namespace AlarmConfiguration.UartCommunication
             {
                 Expander expander = Expander.FromBytes(data);
                 AlarmConfiguration.SystemLoaded.System.Instance.ExpandersSettings[expander.Num - 1] = expander;
-                if (expander.Num == 7)
+                if (expander.Num == Constants.CONFIG_EXPANDER_NUM)
                 {
                     ExpandersSettingsModel.Instance.Load();
                 }
@@ -356,7 +356,7 @@ namespace AlarmConfiguration.UartCommunication
             {
                 Monitoring monitoring = Monitoring.FromBytes(data);
                 AlarmConfiguration.SystemLoaded.System.Instance.MonitoringSettings[monitoring.Num - 1] = monitoring;
-                if (monitoring.Num == 8)
+                if (monitoring.Num == Constants.CONFIG_MONITORING_NUM)
                 {
                     MonitoringSettingsModel.Instance.Load();
                 }
@@ -365,7 +365,7 @@ namespace AlarmConfiguration.UartCommunication
             {
                 SmsNotification.SmsNotification notif = SmsNotification.SmsNotification.FromBytes(data);
                 AlarmConfiguration.SystemLoaded.System.Instance.SmsNotificationSettings[notif.Num - 1] = notif;
-                if (notif.Num == 64)
+                if (notif.Num == Constants.CONFIG_SMS_NOTIFICATION_NUM)
                 {
                     SmsNotificationSettingsModel.Instance.Load();
                 }
@@ -374,7 +374,7 @@ namespace AlarmConfiguration.UartCommunication
             {
                 User user = User.FromBytes(data);
                 AlarmConfiguration.SystemLoaded.System.Instance.UsersSettings[user.Num - 1] = user;
-                if (user.Num == 100)
+                if (user.Num == Constants.CONFIG_USER_NUM)
                 {
                     UsersSettingsModel.Instance.Load();
                 }
@@ -453,7 +453,7 @@ namespace AlarmConfiguration.UartCommunication
             {
                 ReportCodes.KeypadsCodes codes3 = ReportCodes.KeypadsCodes.FromBytes(data);
                 AlarmConfiguration.SystemLoaded.System.Instance.KeypadsCodes[codes3.Num - 1] = codes3;
-                if (codes3.Num == 8)
+                if (codes3.Num == Constants.CONFIG_KEYPAD_NUM)
                 {
                     KeypadsCodesModel.Instance.Load();
                 }
@@ -468,7 +468,7 @@ namespace AlarmConfiguration.UartCommunication
             {
                 ReportCodes.ZonesCodes codes4 = ReportCodes.ZonesCodes.FromBytes(data);
                 AlarmConfiguration.SystemLoaded.System.Instance.ZonesCodes[codes4.Num - 1] = codes4;
-                if (codes4.Num == 80)
+                if (codes4.Num == Constants.CONFIG_LINE_NUM)
                 {
                     ZonesCodesModel.Instance.Load();
                 }
@@ -477,7 +477,7 @@ namespace AlarmConfiguration.UartCommunication
             {
                 ReportCodes.ExpanderCodes codes5 = ReportCodes.ExpanderCodes.FromBytes(data);
                 AlarmConfiguration.SystemLoaded.System.Instance.ExpanderCodes[codes5.Num - 1] = codes5;
-                if (codes5.Num == 7)
+                if (codes5.Num == Constants.CONFIG_EXPANDER_NUM)
                 {
                     ExpanderCodesModel.Instance.Load();
                 }
@@ -486,7 +486,7 @@ namespace AlarmConfiguration.UartCommunication
             {
                 AlarmConfiguration.Clip.Clip clip = AlarmConfiguration.Clip.Clip.FromBytes(data);
                 AlarmConfiguration.SystemLoaded.System.Instance.ClipSettings[clip.Num - 1] = clip;
-                if (clip.Num == 50)
+                if (clip.Num == Constants.CONFIG_CLIP_NUM)
                 {
                     AlarmConfiguration.Clip.ClipSettingsModel.Instance.Load();
                 }
@@ -501,7 +501,7 @@ namespace AlarmConfiguration.UartCommunication
             {
                 AlarmConfiguration.Clocks.Clock clock = AlarmConfiguration.Clocks.Clock.FromBytes(data);
                 AlarmConfiguration.SystemLoaded.System.Instance.Clocks[clock.Num - 1] = clock;
-                if (clock.Num == 20)
+                if (clock.Num == Constants.CONFIG_CLOCK_NUM)
                 {
                     AlarmConfiguration.Clocks.ClockModel.Instance.Load();
                 }
@@ -510,7 +510,7 @@ namespace AlarmConfiguration.UartCommunication
             {
                 KeyPadOptions opt = KeyPadOptions.FromBytes(data);
                 AlarmConfiguration.SystemLoaded.System.Instance.KeyPadOptions[opt.Num - 1] = opt;
-                if (opt.Num == 8)
+                if (opt.Num == Constants.CONFIG_KEYPAD_NUM)
                 {
                     KeyPadOptionsModel.Instance.Load();
                 }
