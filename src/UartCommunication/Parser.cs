@@ -253,11 +253,11 @@ namespace AlarmConfiguration.UartCommunication
                 {
                     return;
                 }
-                if ((data[0] == 0 || data[0] == 5 || data[0] == 6) && data.Length < 6)
+                if ((data[0] == (byte)CommandsScan.COMMAND_LINE_SCAN_START || data[0] == (byte)CommandsScan.COMMAND_LINE_SCAN_BAD_DEVICE || data[0] == (byte)CommandsScan.COMMAND_LINE_SCAN_DEVICE_ADDED) && data.Length < 6)
                 {
                     return;
                 }
-                if (data[0] == 0)
+                if (data[0] == (byte)CommandsScan.COMMAND_LINE_SCAN_START)
                 {
                     byte lineNum = data[1];
                     uint devNum = BitConverter.ToUInt32(data, 2);
@@ -273,11 +273,11 @@ namespace AlarmConfiguration.UartCommunication
                         {
                             AlarmConfiguration.SystemLoaded.System.Instance.LinesSettings[lineNum - 1].SerialNumberAsUint = devNum;
                             AlarmConfiguration.SystemLoaded.System.Instance.LinesSettings[lineNum - 1].StopScanningLine();
-                            response[0] = 1;
+                            response[0] = (byte)CommandsScan.COMMAND_LINE_SCAN_ACCEPT;
                         }
                         else
                         {
-                            response[0] = 2;
+                            response[0] = (byte)CommandsScan.COMMAND_LINE_SCAN_REFUSE;
                             AlarmConfiguration.SystemLoaded.System.Instance.LinesSettings[lineNum - 1].StopScanningLine();
                         }
                         if (Communication.Instance.IsConnected())
@@ -297,16 +297,16 @@ namespace AlarmConfiguration.UartCommunication
                         }
                     }, new object[0]);
                 }
-                else if (data[0] == 3)
+                else if (data[0] == (byte)CommandsScan.COMMAND_LINE_SCAN_DELETE)
                 {
                     byte lineNum2 = data[1];
                     AlarmConfiguration.SystemLoaded.System.Instance.LinesSettings[lineNum2 - 1].SerialNumberAsUint = 0u;
                 }
-                else if (data[0] == 4)
+                else if (data[0] == (byte)CommandsScan.COMMAND_LINE_SCAN_OFF_ON_DEV)
                 {
                     MsgBoxEx.MessageBoxEx.ShowEx(Translations.LineScanOnOffDevice, Translations.Warning, MsgBoxEx.MessageBoxButtonEx.OK, MessageBoxImage.Asterisk);
                 }
-                else if (data[0] == 6)
+                else if (data[0] == (byte)CommandsScan.COMMAND_LINE_SCAN_DEVICE_ADDED)
                 {
                     byte lineNum3 = data[1];
                     uint devNum2 = BitConverter.ToUInt32(data, 2);
@@ -317,7 +317,7 @@ namespace AlarmConfiguration.UartCommunication
                     AlarmConfiguration.SystemLoaded.System.Instance.LinesSettings[lineNum3 - 1].StopScanningLine();
                     MsgBoxEx.MessageBoxEx.ShowEx(Translations.LineScanDeviceAdded, Translations.Warning, MsgBoxEx.MessageBoxButtonEx.OK, MessageBoxImage.Asterisk);
                 }
-                else if (data[0] == 5)
+                else if (data[0] == (byte)CommandsScan.COMMAND_LINE_SCAN_BAD_DEVICE)
                 {
                     uint devNum3 = BitConverter.ToUInt32(data, 2);
                     byte lineNum4 = data[1];
