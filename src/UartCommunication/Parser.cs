@@ -71,7 +71,7 @@ namespace AlarmConfiguration.UartCommunication
             {
                 while (data.Length >= 5)
                 {
-                    int idx = (int)data[0];
+                    int idx = data[0];
                     if (idx >= AlarmConfiguration.SystemLoaded.System.Instance.DiagnosticLinesSettings.Count)
                     {
                         return;
@@ -155,20 +155,20 @@ namespace AlarmConfiguration.UartCommunication
             }
             if (header.Command == Commands.COMMAND_VERSION)
             {
-                ModuleVersions header2 = ModuleVersions.FromBytes(data);
-                if (header2 == null)
+                ModuleVersions versions = ModuleVersions.FromBytes(data);
+                if (versions == null)
                 {
                     return;
                 }
-                for (int j = 0; j < header2.CompilationDates.Length && j < AlarmConfiguration.SystemLoaded.System.Instance.DiagnosticSpecialSettings.Count; j++)
+                for (int j = 0; j < versions.CompilationDates.Length && j < AlarmConfiguration.SystemLoaded.System.Instance.DiagnosticSpecialSettings.Count; j++)
                 {
-                    if (header2.CompilationDates[j] == new DateTime(1970, 1, 1).ToLocalTime())
+                    if (versions.CompilationDates[j] == new DateTime(1970, 1, 1).ToLocalTime())
                     {
                         AlarmConfiguration.SystemLoaded.System.Instance.DiagnosticSpecialSettings.ElementAt(j).CompilationDate = Translations.DiagnosticSpecialCompilationDateUnknown;
                     }
                     else
                     {
-                        AlarmConfiguration.SystemLoaded.System.Instance.DiagnosticSpecialSettings.ElementAt(j).CompilationDate = header2.CompilationDates[j].ToString("yyyy-MM-dd HH:mm:ss");
+                        AlarmConfiguration.SystemLoaded.System.Instance.DiagnosticSpecialSettings.ElementAt(j).CompilationDate = versions.CompilationDates[j].ToString("yyyy-MM-dd HH:mm:ss");
                     }
                 }
             }
@@ -179,12 +179,12 @@ namespace AlarmConfiguration.UartCommunication
                     return;
                 }
                 byte status = data[0];
-                ushort num = BitConverter.ToUInt16(data, 1);
-                if (3 + (int)num > data.Length)
+                ushort length = BitConverter.ToUInt16(data, 1);
+                if (3 + length > data.Length)
                 {
                     return;
                 }
-                string log = Encoding.UTF8.GetString(data, 3, (int)num);
+                string log = Encoding.UTF8.GetString(data, 3, length);
             }
             if (header.Command == Commands.COMMAND_UPDATE_START)
             {
@@ -209,8 +209,8 @@ namespace AlarmConfiguration.UartCommunication
                 {
                     return;
                 }
-                UpdateErrors errors2 = (UpdateErrors)data[0];
-                AlarmConfiguration.SystemLoaded.System.Instance.UpdateWindow.ParseSend(errors2);
+                UpdateErrors errors = (UpdateErrors)data[0];
+                AlarmConfiguration.SystemLoaded.System.Instance.UpdateWindow.ParseSend(errors);
             }
             if (header.Command == Commands.COMMAND_UPDATE_FINNISHED)
             {
@@ -222,8 +222,8 @@ namespace AlarmConfiguration.UartCommunication
                 {
                     return;
                 }
-                UpdateErrors errors3 = (UpdateErrors)data[0];
-                AlarmConfiguration.SystemLoaded.System.Instance.UpdateWindow.ParseFinished(errors3);
+                UpdateErrors errors = (UpdateErrors)data[0];
+                AlarmConfiguration.SystemLoaded.System.Instance.UpdateWindow.ParseFinished(errors);
             }
             if (header.Command == Commands.COMMAND_PARTITION_GET)
             {
@@ -299,8 +299,8 @@ namespace AlarmConfiguration.UartCommunication
                 }
                 else if (data[0] == (byte)CommandsScan.COMMAND_LINE_SCAN_DELETE)
                 {
-                    byte lineNum2 = data[1];
-                    AlarmConfiguration.SystemLoaded.System.Instance.LinesSettings[lineNum2 - 1].SerialNumberAsUint = 0u;
+                    byte lineNum = data[1];
+                    AlarmConfiguration.SystemLoaded.System.Instance.LinesSettings[lineNum - 1].SerialNumberAsUint = 0u;
                 }
                 else if (data[0] == (byte)CommandsScan.COMMAND_LINE_SCAN_OFF_ON_DEV)
                 {
@@ -308,21 +308,21 @@ namespace AlarmConfiguration.UartCommunication
                 }
                 else if (data[0] == (byte)CommandsScan.COMMAND_LINE_SCAN_DEVICE_ADDED)
                 {
-                    byte lineNum3 = data[1];
-                    uint devNum2 = BitConverter.ToUInt32(data, 2);
-                    if (lineNum3 > Constants.CONFIG_LINE_NUM)
+                    byte lineNum = data[1];
+                    uint devNum = BitConverter.ToUInt32(data, 2);
+                    if (lineNum > Constants.CONFIG_LINE_NUM)
                     {
                         return;
                     }
-                    AlarmConfiguration.SystemLoaded.System.Instance.LinesSettings[lineNum3 - 1].StopScanningLine();
+                    AlarmConfiguration.SystemLoaded.System.Instance.LinesSettings[lineNum - 1].StopScanningLine();
                     MsgBoxEx.MessageBoxEx.ShowEx(Translations.LineScanDeviceAdded, Translations.Warning, MsgBoxEx.MessageBoxButtonEx.OK, MessageBoxImage.Asterisk);
                 }
                 else if (data[0] == (byte)CommandsScan.COMMAND_LINE_SCAN_BAD_DEVICE)
                 {
-                    uint devNum3 = BitConverter.ToUInt32(data, 2);
-                    byte lineNum4 = data[1];
-                    AlarmConfiguration.SystemLoaded.System.Instance.LinesSettings[lineNum4 - 1].StopScanningLine();
-                    MsgBoxEx.MessageBoxEx.ShowEx(string.Format(Translations.LineScanBadDevice, devNum3.ToString("X")), Translations.Warning, MsgBoxEx.MessageBoxButtonEx.OK, MessageBoxImage.Asterisk);
+                    uint devNum = BitConverter.ToUInt32(data, 2);
+                    byte lineNum = data[1];
+                    AlarmConfiguration.SystemLoaded.System.Instance.LinesSettings[lineNum - 1].StopScanningLine();
+                    MsgBoxEx.MessageBoxEx.ShowEx(string.Format(Translations.LineScanBadDevice, devNum.ToString("X")), Translations.Warning, MsgBoxEx.MessageBoxButtonEx.OK, MessageBoxImage.Asterisk);
                 }
             }
             if (header.Command == Commands.COMMAND_OUTPUT_GET)
@@ -445,15 +445,15 @@ namespace AlarmConfiguration.UartCommunication
             }
             if (header.Command == Commands.COMMAND_CODES_ARM_DISARM_OTHER_GET)
             {
-                ReportCodes.ArmDisarmOtherCodes codes2 = ReportCodes.ArmDisarmOtherCodes.FromBytes(data);
-                AlarmConfiguration.SystemLoaded.System.Instance.ArmDisarmOtherCodes = codes2;
+                ReportCodes.ArmDisarmOtherCodes otherCodes = ReportCodes.ArmDisarmOtherCodes.FromBytes(data);
+                AlarmConfiguration.SystemLoaded.System.Instance.ArmDisarmOtherCodes = otherCodes;
                 ArmDisarmOtherCodesModel.Instance.Load();
             }
             if (header.Command == Commands.COMMAND_CODES_KEYPADS_GET)
             {
-                ReportCodes.KeypadsCodes codes3 = ReportCodes.KeypadsCodes.FromBytes(data);
-                AlarmConfiguration.SystemLoaded.System.Instance.KeypadsCodes[codes3.Num - 1] = codes3;
-                if (codes3.Num == Constants.CONFIG_KEYPAD_NUM)
+                ReportCodes.KeypadsCodes keypadsCodes = ReportCodes.KeypadsCodes.FromBytes(data);
+                AlarmConfiguration.SystemLoaded.System.Instance.KeypadsCodes[keypadsCodes.Num - 1] = keypadsCodes;
+                if (keypadsCodes.Num == Constants.CONFIG_KEYPAD_NUM)
                 {
                     KeypadsCodesModel.Instance.Load();
                 }
@@ -466,18 +466,18 @@ namespace AlarmConfiguration.UartCommunication
             }
             if (header.Command == Commands.COMMAND_CODES_ZONES_GET)
             {
-                ReportCodes.ZonesCodes codes4 = ReportCodes.ZonesCodes.FromBytes(data);
-                AlarmConfiguration.SystemLoaded.System.Instance.ZonesCodes[codes4.Num - 1] = codes4;
-                if (codes4.Num == Constants.CONFIG_LINE_NUM)
+                ReportCodes.ZonesCodes zonesCodes = ReportCodes.ZonesCodes.FromBytes(data);
+                AlarmConfiguration.SystemLoaded.System.Instance.ZonesCodes[zonesCodes.Num - 1] = zonesCodes;
+                if (zonesCodes.Num == Constants.CONFIG_LINE_NUM)
                 {
                     ZonesCodesModel.Instance.Load();
                 }
             }
             if (header.Command == Commands.COMMAND_CODES_EXPANDERS_GET)
             {
-                ReportCodes.ExpanderCodes codes5 = ReportCodes.ExpanderCodes.FromBytes(data);
-                AlarmConfiguration.SystemLoaded.System.Instance.ExpanderCodes[codes5.Num - 1] = codes5;
-                if (codes5.Num == Constants.CONFIG_EXPANDER_NUM)
+                ReportCodes.ExpanderCodes expanderCodes = ReportCodes.ExpanderCodes.FromBytes(data);
+                AlarmConfiguration.SystemLoaded.System.Instance.ExpanderCodes[expanderCodes.Num - 1] = expanderCodes;
+                if (expanderCodes.Num == Constants.CONFIG_EXPANDER_NUM)
                 {
                     ExpanderCodesModel.Instance.Load();
                 }
@@ -493,8 +493,8 @@ namespace AlarmConfiguration.UartCommunication
             }
             if (header.Command == Commands.COMMAND_CODES_SMS_MONITORING_GET)
             {
-                ReportCodes.SmsMonitoring monitoring2 = ReportCodes.SmsMonitoring.FromBytes(data);
-                AlarmConfiguration.SystemLoaded.System.Instance.SmsMonitoring = monitoring2;
+                ReportCodes.SmsMonitoring smsMonitoring = ReportCodes.SmsMonitoring.FromBytes(data);
+                AlarmConfiguration.SystemLoaded.System.Instance.SmsMonitoring = smsMonitoring;
                 SmsMonitoringModel.Instance.Load();
             }
             if (header.Command == Commands.COMMAND_CLOCK_GET)
