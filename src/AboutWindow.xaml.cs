@@ -18,10 +18,10 @@ namespace AlarmConfiguration
 
             // Shows the version and build labels once, at construction, so the window opens
             // already filled.
-            Show();
+            ShowVersionLabels();
         }
 
-        private void Show()
+        private void ShowVersionLabels()
         {
             var version = Assembly.GetExecutingAssembly().GetName().Version;
             // The version comes from the executing assembly, so it follows the assembly version
