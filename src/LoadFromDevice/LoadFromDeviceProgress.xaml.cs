@@ -24,14 +24,14 @@ namespace AlarmConfiguration.LoadFromDevice {
             InitializeComponent ();
             // Ticks every 50 ms on this window's dispatcher, so the duration text is set on the UI
             // thread.
-            timer         = new DispatcherTimer ( TimeSpan.FromMilliseconds ( 50 ), DispatcherPriority.Background, t_Tick, Dispatcher.CurrentDispatcher );
+            timer         = new DispatcherTimer ( TimeSpan.FromMilliseconds ( 50 ), DispatcherPriority.Background, Timer_Tick, Dispatcher.CurrentDispatcher );
             timer.IsEnabled = true;
             start           = DateTime.Now;
             MqttConnection.Instance.CurrentMessageNumberChangedClear ();
             MqttConnection.Instance.CurrentMessageNumberChanged += UpdateProgressBar;
         }
 
-        void t_Tick (object sender, EventArgs e) {
+        void Timer_Tick (object sender, EventArgs e) {
             TimeSpan elapsedTime = DateTime.Now - start;
             DurationTextBlock.Text = $@"{Translations.Duration}: {elapsedTime:hh\:mm\:ss}";
         }
@@ -41,21 +41,21 @@ namespace AlarmConfiguration.LoadFromDevice {
                 Close ();
                 return;
             }
-            int AllMessageAmout = MqttConnection.Instance.AllMessagesAmount;
+            int allMessagesAmount = MqttConnection.Instance.AllMessagesAmount;
             // A total of zero closes the window and returns before the bar or the percentage are
             // touched.
-            if ( AllMessageAmout == 0 ) {
+            if ( allMessagesAmount == 0 ) {
                 Close ();
                 return;
             }
             double currentMessageNumber = MqttConnection.Instance.CurrentMessageNumber.Value;
             UpdateProgress.Value   = currentMessageNumber;
-            UpdateProgress.Maximum = AllMessageAmout;
+            UpdateProgress.Maximum = allMessagesAmount;
 
             // Percentage is rounded to two decimals, e.g. 1 of 3 messages gives 33.33%.
-            ProgressTextBlock.Text = Translations.Downloaded + $": {currentMessageNumber}/{AllMessageAmout} " + $@"({Math.Round ( (currentMessageNumber / ( AllMessageAmout == 0 ? 1 : AllMessageAmout )) * 100, 2 )}%)";
+            ProgressTextBlock.Text = Translations.Downloaded + $": {currentMessageNumber}/{allMessagesAmount} " + $@"({Math.Round ( (currentMessageNumber / ( allMessagesAmount == 0 ? 1 : allMessagesAmount )) * 100, 2 )}%)";
             // Estimate counts one second per remaining message, e.g. 90 left gives 00:01:30.
-            TimeLeftTextBlock.Text = Translations.EstimatedTime + ": " + $"{TimeSpan.FromSeconds ( (AllMessageAmout - currentMessageNumber) ):hh\\:mm\\:ss}";
+            TimeLeftTextBlock.Text = Translations.EstimatedTime + ": " + $"{TimeSpan.FromSeconds ( (allMessagesAmount - currentMessageNumber) ):hh\\:mm\\:ss}";
 
             AnnounceLoadCompletedWhenCompleted ();
         }
@@ -78,7 +78,7 @@ namespace AlarmConfiguration.LoadFromDevice {
         }
 
         [UsedImplicitly]
-        private void Button_Click ( object sender, RoutedEventArgs e ) {
+        private void Cancel_Click ( object sender, RoutedEventArgs e ) {
             Close ();
             MqttConnection.Instance.StopSendingMessages ();
         }
