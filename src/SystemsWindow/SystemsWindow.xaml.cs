@@ -90,9 +90,9 @@ namespace AlarmConfiguration.SystemsWindow
         /// </summary>
         private void OnAutoGeneratingColumn(object sender, DataGridAutoGeneratingColumnEventArgs e)
         {
-            var translate = GetPropertyDisplayName(e.PropertyDescriptor);
-            if (!string.IsNullOrEmpty(translate))
-                e.Column.Header = translate;
+            var displayName = GetPropertyDisplayName(e.PropertyDescriptor);
+            if (!string.IsNullOrEmpty(displayName))
+                e.Column.Header = displayName;
         }
         /// <summary>
         /// Accepts either a PropertyDescriptor or a PropertyInfo. Returns null when no non-default
@@ -192,12 +192,12 @@ namespace AlarmConfiguration.SystemsWindow
                 // cannot be changed while it is still raising this event. They go back into the
                 // collection they left, not one Refresh has since read from the database. The
                 // list is then re-sorted by AlarmSystem's comparison.
-                var item = new System.Timers.Timer()
+                var timer = new System.Timers.Timer()
                 {
                     Interval = 100,
                     AutoReset = false
                 };
-                item.Elapsed += (o, args) =>
+                timer.Elapsed += (o, args) =>
                 {
                     System.Windows.Application.Current.Dispatcher.Invoke(() =>
                     {
@@ -208,7 +208,7 @@ namespace AlarmConfiguration.SystemsWindow
                         ((ObservableCollection<Data.AlarmSystem>)sender).Sort();
                     });
                 };
-                item.Start();
+                timer.Start();
             }
         }
 
@@ -292,10 +292,10 @@ namespace AlarmConfiguration.SystemsWindow
         {
             if (parameter is Data.AlarmSystem system)
             {
-                foreach (var systems in _systems)
-                    if (systems.Id == system.Id)
+                foreach (var existing in _systems)
+                    if (existing.Id == system.Id)
                     {
-                        _systems.Remove(systems);
+                        _systems.Remove(existing);
                         return;
                     }
 
