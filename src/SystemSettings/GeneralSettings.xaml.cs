@@ -16,11 +16,11 @@ namespace AlarmConfiguration.SystemSettings
         {
             InitializeComponent();
             DataContext = GeneralSettingsModel.Instance;
-            SystemSettingsModel.Instance.LoadedEvent += GeneralSettingsModel_LoadedEvent;
+            SystemSettingsModel.Instance.LoadedEvent += SystemSettingsModel_LoadedEvent;
             // Listens only while shown, so the singleton holds no page that was left; shown again,
             // the page rebinds to any load it missed.
-            Loaded += (s, e) => { SystemSettingsModel.Instance.LoadedEvent -= GeneralSettingsModel_LoadedEvent; SystemSettingsModel.Instance.LoadedEvent += GeneralSettingsModel_LoadedEvent; GeneralSettingsModel_LoadedEvent(s, e); };
-            Unloaded += (s, e) => SystemSettingsModel.Instance.LoadedEvent -= GeneralSettingsModel_LoadedEvent;
+            Loaded += (s, e) => { SystemSettingsModel.Instance.LoadedEvent -= SystemSettingsModel_LoadedEvent; SystemSettingsModel.Instance.LoadedEvent += SystemSettingsModel_LoadedEvent; SystemSettingsModel_LoadedEvent(s, e); };
+            Unloaded += (s, e) => SystemSettingsModel.Instance.LoadedEvent -= SystemSettingsModel_LoadedEvent;
 
         }
 
@@ -29,7 +29,7 @@ namespace AlarmConfiguration.SystemSettings
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void GeneralSettingsModel_LoadedEvent(object sender, System.EventArgs e)
+        private void SystemSettingsModel_LoadedEvent(object sender, System.EventArgs e)
         {
             ThreadControl.ThreadControl.Instance.DispatchIfNecessary(() =>
             {

@@ -253,16 +253,16 @@ namespace AlarmConfiguration.SystemSettings
             {
                 // The combo index is cast directly to SabotageSound, so the order of the six
                 // labels must match the numeric order of that enum.
-                var data = (Data.SystemSound.SabotageSound)(byte)i;
-                System.Instance.SystemSound.SabSound = data;
+                var sound = (Data.SystemSound.SabotageSound)(byte)i;
+                System.Instance.SystemSound.SabSound = sound;
                 // Under StandardCompatibility only the two bell-when-armed choices are kept. Any
                 // other selection is overwritten with BellArmBuzzerUnarmed, and Load() rebuilds
                 // the list so the combo box shows the corrected value. For example, choosing index
                 // 0 while compatible stores BellArmBuzzerUnarmed.
                 if (System.Instance.SystemGeneral.StandardCompatibility)
                 {
-                    if (data != Data.SystemSound.SabotageSound.BellArmBuzzerUnarmed &&
-                        data != Data.SystemSound.SabotageSound.BellArmSilentUnarmed)
+                    if (sound != Data.SystemSound.SabotageSound.BellArmBuzzerUnarmed &&
+                        sound != Data.SystemSound.SabotageSound.BellArmSilentUnarmed)
                     {
                         System.Instance.SystemSound.SabSound = Data.SystemSound.SabotageSound.BellArmBuzzerUnarmed;
                         Instance.Load();
@@ -277,16 +277,16 @@ namespace AlarmConfiguration.SystemSettings
             // This maps the stored interval to a combo index, and any value outside the four cases
             // shows as index 0. The write-back goes through GetIntervalTimeFromIndex, so both
             // mappings must use the same order.
-            int v2 = 0;
+            int intervalIndex = 0;
             switch (System.Instance.ServiceSettings.Interval)
             {
-                case Data.ServiceSettings.IntervalTime.Disable: v2 = 0; break;
-                case Data.ServiceSettings.IntervalTime.Months_6: v2 = 1; break;
-                case Data.ServiceSettings.IntervalTime.Months_12: v2 = 2; break;
-                case Data.ServiceSettings.IntervalTime.Months_24: v2 = 3; break;
+                case Data.ServiceSettings.IntervalTime.Disable: intervalIndex = 0; break;
+                case Data.ServiceSettings.IntervalTime.Months_6: intervalIndex = 1; break;
+                case Data.ServiceSettings.IntervalTime.Months_12: intervalIndex = 2; break;
+                case Data.ServiceSettings.IntervalTime.Months_24: intervalIndex = 3; break;
             }
 
-            ServiceSettings.Add(new SingleSetting() { Title = Translations.SystemServiceSettingsScheduledInterval, ToolTip = Translations.ToolTipSystemServiceSettingsScheduledInterval, ComboBoxVisible = true, ComboBoxIndex = v2, ComboBoxItems = new List<string>() { Translations.SystemServiceSettingsDisabled, Translations.SystemServiceSettings6Months, Translations.SystemServiceSettings12Months, Translations.SystemServiceSettings24Months }, ComboBoxIndexChanged = (i) => System.Instance.ServiceSettings.Interval = Data.ServiceSettings.GetIntervalTimeFromIndex(i) });
+            ServiceSettings.Add(new SingleSetting() { Title = Translations.SystemServiceSettingsScheduledInterval, ToolTip = Translations.ToolTipSystemServiceSettingsScheduledInterval, ComboBoxVisible = true, ComboBoxIndex = intervalIndex, ComboBoxItems = new List<string>() { Translations.SystemServiceSettingsDisabled, Translations.SystemServiceSettings6Months, Translations.SystemServiceSettings12Months, Translations.SystemServiceSettings24Months }, ComboBoxIndexChanged = (i) => System.Instance.ServiceSettings.Interval = Data.ServiceSettings.GetIntervalTimeFromIndex(i) });
             // The button sends the reset command as soon as it is pressed, with an empty payload
             // and no confirmation.
             ServiceSettings.Add(new SingleSetting() { Title = Translations.SystemServiceSettingsResettingScheduled, ToolTip = Translations.ToolTipSystemServiceSettingsResettingScheduled, ButtonVisible = true, ButtonCommand = new ServiceModeReset() });
