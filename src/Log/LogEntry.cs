@@ -159,9 +159,9 @@ namespace AlarmConfiguration.Log
                 Array.Clear(thisLog.partitionName, 0, size);
                 // Cut to 20 characters, then to 20 bytes, so multi-byte text may lose its tail. A
                 // null value throws.
-                string a = value.Substring(0, Math.Min(value.Length, size));
-                byte[] tmpArray = Encoding.UTF8.GetBytes(a);
-                Array.Copy(tmpArray, thisLog.partitionName, Math.Min(tmpArray.Length, size));
+                string truncated = value.Substring(0, Math.Min(value.Length, size));
+                byte[] bytes = Encoding.UTF8.GetBytes(truncated);
+                Array.Copy(bytes, thisLog.partitionName, Math.Min(bytes.Length, size));
             }
         }
         public string ZoneUserName
@@ -174,9 +174,9 @@ namespace AlarmConfiguration.Log
             {
                 int size = thisLog.zoneUserName.Length;
                 Array.Clear(thisLog.zoneUserName, 0, size);
-                string a = value.Substring(0, Math.Min(value.Length, size));
-                byte[] tmpArray = Encoding.UTF8.GetBytes(a);
-                Array.Copy(tmpArray, thisLog.zoneUserName, Math.Min(tmpArray.Length, size));
+                string truncated = value.Substring(0, Math.Min(value.Length, size));
+                byte[] bytes = Encoding.UTF8.GetBytes(truncated);
+                Array.Copy(bytes, thisLog.zoneUserName, Math.Min(bytes.Length, size));
             }
         }
     }

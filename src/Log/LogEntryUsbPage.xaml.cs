@@ -45,13 +45,13 @@ namespace AlarmConfiguration.Log
                 var start = (ushort)StartNumericUpDown.Value;
                 var count = (ushort)CountNumericUpDown.Value;
 
-                var snd_buffer = new byte[4];
-                Array.Clear(snd_buffer, 0, 4);
+                var payload = new byte[4];
+                Array.Clear(payload, 0, 4);
                 // BitConverter uses the machine's byte order, which is little-endian on x86, so
                 // start 5 and count 100 give bytes 05 00 64 00.
-                Array.Copy(BitConverter.GetBytes(start), 0, snd_buffer, 0, 2);
-                Array.Copy(BitConverter.GetBytes(count), 0, snd_buffer, 2, 2);
-                AlarmConfiguration.UartCommunication.Communication.Instance.SendCommand(AlarmConfiguration.Structs.Commands.COMMAND_LOG_GET, snd_buffer);
+                Array.Copy(BitConverter.GetBytes(start), 0, payload, 0, 2);
+                Array.Copy(BitConverter.GetBytes(count), 0, payload, 2, 2);
+                AlarmConfiguration.UartCommunication.Communication.Instance.SendCommand(AlarmConfiguration.Structs.Commands.COMMAND_LOG_GET, payload);
             }
         }
 
@@ -69,19 +69,19 @@ namespace AlarmConfiguration.Log
             openFileDialog.FileName = "Folder Selection";
             if (openFileDialog.ShowDialog() == true)
             {
-                var tmp = openFileDialog.FileName;
-                if (tmp.Contains("Folder Selection"))
+                var path = openFileDialog.FileName;
+                if (path.Contains("Folder Selection"))
                 {
                     // Strips the placeholder plus a four-character extension, e.g. "C:\logs\Folder
                     // Selection.csv" becomes "C:\logs".
-                    tmp = tmp.Remove(tmp.Length - ("\\Folder Selection.txt").Length);
+                    path = path.Remove(path.Length - ("\\Folder Selection.txt").Length);
 
-                    tmp += @"\alarm_configurator_log.txt";
-                    var pathDirectory = new DirectoryInfo(Path.GetDirectoryName(tmp));
+                    path += @"\alarm_configurator_log.txt";
+                    var pathDirectory = new DirectoryInfo(Path.GetDirectoryName(path));
                     var acl = new CurrentUserSecurity();
                     if (acl.HasAccess(pathDirectory, System.Security.AccessControl.FileSystemRights.WriteData))
                     {
-                        fileDialog.Text = tmp;
+                        fileDialog.Text = path;
                     }
                     else
                     {
@@ -92,7 +92,7 @@ namespace AlarmConfiguration.Log
                 }
                 else
                 {
-                    fileDialog.Text = tmp;
+                    fileDialog.Text = path;
                 }
 
             }
