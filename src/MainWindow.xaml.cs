@@ -283,9 +283,9 @@ namespace AlarmConfiguration
             {
                 // Every module is reset to NotScanning before the scan command is sent, so later
                 // results replace stale online states.
-                foreach (DiagnosticSpecialValues t in System.Instance.DiagnosticSpecialSettings)
+                foreach (DiagnosticSpecialValues module in System.Instance.DiagnosticSpecialSettings)
                 {
-                    t.Online = DiagnosticSpecialValues.ModuleOnline.NotScanning;
+                    module.Online = DiagnosticSpecialValues.ModuleOnline.NotScanning;
                 }
                 UartCommunication.Communication.Instance.SendCommand(Structs.Commands.COMMAND_SCAN, new byte[0]);
                 ScanButton.Content = Translations.MenuScanning;
@@ -298,18 +298,17 @@ namespace AlarmConfiguration
             }
             else if (Settings.Instance.IsOnline)
             {
-                foreach (DiagnosticSpecialValues t in System.Instance.DiagnosticSpecialSettings)
+                foreach (DiagnosticSpecialValues module in System.Instance.DiagnosticSpecialSettings)
                 {
-                    t.Online = DiagnosticSpecialValues.ModuleOnline.NotScanning;
+                    module.Online = DiagnosticSpecialValues.ModuleOnline.NotScanning;
                 }
 
-                var global = MqttConnection.Instance;
                 var msg = new MqttConnection.MessageSend()
                 {
                     Type = MqttConnection.MessageSendType.UploadToDevice,
                     Bytes = UartCommunication.Communication.Instance.GetCommand(Structs.Commands.COMMAND_SCAN, new byte[0])
                 };
-                global.EnqueueSettingsMessage(msg);
+                MqttConnection.Instance.EnqueueSettingsMessage(msg);
                 // Tags the queued message so progress reporting knows it belongs to a scan and not
                 // to an upload.
                 System.Instance.ProgMqttType = System.ProgressType.Scan;
