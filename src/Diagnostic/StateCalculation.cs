@@ -78,8 +78,8 @@ public class StateCalculation
 
 
         // EOL and DEOL lines each use their own configured resistor value.
-        var resistorNc = SystemLoaded.System.Instance.SystemGeneral.EOLResistor;
-        var resistorDnc = SystemLoaded.System.Instance.SystemGeneral.DEOLResistor;
+        var eolResistor = SystemLoaded.System.Instance.SystemGeneral.EOLResistor;
+        var deolResistor = SystemLoaded.System.Instance.SystemGeneral.DEOLResistor;
 
         switch (connectionType)
         {
@@ -93,18 +93,18 @@ public class StateCalculation
             // Below the band (a short) is LineDamaged, inside it is Off, and anything above it, an
             // open line included, is On. EOL never reports Tamper.
             case Line.LineConnectionType.EOL:
-                if (resistance < EOLResistorMinOff(resistorNc)) return LineState.LineDamaged;
-                if (resistance <= EOLResistorMaxOff(resistorNc))
+                if (resistance < EOLResistorMinOff(eolResistor)) return LineState.LineDamaged;
+                if (resistance <= EOLResistorMaxOff(eolResistor))
                     return LineState.Off;
                 return LineState.On;
             
             // With R4k7: under 4112.5 is LineDamaged, up to 5287.5 is Off, up to 10575 is On, and
             // above that is Tamper. Everything between the Off limit and twice it counts as On.
             case Line.LineConnectionType.DEOL:
-                if (resistance < DEOLResistorMinOff(resistorDnc)) return LineState.LineDamaged;
-                if (resistance <= DEOLResistorMaxOff(resistorDnc))
+                if (resistance < DEOLResistorMinOff(deolResistor)) return LineState.LineDamaged;
+                if (resistance <= DEOLResistorMaxOff(deolResistor))
                     return LineState.Off;
-                if (resistance <= DEOLResistorMaxOn(resistorDnc))
+                if (resistance <= DEOLResistorMaxOn(deolResistor))
                     return LineState.On;
                 return LineState.Tamper;
             default:
