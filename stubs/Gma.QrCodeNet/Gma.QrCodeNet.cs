@@ -54,7 +54,7 @@ namespace Gma.QrCodeNet.Encoding
             try
             {
                 using (var generator = new QRCodeGenerator())
-                using (var data = generator.CreateQrCode(content, (QRCodeGenerator.ECCLevel)(int)_level))
+                using (var data = generator.CreateQrCode(content, (QRCodeGenerator.ECCLevel)_level))
                 {
                     var size = data.ModuleMatrix.Count - 2 * QrCoderQuietZone;
                     var modules = new bool[size, size];
