@@ -109,12 +109,12 @@ namespace AlarmConfiguration
 
         private void TreeView_OnSelectedItemChanged(object sender, RoutedPropertyChangedEventArgs<object> e)
         {
-            var treeView = DataContext as TreeViewMenuSource;
-            if (treeView == null) return;
+            var menuSource = DataContext as TreeViewMenuSource;
+            if (menuSource == null) return;
 
             var item = e.NewValue as MenuItem;
 
-            Page page = treeView.SelectedItemChanged(item);
+            Page page = menuSource.SelectedItemChanged(item);
 
             // Pages that implement ITreeViewChanged are notified before the frame navigates to
             // them.
