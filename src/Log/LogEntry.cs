@@ -101,7 +101,7 @@ namespace AlarmConfiguration.Log
                 DateTime startTime1970 = new DateTime(1970, 1, 1);
                 // Read as seconds since 1970 with DateTimeKind Unspecified, so 86400 gives one day
                 // after the epoch.
-                return startTime1970.AddSeconds((double)thisLog.dateTime);
+                return startTime1970.AddSeconds(thisLog.dateTime);
             }
             set
             {
