@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using System.Net.Http;
-using System.Net.Http.Headers;
-using Newtonsoft.Json;
 using AlarmConfiguration.HttpCommunication.Services;
 using AlarmConfiguration.Update;
 using AlarmConfiguration.Log;

@@ -1,6 +1,4 @@
 using AlarmConfiguration.MqttCommunication;
-using AlarmConfiguration.Update;
-using System;
 using System.ComponentModel;
 using System.Windows;
 using System.Windows.Controls;
