@@ -1,4 +1,3 @@
-using System;
 using System.Threading.Tasks;
 using System.Timers;
 using AlarmConfiguration.MqttCommunication;
