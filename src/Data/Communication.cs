@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
-using System.Text;
 using System.Windows;
 using AlarmConfiguration.Annotations;
 using AlarmConfiguration.Resources;

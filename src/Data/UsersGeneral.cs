@@ -1,6 +1,4 @@
-using Newtonsoft.Json;
 using System;
-using System.Linq;
 using System.Runtime.InteropServices;
 using System.Text;
 using System.Windows;

@@ -1,13 +1,9 @@
 using System;
 using System.Collections.Generic;
-using System.Runtime.CompilerServices;
-using AlarmConfiguration.Annotations;
 using AlarmConfiguration.SystemSettings;
-using AlarmConfiguration.SystemLoaded;
 using AlarmConfiguration.Resources;
 using AlarmConfiguration.Data;
 using System.Windows.Controls;
-using AlarmConfiguration.ThreadControl;
 
 namespace AlarmConfiguration.Communication.Cloud
 {

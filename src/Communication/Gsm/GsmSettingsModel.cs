@@ -1,10 +1,7 @@
 using System;
 using System.Collections.Generic;
-using System.Runtime.CompilerServices;
 using System.Text.RegularExpressions;
-using AlarmConfiguration.Annotations;
 using AlarmConfiguration.SystemSettings;
-using AlarmConfiguration.SystemLoaded;
 using AlarmConfiguration.Resources;
 
 namespace AlarmConfiguration.Communication.Gsm

@@ -11,7 +11,6 @@ using AlarmConfiguration.Annotations;
 using AlarmConfiguration.Converter;
 using AlarmConfiguration.Extensions;
 using AlarmConfiguration.Resources;
-using AlarmConfiguration.SystemLoaded;
 
 namespace AlarmConfiguration.Communication.Monitoring
 {

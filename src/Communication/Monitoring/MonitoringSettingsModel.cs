@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using AlarmConfiguration.SystemLoaded;
 
 namespace AlarmConfiguration.Communication.Monitoring
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Controls;
-using AlarmConfiguration.ThreadControl;
 
 namespace AlarmConfiguration.Communication.Tcp
 {

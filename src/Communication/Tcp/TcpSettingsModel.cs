@@ -1,7 +1,6 @@
 using AlarmConfiguration.Data;
 using AlarmConfiguration.Resources;
 using AlarmConfiguration.SystemSettings;
-using AlarmConfiguration.SystemLoaded;
 using System;
 using System.Collections.Generic;
 using System.Linq;
