@@ -1,6 +1,4 @@
 using System.Windows;
-using System.Windows.Controls;
-using AlarmConfiguration.Converter;
 
 namespace AlarmConfiguration.Clip
 {

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Text;
@@ -7,7 +6,6 @@ using AlarmConfiguration.Annotations;
 using AlarmConfiguration.Converter;
 using System.Linq;
 using AlarmConfiguration.Resources;
-using AlarmConfiguration.SystemLoaded;
 using System.Windows;
 using System.ComponentModel;
 using AlarmConfiguration.Extensions;

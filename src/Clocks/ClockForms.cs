@@ -1,15 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using System.Runtime.CompilerServices;
-using AlarmConfiguration.Annotations;
-using System.Net.NetworkInformation;
-using System.Windows;
 using System.Windows.Controls;
-using AlarmConfiguration.SystemLoaded;
-using System.Collections;
-using AlarmConfiguration.Resources;
-using AlarmConfiguration.ThreadControl;
 
 namespace AlarmConfiguration.Clocks
 {

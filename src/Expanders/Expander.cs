@@ -1,13 +1,11 @@
 using System;
 using System.ComponentModel;
-using System.Net.Sockets;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Text;
 using System.Windows;
 using AlarmConfiguration.Annotations;
 using AlarmConfiguration.Resources;
-using static AlarmConfiguration.SystemLoaded.System;
 
 namespace AlarmConfiguration.Expanders
 {

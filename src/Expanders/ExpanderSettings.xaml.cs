@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Reflection;
 using System.Windows.Controls;
-using static AlarmConfiguration.SystemLoaded.System;
-using DataGrid = System.Windows.Controls.DataGrid;
 
 namespace AlarmConfiguration.Expanders
 {

@@ -10,7 +10,6 @@ using AlarmConfiguration.Annotations;
 using AlarmConfiguration.Converter;
 using AlarmConfiguration.Extensions;
 using AlarmConfiguration.Resources;
-using AlarmConfiguration.SystemLoaded;
 
 namespace AlarmConfiguration.KeyPads
 {

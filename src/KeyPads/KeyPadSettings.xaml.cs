@@ -1,9 +1,6 @@
 using System;
 using System.Reflection;
-using System.Windows;
 using System.Windows.Controls;
-using AlarmConfiguration.Converter;
-using AlarmConfiguration.ThreadControl;
 
 namespace AlarmConfiguration.KeyPads
 {

@@ -3,7 +3,6 @@ using System.Timers;
 using System.Windows;
 using AlarmConfiguration.Annotations;
 using AlarmConfiguration.Resources;
-using AlarmConfiguration.SystemLoaded;
 using MahApps.Metro.Controls;
 
 namespace AlarmConfiguration.Lines {

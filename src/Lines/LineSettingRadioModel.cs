@@ -5,7 +5,6 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using AlarmConfiguration.Annotations;
 using AlarmConfiguration.Resources;
-using AlarmConfiguration.SystemLoaded;
 using AlarmConfiguration.SystemSettings;
 
 namespace AlarmConfiguration.Lines {

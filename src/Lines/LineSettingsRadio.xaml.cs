@@ -1,5 +1,4 @@
 using System;
-using System.Windows.Controls;
 using AlarmConfiguration.Annotations;
 using MahApps.Metro.Controls;
 

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Reflection;
 using System.Windows.Controls;
-using AlarmConfiguration.ThreadControl;
 
 namespace AlarmConfiguration.SmsNotification
 {

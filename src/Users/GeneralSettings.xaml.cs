@@ -1,7 +1,5 @@
 using System;
-using System.Windows;
 using System.Windows.Controls;
-using AlarmConfiguration.ThreadControl;
 
 namespace AlarmConfiguration.Users
 {

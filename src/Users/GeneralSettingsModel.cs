@@ -4,7 +4,6 @@ using System.Windows;
 using System.Windows.Input;
 using System.Windows.Media;
 using AlarmConfiguration.Resources;
-using AlarmConfiguration.SystemLoaded;
 using AlarmConfiguration.SystemSettings;
 using AlarmConfiguration.Diagnostic;
 using Gma.QrCodeNet.Encoding;
