@@ -1,6 +1,5 @@
 using AlarmConfiguration.Resources;
 using MahApps.Metro.Controls;
-using System;
 using System.Reflection;
 using System.Windows;
 using System.Windows.Controls;

@@ -3,7 +3,6 @@ using AlarmConfiguration.Resources;
 using MahApps.Metro.Controls;
 using System;
 using System.Windows;
-using System.Windows.Controls;
 using System.Windows.Input;
 
 namespace AlarmConfiguration

@@ -2,7 +2,6 @@ using AlarmConfiguration.Database;
 using AlarmConfiguration.Extensions;
 using AlarmConfiguration.MqttCommunication;
 using AlarmConfiguration.RemoteConnectionMemories;
-using AlarmConfiguration.SystemLoaded;
 using MahApps.Metro.Controls;
 using System.Text.RegularExpressions;
 using System.Windows;

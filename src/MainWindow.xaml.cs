@@ -8,8 +8,6 @@ using AlarmConfiguration.Database;
 using AlarmConfiguration.Diagnostic;
 using AlarmConfiguration.MqttCommunication;
 using AlarmConfiguration.Resources;
-using AlarmConfiguration.SystemLoaded;
-using AlarmConfiguration.SystemsWindow;
 using AlarmConfiguration.UartCommunication;
 using AlarmConfiguration.VersionFirmware;
 using MahApps.Metro.Controls;

@@ -3,9 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Reflection;
 using System.Windows.Controls;
-using AlarmConfiguration.Outputs;
-using AlarmConfiguration.SystemLoaded;
-using DataGrid = System.Windows.Controls.DataGrid;
 
 namespace AlarmConfiguration.Diagnostic
 {

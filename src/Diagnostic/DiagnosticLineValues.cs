@@ -7,7 +7,6 @@ using System.Windows.Media;
 using AlarmConfiguration.Annotations;
 using AlarmConfiguration.Lines;
 using AlarmConfiguration.Resources;
-using AlarmConfiguration.SystemLoaded;
 
 namespace AlarmConfiguration.Diagnostic
 {

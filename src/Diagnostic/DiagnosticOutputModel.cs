@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using AlarmConfiguration.SystemLoaded;
 
 namespace AlarmConfiguration.Diagnostic
 {

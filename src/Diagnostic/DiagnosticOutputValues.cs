@@ -6,9 +6,7 @@ using System.Windows.Input;
 using AlarmConfiguration.Annotations;
 using AlarmConfiguration.Outputs;
 using AlarmConfiguration.Resources;
-using AlarmConfiguration.SystemLoaded;
 using AlarmConfiguration.Structs;
-using AlarmConfiguration.UartCommunication;
 
 namespace AlarmConfiguration.Diagnostic
 {

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using AlarmConfiguration.Annotations;
-using AlarmConfiguration.SystemLoaded;
 
 namespace AlarmConfiguration.Diagnostic
 {

@@ -5,7 +5,6 @@ using System.Windows.Threading;
 using AlarmConfiguration.Annotations;
 using AlarmConfiguration.MqttCommunication;
 using AlarmConfiguration.Resources;
-using AlarmConfiguration.SystemLoaded;
 using MahApps.Metro.Controls;
 
 namespace AlarmConfiguration.LoadFromDevice {

@@ -5,8 +5,6 @@ using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
 using System.Text;
 using AlarmConfiguration.Annotations;
-using AlarmConfiguration.Converter;
-using CsvHelper.Configuration.Attributes;
 
 namespace AlarmConfiguration.Log
 {

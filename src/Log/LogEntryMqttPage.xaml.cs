@@ -4,7 +4,6 @@ using System.Reflection;
 using System.Windows;
 using System.Windows.Controls;
 using AlarmConfiguration.MqttCommunication;
-using static AlarmConfiguration.MqttCommunication.MqttConnection;
 
 namespace AlarmConfiguration.Log
 {

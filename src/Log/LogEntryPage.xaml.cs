@@ -4,7 +4,6 @@ using System.Reflection;
 using System.Windows;
 using System.Windows.Controls;
 using AlarmConfiguration.HttpCommunication;
-using AlarmConfiguration.ThreadControl;
 
 namespace AlarmConfiguration.Log
 {

@@ -1,9 +1,7 @@
 using System;
-using System.Windows;
 using System.Windows.Controls;
 using AlarmConfiguration.MqttCommunication;
 using AlarmConfiguration.Resources;
-using AlarmConfiguration.UartCommunication;
 
 namespace AlarmConfiguration.Log
 {

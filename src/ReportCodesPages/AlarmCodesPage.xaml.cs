@@ -1,12 +1,8 @@
 using AlarmConfiguration.Resources;
-using AlarmConfiguration.SystemLoaded;
 using AlarmConfiguration.SystemSettings;
-using AlarmConfiguration.ThreadControl;
 using System;
 using System.Collections.Generic;
-using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Documents;
 
 namespace AlarmConfiguration.ReportCodesPages
 {

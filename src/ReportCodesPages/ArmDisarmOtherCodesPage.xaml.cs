@@ -1,13 +1,8 @@
 using System;
 using System.Collections.Generic;
-using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Documents;
-using AlarmConfiguration.ReportCodesPages;
 using AlarmConfiguration.Resources;
 using AlarmConfiguration.SystemSettings;
-using AlarmConfiguration.ThreadControl;
-using AlarmConfiguration.SystemLoaded;
 
 namespace AlarmConfiguration.ReportCodesPages
 {

@@ -1,13 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Reflection;
-using System.Windows;
 using System.Windows.Controls;
 using System.ComponentModel;
-using AlarmConfiguration.SystemLoaded;
-using AlarmConfiguration.ReportCodesPages;
 using AlarmConfiguration.ReportCodes;
-using AlarmConfiguration.ThreadControl;
 
 namespace AlarmConfiguration.ReportCodesPages
 {

@@ -1,12 +1,8 @@
 using System;
 using System.Collections.Generic;
-using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Documents;
-using AlarmConfiguration.ReportCodesPages;
 using AlarmConfiguration.Resources;
 using AlarmConfiguration.SystemSettings;
-using SystemLoadeds = AlarmConfiguration.SystemLoaded;
 
 namespace AlarmConfiguration.ReportCodesPages
 {

@@ -1,14 +1,10 @@
 using AlarmConfiguration.Resources;
-using AlarmConfiguration.SystemLoaded;
 using AlarmConfiguration.SystemSettings;
-using AlarmConfiguration.ThreadControl;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Documents;
-using System.Windows.Input;
 
 namespace AlarmConfiguration.ReportCodesPages
 {

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using AlarmConfiguration.Resources;
-using AlarmConfiguration.SystemLoaded;
 using AlarmConfiguration.SystemSettings;
 
 namespace AlarmConfiguration.ReportCodesPages

@@ -1,9 +1,5 @@
 using System;
-using System.Windows;
 using System.Windows.Controls;
-using AlarmConfiguration.SystemSettings;
-using AlarmConfiguration.ThreadControl;
-using CheckBox = System.Windows.Controls.CheckBox;
 
 namespace AlarmConfiguration.ReportCodesPages
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using AlarmConfiguration.ReportCodes;
-using AlarmConfiguration.SystemLoaded;
 
 namespace AlarmConfiguration.ReportCodesPages
 {

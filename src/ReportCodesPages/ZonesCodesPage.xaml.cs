@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Reflection;
-using System.Windows;
 using System.Windows.Controls;
 
 namespace AlarmConfiguration.ReportCodesPages

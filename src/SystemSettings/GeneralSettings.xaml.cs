@@ -1,5 +1,3 @@
-using AlarmConfiguration.ThreadControl;
-using System;
 using System.Windows.Controls;
 
 namespace AlarmConfiguration.SystemSettings

@@ -5,7 +5,6 @@ using System.Runtime.CompilerServices;
 using System.Windows;
 using System.Windows.Input;
 using AlarmConfiguration.Annotations;
-using AlarmConfiguration.SystemLoaded;
 
 namespace AlarmConfiguration.SystemSettings
 {

@@ -2,15 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Threading;
 using System.Windows;
-using AlarmConfiguration.Data;
 using AlarmConfiguration.KeyPads;
 using AlarmConfiguration.Lines;
 using AlarmConfiguration.Partitions;
 using AlarmConfiguration.Resources;
 using AlarmConfiguration.Structs;
-using AlarmConfiguration.SystemLoaded;
-using AlarmConfiguration.UartCommunication;
-using Timer = System.Timers.Timer;
 
 namespace AlarmConfiguration.SystemSettings
 {
