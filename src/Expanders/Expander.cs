@@ -16,7 +16,7 @@ namespace AlarmConfiguration.Expanders
 		/// changes Size and every byte offset.
 		/// </summary>
 		[StructLayout(LayoutKind.Sequential, Pack = 1)]
-		private class ThisObject
+		private class ThisExpander
 		{
 			[MarshalAs(UnmanagedType.I1)]
 			public byte num;
@@ -29,13 +29,13 @@ namespace AlarmConfiguration.Expanders
 			/// </summary>
 			[MarshalAs(UnmanagedType.I1)]
 			public bool impulsePowerSupply;
-			public ThisObject()
+			public ThisExpander()
 			{
 				name = new byte[Constants.CONFIG_NAME_SIZE];
 			}
 		}
 
-		private ThisObject thisObject = new ThisObject();
+		private ThisExpander thisExpander = new ThisExpander();
 
 		public Expander(){
 		}
@@ -45,7 +45,7 @@ namespace AlarmConfiguration.Expanders
 			var dataArray = new byte[Size];
 			Array.Clear(dataArray, 0, Size);
 			IntPtr ptr = Marshal.AllocHGlobal(Size);
-			Marshal.StructureToPtr(thisObject, ptr, false);
+			Marshal.StructureToPtr(thisExpander, ptr, false);
 			Marshal.Copy(ptr, dataArray, 0, Size);
 			Marshal.FreeHGlobal(ptr);
 			return dataArray;
@@ -59,7 +59,7 @@ namespace AlarmConfiguration.Expanders
 			// Longer input is cut to Size.
 			Marshal.Copy(new byte[Size], 0, ptr, Size);
 			Marshal.Copy(data, 0, ptr, Math.Min(Size, data.Length));
-			expander.thisObject = (ThisObject)Marshal.PtrToStructure(ptr, typeof(ThisObject));
+			expander.thisExpander = (ThisExpander)Marshal.PtrToStructure(ptr, typeof(ThisExpander));
 			Marshal.FreeHGlobal(ptr);
 			// Only the record numbered 1 warns, so a list of expanders shows the message once.
 			if (data.Length != Size && expander.Num == 1)
@@ -75,35 +75,35 @@ namespace AlarmConfiguration.Expanders
 
 		public byte Num
 		{
-			get { return thisObject.num; }
+			get { return thisExpander.num; }
 			set
 			{
-				thisObject.num = value;
+				thisExpander.num = value;
 				OnPropertyChanged("Num");
 			}
 		}
 		public string Name
 		{
 			// The name without its zero padding.
-			get { return Encoding.UTF8.GetString(thisObject.name).Trim('\0'); }
+			get { return Encoding.UTF8.GetString(thisExpander.name).Trim('\0'); }
 			set
 			{
-				int NameArrayMaxLength = thisObject.name.Length;
-				Array.Clear(thisObject.name, 0, NameArrayMaxLength);
+				int NameArrayMaxLength = thisExpander.name.Length;
+				Array.Clear(thisExpander.name, 0, NameArrayMaxLength);
 				// Names are cut to 20 characters, then to 20 bytes. For example, 15 two-byte
 				// characters make 30 bytes and only the first 20 are kept.
 				string tmpString = value.Substring(0, Math.Min(value.Length, NameArrayMaxLength));
 				byte[] tmpByteArray = Encoding.UTF8.GetBytes(tmpString);
-				Array.Copy(tmpByteArray, thisObject.name, Math.Min(tmpByteArray.Length, NameArrayMaxLength));
+				Array.Copy(tmpByteArray, thisExpander.name, Math.Min(tmpByteArray.Length, NameArrayMaxLength));
 				OnPropertyChanged("Name");
 			}
 		}
 		public bool ImpulsePowerSupply
 		{
-			get { return thisObject.impulsePowerSupply; }
+			get { return thisExpander.impulsePowerSupply; }
 			set
 			{
-				thisObject.impulsePowerSupply = value;
+				thisExpander.impulsePowerSupply = value;
 				OnPropertyChanged("ImpulsePowerSupply");
 			}
 		}
@@ -119,6 +119,6 @@ namespace AlarmConfiguration.Expanders
 		/// <summary>
 		/// 22 for the layout above.
 		/// </summary>
-		public static int Size { get; } = Marshal.SizeOf(typeof(ThisObject));
+		public static int Size { get; } = Marshal.SizeOf(typeof(ThisExpander));
 	}
 }
