@@ -97,7 +97,7 @@ namespace Panel
                     case "line_name_read":
                         var line = Ask(Commands.COMMAND_LINE_GET, new[] { byte.Parse(fields[0]) })[0];
                         // The name follows the line number in the record.
-                        await Publish("line_name", Encoding.UTF8.GetBytes(Encoding.UTF8.GetString(line, CommandHeader.Size + 1, 20).TrimEnd('\0')));
+                        await Publish("line_name", Encoding.UTF8.GetBytes(Encoding.UTF8.GetString(line, CommandHeader.Size + 1, AlarmConfiguration.Constants.CONFIG_NAME_SIZE).TrimEnd('\0')));
                         break;
                     case "version":
                         await Publish("version/modules", Ask(Commands.COMMAND_VERSION_GET)[0]);

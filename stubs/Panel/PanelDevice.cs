@@ -103,7 +103,7 @@ namespace Panel
         public bool PinMatches(int pin)
         {
             var code = Get(Commands.COMMAND_USERS_GENERAL_GET, 0);
-            var installer = Encoding.UTF8.GetString(code, 9, 9).Trim((char)0);
+            var installer = Encoding.UTF8.GetString(code, Constants.CONFIG_CODE_SIZE, Constants.CONFIG_CODE_SIZE).Trim((char)0);
             return installer == "" || int.TryParse(installer, out var value) && value == pin;
         }
 
