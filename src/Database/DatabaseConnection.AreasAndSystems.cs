@@ -523,7 +523,7 @@ namespace AlarmConfiguration.Database
                     insertCommand.Parameters.AddWithValue("@Num", line.Num);
                     // This value is taken from line.Partitions, while the reader fills PartitionO
                     // from the same column.
-                    insertCommand.Parameters.AddWithValue("@Partitions", (ushort)line.Partitions);
+                    insertCommand.Parameters.AddWithValue("@Partitions", line.Partitions);
                     insertCommand.Parameters.AddWithValue("@LineType", (byte)line.TypeO);
                     insertCommand.Parameters.AddWithValue("@SoundType", (byte)line.SoundO);
                     insertCommand.Parameters.AddWithValue("@LineConnectionType", (byte)line.ConnectionTypeO);
