@@ -156,7 +156,7 @@ namespace AlarmConfiguration.Database
             }
         }
 
-        public bool KeyPadsOptionsUpdate(int systemId, IList<KeyPadOptions> keyPads)
+        public bool KeyPadsOptionsUpdate(int systemId, IList<KeyPadOptions> keyPadOptions)
         {
             // This has the same delete-then-insert contract as KeyPadsUpdate, applied to the
             // KeyPadSettings table.
@@ -171,7 +171,7 @@ namespace AlarmConfiguration.Database
                 deleteCommand.ExecuteNonQuery();
             }
 
-            foreach (KeyPadOptions keyPad in keyPads)
+            foreach (KeyPadOptions options in keyPadOptions)
             {
                 using (SqliteCommand insertCommand = new SqliteCommand(
                     "INSERT INTO KeyPadSettings(" +
@@ -228,30 +228,30 @@ namespace AlarmConfiguration.Database
                     }
 
                     insertCommand.Parameters.AddWithValue("@SystemId", systemId);
-                    insertCommand.Parameters.AddWithValue("@Num", keyPad.Num);
-                    insertCommand.Parameters.AddWithValue("@FireButtonActive", keyPad.FireButtonActive ? 1 : 0);
-                    insertCommand.Parameters.AddWithValue("@PanicButtonActive", keyPad.PanicButtonActive ? 1 : 0);
-                    insertCommand.Parameters.AddWithValue("@MedicalButtonActive", keyPad.MedicalButtonActive ? 1 : 0);
-                    insertCommand.Parameters.AddWithValue("@ShowEntryTime", keyPad.ShowEntryTime ? 1 : 0);
-                    insertCommand.Parameters.AddWithValue("@ShowExitTime", keyPad.ShowExitTime ? 1 : 0);
-                    insertCommand.Parameters.AddWithValue("@ShowPartitionState", keyPad.ShowPartitionState ? 1 : 0);
-                    insertCommand.Parameters.AddWithValue("@LCDBlanking", keyPad.LCDBlanking ? 1 : 0);
-                    insertCommand.Parameters.AddWithValue("@LEDBlanking", keyPad.LEDBlanking ? 1 : 0);
-                    insertCommand.Parameters.AddWithValue("@AC_LEDBlinking", keyPad.AC_LEDBlinking ? 1 : 0);
-                    insertCommand.Parameters.AddWithValue("@BuzzerFaultDisable", keyPad.BuzzerFaultDisable ? 1 : 0);
+                    insertCommand.Parameters.AddWithValue("@Num", options.Num);
+                    insertCommand.Parameters.AddWithValue("@FireButtonActive", options.FireButtonActive ? 1 : 0);
+                    insertCommand.Parameters.AddWithValue("@PanicButtonActive", options.PanicButtonActive ? 1 : 0);
+                    insertCommand.Parameters.AddWithValue("@MedicalButtonActive", options.MedicalButtonActive ? 1 : 0);
+                    insertCommand.Parameters.AddWithValue("@ShowEntryTime", options.ShowEntryTime ? 1 : 0);
+                    insertCommand.Parameters.AddWithValue("@ShowExitTime", options.ShowExitTime ? 1 : 0);
+                    insertCommand.Parameters.AddWithValue("@ShowPartitionState", options.ShowPartitionState ? 1 : 0);
+                    insertCommand.Parameters.AddWithValue("@LCDBlanking", options.LCDBlanking ? 1 : 0);
+                    insertCommand.Parameters.AddWithValue("@LEDBlanking", options.LEDBlanking ? 1 : 0);
+                    insertCommand.Parameters.AddWithValue("@AC_LEDBlinking", options.AC_LEDBlinking ? 1 : 0);
+                    insertCommand.Parameters.AddWithValue("@BuzzerFaultDisable", options.BuzzerFaultDisable ? 1 : 0);
                     insertCommand.Parameters.AddWithValue("@DisableDuringSupervision",
-                        keyPad.DisableDuringSupervision ? 1 : 0);
-                    insertCommand.Parameters.AddWithValue("@Brightness", keyPad.Brightness);
-                    insertCommand.Parameters.AddWithValue("@Buzzer", keyPad.Buzzer);
-                    insertCommand.Parameters.AddWithValue("@BacklightTime", keyPad.BacklightTime);
+                        options.DisableDuringSupervision ? 1 : 0);
+                    insertCommand.Parameters.AddWithValue("@Brightness", options.Brightness);
+                    insertCommand.Parameters.AddWithValue("@Buzzer", options.Buzzer);
+                    insertCommand.Parameters.AddWithValue("@BacklightTime", options.BacklightTime);
                     // Each function key is passed as its enum value. The reader parses these
                     // columns back as byte, so stored values must stay within 0 to 255.
-                    insertCommand.Parameters.AddWithValue("@F1", keyPad.Functions[0]);
-                    insertCommand.Parameters.AddWithValue("@F2", keyPad.Functions[1]);
-                    insertCommand.Parameters.AddWithValue("@F3", keyPad.Functions[2]);
-                    insertCommand.Parameters.AddWithValue("@F4", keyPad.Functions[3]);
-                    insertCommand.Parameters.AddWithValue("@F5", keyPad.Functions[4]);
-                    insertCommand.Parameters.AddWithValue("@F6", keyPad.Functions[5]);
+                    insertCommand.Parameters.AddWithValue("@F1", options.Functions[0]);
+                    insertCommand.Parameters.AddWithValue("@F2", options.Functions[1]);
+                    insertCommand.Parameters.AddWithValue("@F3", options.Functions[2]);
+                    insertCommand.Parameters.AddWithValue("@F4", options.Functions[3]);
+                    insertCommand.Parameters.AddWithValue("@F5", options.Functions[4]);
+                    insertCommand.Parameters.AddWithValue("@F6", options.Functions[5]);
                     insertCommand.ExecuteNonQuery();
                 }
             }
