@@ -101,24 +101,24 @@ public class CommunicationGSM : INotifyPropertyChanged
     [StructLayout(LayoutKind.Sequential, Pack = 1)]
     class ThisGsm
     {
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 65)]
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = Constants.CONFIG_GSM_APN_SIZE)]
         public byte[] gprsApn;
 
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 65)]
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = Constants.CONFIG_GSM_APN_USER_SIZE)]
         public byte[] apnUser;
 
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 129)]
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = Constants.CONFIG_GSM_APN_PASSWORD_SIZE)]
         public byte[] apnPassword;
 
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 9)]
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = Constants.CONFIG_GSM_PIN_SIZE)]
         public byte[] simPinCode;
 
         public ThisGsm()
         {
-            gprsApn = new byte[65];
-            apnUser = new byte[65];
-            apnPassword = new byte[129];
-            simPinCode = new byte[9];
+            gprsApn = new byte[Constants.CONFIG_GSM_APN_SIZE];
+            apnUser = new byte[Constants.CONFIG_GSM_APN_USER_SIZE];
+            apnPassword = new byte[Constants.CONFIG_GSM_APN_PASSWORD_SIZE];
+            simPinCode = new byte[Constants.CONFIG_GSM_PIN_SIZE];
 
             // APN, user and password default to "internet". The SIM PIN starts all zero.
             var s = System.Text.Encoding.UTF8.GetBytes("internet");
@@ -195,7 +195,7 @@ public class CommunicationCloud
     {
         [MarshalAs(UnmanagedType.I1)] public ConnectionType connection = ConnectionType.OnlyTcpIp;
 
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 64)]
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = Constants.CONFIG_CLOUD_ADDRESS_SIZE)]
         public byte[] cloudAddress;
 
         /// <summary>
@@ -206,7 +206,7 @@ public class CommunicationCloud
 
         public ThisCloud()
         {
-            cloudAddress = new byte[64];
+            cloudAddress = new byte[Constants.CONFIG_CLOUD_ADDRESS_SIZE];
             Array.Clear(cloudAddress, 0, cloudAddress.Length);
             var s = System.Text.Encoding.UTF8.GetBytes("cloud.example");
             Array.Copy(s, cloudAddress, Math.Min(s.Length, cloudAddress.Length));

@@ -27,27 +27,27 @@ namespace AlarmConfiguration.Data
             /// Text fields are fixed-length UTF-8 byte arrays. SizeConst must equal the array
             /// length allocated in the constructor, or marshalling will not match this layout.
             /// </summary>
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 33)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = Constants.CONFIG_TCP_SSID_SIZE)]
             public byte[] ssid;
 
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 65)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = Constants.CONFIG_TCP_WIFI_PASS_SIZE)]
             public byte[] wifiPassword;
 
             [MarshalAs(UnmanagedType.I1)] public bool dhcpOn;
 
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 16)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = Constants.CONFIG_TCP_IP_SIZE)]
             public byte[] ip;
 
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 16)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = Constants.CONFIG_TCP_IP_SIZE)]
             public byte[] mask;
 
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 16)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = Constants.CONFIG_TCP_IP_SIZE)]
             public byte[] gateway;
 
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 16)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = Constants.CONFIG_TCP_IP_SIZE)]
             public byte[] dns1;
 
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 16)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = Constants.CONFIG_TCP_IP_SIZE)]
             public byte[] dns2;
 
             /// <summary>
@@ -56,13 +56,13 @@ namespace AlarmConfiguration.Data
             /// </summary>
             public ThisTcp()
             {
-                ssid = new byte[33];
-                wifiPassword = new byte[65];
-                ip = new byte[16];
-                mask = new byte[16];
-                gateway = new byte[16];
-                dns1 = new byte[16];
-                dns2 = new byte[16];
+                ssid = new byte[Constants.CONFIG_TCP_SSID_SIZE];
+                wifiPassword = new byte[Constants.CONFIG_TCP_WIFI_PASS_SIZE];
+                ip = new byte[Constants.CONFIG_TCP_IP_SIZE];
+                mask = new byte[Constants.CONFIG_TCP_IP_SIZE];
+                gateway = new byte[Constants.CONFIG_TCP_IP_SIZE];
+                dns1 = new byte[Constants.CONFIG_TCP_IP_SIZE];
+                dns2 = new byte[Constants.CONFIG_TCP_IP_SIZE];
 
                 // The address defaults are ASCII, so the byte count equals the character count and
                 // every default fits in 16 bytes.

@@ -29,7 +29,7 @@ namespace AlarmConfiguration.Data
             /// <summary>
             /// SizeConst must stay equal to the 65 bytes allocated in the constructor.
             /// </summary>
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 65)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = Constants.CONFIG_NTP_SERVER_SIZE)]
             public byte[] ntpServer;
 
             /// <summary>
@@ -39,7 +39,7 @@ namespace AlarmConfiguration.Data
 
             public ThisTimers()
             {
-                ntpServer = new byte[65];
+                ntpServer = new byte[Constants.CONFIG_NTP_SERVER_SIZE];
                 // The default host name is ASCII and fits well within 65 bytes, leaving a zero
                 // terminator.
                 var stringData = Encoding.UTF8.GetBytes("0.pl.pool.ntp.org");

@@ -75,13 +75,13 @@ namespace AlarmConfiguration.Data
         [StructLayout(LayoutKind.Sequential, Pack = 1)]
         private class ThisUsers
         {
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 9)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = Constants.CONFIG_CODE_SIZE)]
             public byte[] mainUserCode;
 
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 9)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = Constants.CONFIG_CODE_SIZE)]
             public byte[] installerCode;
 
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 9)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = Constants.CONFIG_CODE_SIZE)]
             public byte[] administratorCode;
 
             /// <summary>
@@ -96,9 +96,9 @@ namespace AlarmConfiguration.Data
             /// </summary>
             public ThisUsers()
             {
-                installerCode = new byte[9];
-                mainUserCode = new byte[9];
-                administratorCode = new byte[9];
+                installerCode = new byte[Constants.CONFIG_CODE_SIZE];
+                mainUserCode = new byte[Constants.CONFIG_CODE_SIZE];
+                administratorCode = new byte[Constants.CONFIG_CODE_SIZE];
 
                 var code = Encoding.UTF8.GetBytes("8888"); // Main code default.
                 Array.Copy(code, mainUserCode, Math.Min(code.Length, mainUserCode.Length));

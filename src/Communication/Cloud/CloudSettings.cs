@@ -87,9 +87,9 @@ namespace AlarmConfiguration.Communication.Cloud
                     // The text is cut to 64 characters before trimming, so the stored address
                     // never exceeds 64. For example, a 70-character input keeps its first 64
                     // characters, minus any trailing spaces.
-                    if (t.Length > 64)
+                    if (t.Length > Constants.LENGTH_CLOUD_ADDRESS)
                     {
-                        t = t.Substring(0, 64);
+                        t = t.Substring(0, Constants.LENGTH_CLOUD_ADDRESS);
                     }
                     SystemLoaded.System.Instance.CommunicationCloud.CloudAddress = t.Trim();
                     // The box is reset to the stored value, so truncation and trimming show up in

@@ -349,7 +349,7 @@ namespace AlarmConfiguration.Communication.Monitoring
             {
                 // Matches the 17-byte field: either empty, or 1 to 17 characters without
                 // whitespace. A 17-byte password fills the field with no terminator.
-                int    maxLength = 17;
+                int    maxLength = Constants.CONFIG_KRONOS_PASSWORD_LENGTH;
                 string pattern   = $@"^(?:[^\s]{{1,{maxLength}}}|)$";
 
                 // '\0' is trimmed before the check. Input that fails is dropped without
@@ -693,13 +693,13 @@ namespace AlarmConfiguration.Communication.Monitoring
         private class ThisMonitoring
         {
             [MarshalAs(UnmanagedType.I1)] public byte num;
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 20)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = Constants.CONFIG_NAME_SIZE)]
             public byte[] name;
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 20)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = Constants.CONFIG_PHONE_SIZE)]
             public byte[] phoneNumber;
             [MarshalAs(UnmanagedType.ByValArray, SizeConst = 8)]
             public ushort[] account;
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 64)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = Constants.CONFIG_IP_LENGTH)]
             public byte[] ip;
 
             [MarshalAs(UnmanagedType.I2)] public ushort port = 50001;
@@ -711,7 +711,7 @@ namespace AlarmConfiguration.Communication.Monitoring
             [MarshalAs(UnmanagedType.I1)] public bool groupTrouble = true;
             [MarshalAs(UnmanagedType.I1)] public bool groupTests = true;
 
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 64)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = Constants.CONFIG_IP_LENGTH)]
             public byte[] ipBackup;
             
             [MarshalAs(UnmanagedType.I2)]
@@ -729,7 +729,7 @@ namespace AlarmConfiguration.Communication.Monitoring
             [MarshalAs(UnmanagedType.I1)]
             public ProtocolMonitoring protocol = ProtocolMonitoring.ContactID;
             
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 17)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = Constants.CONFIG_KRONOS_PASSWORD_LENGTH)]
             public byte[] kronosPassword;
 
             /// <summary>
@@ -738,12 +738,12 @@ namespace AlarmConfiguration.Communication.Monitoring
             /// </summary>
             public ThisMonitoring()
             {
-                name          = new byte[20];
-                phoneNumber   = new byte[20];
+                name          = new byte[Constants.CONFIG_NAME_SIZE];
+                phoneNumber   = new byte[Constants.CONFIG_PHONE_SIZE];
                 account       = new ushort[8];
-                ip            = new byte[64];
-                ipBackup      = new byte[64];
-                kronosPassword = new byte[17];
+                ip            = new byte[Constants.CONFIG_IP_LENGTH];
+                ipBackup      = new byte[Constants.CONFIG_IP_LENGTH];
+                kronosPassword = new byte[Constants.CONFIG_KRONOS_PASSWORD_LENGTH];
             }
         };
 
