@@ -71,7 +71,7 @@ namespace AlarmConfiguration.Communication.Cloud
                 {
                     // The selected index is cast back to the enum, so reordering the items changes
                     // which connection type gets stored.
-                    SystemLoaded.System.Instance.CommunicationCloud.Connection = (CommunicationCloud.ConnectionType)((byte)i);
+                    SystemLoaded.System.Instance.CommunicationCloud.Connection = (CommunicationCloud.ConnectionType)i;
                 },
             });
 

@@ -64,7 +64,7 @@ namespace AlarmConfiguration.Communication.Tcp
 					ComboBoxIndexChanged = (i)=> {
 						// The list position is cast straight to the enum, so the item order none,
 						// WiFi, Ethernet must match the enum's values.
-						SystemLoaded.System.Instance.CommunicationTcpIp.Connection = (CommunicationTcpIp.ConnectionType)(byte)i;
+						SystemLoaded.System.Instance.CommunicationTcpIp.Connection = (CommunicationTcpIp.ConnectionType)i;
 						Console.WriteLine("Item index " + i);
 						// Rows are found by their translated title, so each title must be unique
 						// within the list. If either row is missing, visibility is left unchanged.
