@@ -36,13 +36,13 @@ public class CommunicationGSM : INotifyPropertyChanged
         get => System.Text.Encoding.UTF8.GetString(thisGsm.gprsApn).Trim('\0');
         set
         {
-            var s = thisGsm.gprsApn.Length;
-            Array.Clear(thisGsm.gprsApn, 0, s);
+            var size = thisGsm.gprsApn.Length;
+            Array.Clear(thisGsm.gprsApn, 0, size);
 
-            var v = value.Substring(0, Math.Min(value.Length, s));
+            var valueStr = value.Substring(0, Math.Min(value.Length, size));
 
-            var d = System.Text.Encoding.UTF8.GetBytes(v);
-            Array.Copy(d, thisGsm.gprsApn, Math.Min(d.Length, s));
+            var bytes = System.Text.Encoding.UTF8.GetBytes(valueStr);
+            Array.Copy(bytes, thisGsm.gprsApn, Math.Min(bytes.Length, size));
             OnPropertyChanged();
         }
     }
@@ -52,13 +52,13 @@ public class CommunicationGSM : INotifyPropertyChanged
         get => System.Text.Encoding.UTF8.GetString(thisGsm.apnUser).Trim('\0');
         set
         {
-            var s = thisGsm.apnUser.Length;
-            Array.Clear(thisGsm.apnUser, 0, s);
+            var size = thisGsm.apnUser.Length;
+            Array.Clear(thisGsm.apnUser, 0, size);
 
-            var v = value.Substring(0, Math.Min(value.Length, s));
+            var valueStr = value.Substring(0, Math.Min(value.Length, size));
 
-            var d = System.Text.Encoding.UTF8.GetBytes(v);
-            Array.Copy(d, thisGsm.apnUser, Math.Min(d.Length, s));
+            var bytes = System.Text.Encoding.UTF8.GetBytes(valueStr);
+            Array.Copy(bytes, thisGsm.apnUser, Math.Min(bytes.Length, size));
             OnPropertyChanged();
         }
     }
@@ -68,12 +68,12 @@ public class CommunicationGSM : INotifyPropertyChanged
         get => System.Text.Encoding.UTF8.GetString(thisGsm.apnPassword).Trim('\0');
         set
         {
-            var s = thisGsm.apnPassword.Length;
-            Array.Clear(thisGsm.apnPassword, 0, s);
-            var v = value.Substring(0, Math.Min(value.Length, s));
+            var size = thisGsm.apnPassword.Length;
+            Array.Clear(thisGsm.apnPassword, 0, size);
+            var valueStr = value.Substring(0, Math.Min(value.Length, size));
 
-            var d = System.Text.Encoding.UTF8.GetBytes(v);
-            Array.Copy(d, thisGsm.apnPassword, Math.Min(d.Length, s));
+            var bytes = System.Text.Encoding.UTF8.GetBytes(valueStr);
+            Array.Copy(bytes, thisGsm.apnPassword, Math.Min(bytes.Length, size));
             OnPropertyChanged();
         }
     }
@@ -83,12 +83,12 @@ public class CommunicationGSM : INotifyPropertyChanged
         get => System.Text.Encoding.UTF8.GetString(thisGsm.simPinCode).Trim('\0');
         set
         {
-            var s = thisGsm.simPinCode.Length;
-            Array.Clear(thisGsm.simPinCode, 0, s);
-            var v = value.Substring(0, Math.Min(value.Length, s));
+            var size = thisGsm.simPinCode.Length;
+            Array.Clear(thisGsm.simPinCode, 0, size);
+            var valueStr = value.Substring(0, Math.Min(value.Length, size));
 
-            var d = System.Text.Encoding.UTF8.GetBytes(v);
-            Array.Copy(d, thisGsm.simPinCode, Math.Min(d.Length, s));
+            var bytes = System.Text.Encoding.UTF8.GetBytes(valueStr);
+            Array.Copy(bytes, thisGsm.simPinCode, Math.Min(bytes.Length, size));
             OnPropertyChanged();
         }
     }
@@ -121,10 +121,10 @@ public class CommunicationGSM : INotifyPropertyChanged
             simPinCode = new byte[Constants.CONFIG_GSM_PIN_SIZE];
 
             // APN, user and password default to "internet". The SIM PIN starts all zero.
-            var s = System.Text.Encoding.UTF8.GetBytes("internet");
-            Array.Copy(s, gprsApn, Math.Min(s.Length, gprsApn.Length));
-            Array.Copy(s, apnPassword, Math.Min(s.Length, apnPassword.Length));
-            Array.Copy(s, apnUser, Math.Min(s.Length, apnUser.Length));
+            var bytes = System.Text.Encoding.UTF8.GetBytes("internet");
+            Array.Copy(bytes, gprsApn, Math.Min(bytes.Length, gprsApn.Length));
+            Array.Copy(bytes, apnPassword, Math.Min(bytes.Length, apnPassword.Length));
+            Array.Copy(bytes, apnUser, Math.Min(bytes.Length, apnUser.Length));
         }
     }
 
@@ -208,8 +208,8 @@ public class CommunicationCloud
         {
             cloudAddress = new byte[Constants.CONFIG_CLOUD_ADDRESS_SIZE];
             Array.Clear(cloudAddress, 0, cloudAddress.Length);
-            var s = System.Text.Encoding.UTF8.GetBytes("cloud.example");
-            Array.Copy(s, cloudAddress, Math.Min(s.Length, cloudAddress.Length));
+            var bytes = System.Text.Encoding.UTF8.GetBytes("cloud.example");
+            Array.Copy(bytes, cloudAddress, Math.Min(bytes.Length, cloudAddress.Length));
         }
     }
 
@@ -239,10 +239,10 @@ public class CommunicationCloud
         {
             Array.Clear(thisCloud.cloudAddress, 0, thisCloud.cloudAddress.Length);
 
-            var s = value.Substring(0, Math.Min(value.Length, thisCloud.cloudAddress.Length));
+            var valueStr = value.Substring(0, Math.Min(value.Length, thisCloud.cloudAddress.Length));
 
-            var d = System.Text.Encoding.UTF8.GetBytes(s);
-            Array.Copy(d, thisCloud.cloudAddress, Math.Min(d.Length, thisCloud.cloudAddress.Length));
+            var bytes = System.Text.Encoding.UTF8.GetBytes(valueStr);
+            Array.Copy(bytes, thisCloud.cloudAddress, Math.Min(bytes.Length, thisCloud.cloudAddress.Length));
         }
         get => System.Text.Encoding.UTF8.GetString(thisCloud.cloudAddress).Trim('\0');
     }
