@@ -102,7 +102,7 @@ namespace AlarmConfiguration.Communication.Monitoring
         /// </summary>
         public static Monitoring FromBytes(byte[] data)
         {
-            var ret = new Monitoring();
+            var monitoring = new Monitoring();
 
             var ptr = Marshal.AllocHGlobal(Size);
             // Zero-fill first so a short array leaves the remaining fields zeroed instead of
@@ -110,20 +110,20 @@ namespace AlarmConfiguration.Communication.Monitoring
             // leave kronosPassword all zero.
             Marshal.Copy(new byte[Size], 0, ptr, Size);
             Marshal.Copy(data, 0, ptr, Math.Min(Size, data.Length));
-            ret.thisMonitoring = Marshal.PtrToStructure<ThisMonitoring>(ptr);
+            monitoring.thisMonitoring = Marshal.PtrToStructure<ThisMonitoring>(ptr);
             Marshal.FreeHGlobal(ptr);
 
             // Only the record numbered 1 warns, so loading a whole set shows the size warning once
             // rather than once per record. Num comes from the decoded data, so an empty array
             // never warns.
-            if (data.Length != Size && ret.Num == 1)
+            if (data.Length != Size && monitoring.Num == 1)
             {
                 MessageBox.Show(
                     string.Format(Translations.MenuWindowDownloadSizeWarning, Translations.MenuTreeMonitoring),
                     Translations.Warning, MessageBoxButton.OK, MessageBoxImage.Warning);
             }
 
-            return ret;
+            return monitoring;
         }
 
         public byte Num
