@@ -10,7 +10,7 @@ namespace AlarmConfiguration.Structs
     {
         private static int Size { get; } = 69;
         
-        public DateTime[] CompilationDates { get; } = new DateTime[17];
+        public DateTime[] CompilationDates { get; } = new DateTime[Constants.MAX_DEVICES];
         public int Version { get; set; }
         
         public static ModuleVersions FromBytes(byte[] data)
@@ -19,7 +19,7 @@ namespace AlarmConfiguration.Structs
             if (data.Length < 1) return null;
             moduleVersions.Version = data[0];
             if (data.Length < Size) return null;
-            for (var i = 0; i < 17; i++)
+            for (var i = 0; i < Constants.MAX_DEVICES; i++)
             {
                 var date = BitConverter.ToUInt32(data, 1 + i * 4);
                 // Seconds since the UTC epoch, shown in local time with the offset of that date.
