@@ -434,11 +434,11 @@ namespace AlarmConfiguration.Communication.Monitoring
             get => thisMonitoring.connectionType.GetDescription();
             set
             {
-                foreach (ConnectionType enumType in Enum.GetValues(typeof(ConnectionType)).Cast<ConnectionType>())
+                foreach (ConnectionType connection in Enum.GetValues(typeof(ConnectionType)).Cast<ConnectionType>())
                 {
-                    if (enumType.GetDescription() == value)
+                    if (connection.GetDescription() == value)
                     {
-                        thisMonitoring.connectionType = enumType;
+                        thisMonitoring.connectionType = connection;
                         break;
                     }
                 }
@@ -452,12 +452,12 @@ namespace AlarmConfiguration.Communication.Monitoring
             get => thisMonitoring.protocol.GetDescription();
             set
             {
-                foreach (ProtocolMonitoring enumType in Enum.GetValues(typeof(ProtocolMonitoring))
+                foreach (ProtocolMonitoring protocol in Enum.GetValues(typeof(ProtocolMonitoring))
                                                             .Cast<ProtocolMonitoring>())
                 {
-                    if (enumType.GetDescription() == value)
+                    if (protocol.GetDescription() == value)
                     {
-                        thisMonitoring.protocol = enumType;
+                        thisMonitoring.protocol = protocol;
                         break;
                     }
                 }
@@ -474,9 +474,9 @@ namespace AlarmConfiguration.Communication.Monitoring
         {
             get
             {
-                foreach (ConnectionType enumType in Enum.GetValues(typeof(ConnectionType)).Cast<ConnectionType>())
+                foreach (ConnectionType connection in Enum.GetValues(typeof(ConnectionType)).Cast<ConnectionType>())
                 {
-                    yield return enumType.GetDescription();
+                    yield return connection.GetDescription();
                 }
             }
         }
@@ -485,10 +485,10 @@ namespace AlarmConfiguration.Communication.Monitoring
         {
             get
             {
-                foreach (ProtocolMonitoring enumType in Enum.GetValues(typeof(ProtocolMonitoring))
+                foreach (ProtocolMonitoring protocol in Enum.GetValues(typeof(ProtocolMonitoring))
                                                             .Cast<ProtocolMonitoring>())
                 {
-                    yield return enumType.GetDescription();
+                    yield return protocol.GetDescription();
                 }
             }
         }
@@ -635,11 +635,11 @@ namespace AlarmConfiguration.Communication.Monitoring
             get => thisMonitoring.channel.GetDescription();
             set
             {
-                foreach (ChannelType enumType in Enum.GetValues(typeof(ChannelType)).Cast<ChannelType>())
+                foreach (ChannelType channel in Enum.GetValues(typeof(ChannelType)).Cast<ChannelType>())
                 {
-                    if (enumType.GetDescription() == value)
+                    if (channel.GetDescription() == value)
                     {
-                        thisMonitoring.channel = enumType;
+                        thisMonitoring.channel = channel;
                         break;
                     }
                 }
@@ -653,9 +653,9 @@ namespace AlarmConfiguration.Communication.Monitoring
         {
             get
             {
-                foreach (ChannelType enumType in Enum.GetValues(typeof(ChannelType)).Cast<ChannelType>())
+                foreach (ChannelType channel in Enum.GetValues(typeof(ChannelType)).Cast<ChannelType>())
                 {
-                    yield return enumType.GetDescription();
+                    yield return channel.GetDescription();
                 }
             }
         }
