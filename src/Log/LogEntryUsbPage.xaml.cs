@@ -23,7 +23,7 @@ namespace AlarmConfiguration.Log
 
             // Saving writes only when the path contains ".txt" or ".csv"; the default path saves
             // text.
-            fileDialog.Text = @"C:\alarm_configurator_log.txt";
+            FilePathBox.Text = @"C:\alarm_configurator_log.txt";
         }
 
         private void LogChanged(object sender, EventArgs e)
@@ -79,7 +79,7 @@ namespace AlarmConfiguration.Log
                     var acl = new CurrentUserSecurity();
                     if (acl.HasAccess(pathDirectory, System.Security.AccessControl.FileSystemRights.WriteData))
                     {
-                        fileDialog.Text = path;
+                        FilePathBox.Text = path;
                     }
                     else
                     {
@@ -90,7 +90,7 @@ namespace AlarmConfiguration.Log
                 }
                 else
                 {
-                    fileDialog.Text = path;
+                    FilePathBox.Text = path;
                 }
 
             }
@@ -98,7 +98,7 @@ namespace AlarmConfiguration.Log
 
         private void ButtonSaveFile_Click(object sender, RoutedEventArgs e)
         {
-            var path = fileDialog.Text;
+            var path = FilePathBox.Text;
 
             var pathDirectory = new DirectoryInfo(Path.GetDirectoryName(path));
             var acl = new CurrentUserSecurity();

@@ -31,7 +31,7 @@ namespace AlarmConfiguration.Log
             {
                 if (e)
                 {
-                    LogEntry.Navigate(new LogEntryMqttPage());
+                    LogEntryFrame.Navigate(new LogEntryMqttPage());
                     InfoLabel.Visibility = System.Windows.Visibility.Hidden;
                 }
                 else
@@ -39,7 +39,7 @@ namespace AlarmConfiguration.Log
                     // The model is shared by all log pages, so it is cleared to keep entries from
                     // the previous link off the table.
                     LogEntryModel.Instance.Clear();
-                    LogEntry.Content = null;
+                    LogEntryFrame.Content = null;
                     InfoLabel.Visibility = System.Windows.Visibility.Visible;
                     InfoLabel.Content = Translations.NoConnection;
                 }
@@ -52,7 +52,7 @@ namespace AlarmConfiguration.Log
             {
                 System.Windows.Application.Current.Dispatcher.Invoke(new Action(async () =>
                 {
-                    LogEntry.Navigate(new LogEntryUsbPage());
+                    LogEntryFrame.Navigate(new LogEntryUsbPage());
                     InfoLabel.Visibility = System.Windows.Visibility.Hidden;
                 }));
             }
@@ -61,7 +61,7 @@ namespace AlarmConfiguration.Log
                 System.Windows.Application.Current.Dispatcher.Invoke(new Action(() =>
                 {
                     LogEntryModel.Instance.Clear();
-                    LogEntry.Content = null;
+                    LogEntryFrame.Content = null;
                     InfoLabel.Visibility = System.Windows.Visibility.Visible;
                     InfoLabel.Content = Translations.NoConnection;
                 }));
@@ -76,18 +76,18 @@ namespace AlarmConfiguration.Log
                 // the cloud login shows, and without it the network message.
                 if (e && UartCommunication.Communication.Instance.IsConnected())
                 {
-                    LogEntry.Navigate(new LogEntryUsbPage());
+                    LogEntryFrame.Navigate(new LogEntryUsbPage());
                     InfoLabel.Visibility = System.Windows.Visibility.Hidden;
                 }
                 else if (e)
                 {
-                    LogEntry.Navigate(new PasswordPage(this));
+                    LogEntryFrame.Navigate(new PasswordPage(this));
                     InfoLabel.Visibility = System.Windows.Visibility.Hidden;
                 }
                 else
                 {
                     // Unlike the other disconnect paths, this keeps the model's entries.
-                    LogEntry.Content = null;
+                    LogEntryFrame.Content = null;
                     InfoLabel.Visibility = System.Windows.Visibility.Visible;
                     InfoLabel.Content = Translations.NoConnectionWithNetwork;
                 }

@@ -31,7 +31,7 @@ namespace AlarmConfiguration.Log
             }
             if (loggedIn)
             {
-                _logPage.LogEntry.Navigate(new LogEntryPage());
+                _logPage.LogEntryFrame.Navigate(new LogEntryPage());
             }
             else
             {
