@@ -113,7 +113,7 @@ namespace AlarmConfiguration.Log
                         for (int i = 0; i < LogEntryModel.Instance.LogSettings.Count; i++)
                         {
                             var log = LogEntryModel.Instance.LogSettings[i];
-                            var str = log.Num + "\t"
+                            var line = log.Num + "\t"
                             + "Date: " + log.DateTime + "\t"
                             + "Code: " + log.Code + "\t"
                             + "CodeName: " + log.CodeName + "\t"
@@ -121,7 +121,7 @@ namespace AlarmConfiguration.Log
                             + "PartitionName: " + log.PartitionName + "\t"
                             + "ZoneUser: " + log.ZoneUser + "\t"
                             + "ZoneUserName: " + log.ZoneUserName;
-                            writer.WriteLine(str);
+                            writer.WriteLine(line);
                         }
                     }
                 }
