@@ -129,9 +129,9 @@ namespace AlarmConfiguration.Diagnostic
 		private class LineTestCommand : System.Windows.Input.ICommand
 		{
 			private IList<DiagnosticLineValues> DiagnosticLinesSettings { get; set; }
-			public LineTestCommand(IList<DiagnosticLineValues> diagnosticLineValues)
+			public LineTestCommand(IList<DiagnosticLineValues> diagnosticLinesSettings)
 			{
-				DiagnosticLinesSettings = diagnosticLineValues;
+				DiagnosticLinesSettings = diagnosticLinesSettings;
 			}
 
 			/// <summary>
