@@ -206,27 +206,27 @@ namespace AlarmConfiguration.ReportCodesPages
                 SystemLoaded.System.Instance.AlarmCodes.HoldupAlarmCodeRestore = "122";
                 //Load
                 AlarmCodesModel.Instance.Load();
-                foreach (var cd in SystemLoaded.System.Instance.KeypadsCodes)
+                foreach (var keypadCodes in SystemLoaded.System.Instance.KeypadsCodes)
                 {
-                    cd.TamperEvent = "341";
-                    cd.TamperRestore = "341";
-                    cd.BlockEvent = "300";
-                    cd.BlockRestore = "300";
-                    cd.CommunicationProblemEvent = "330";
-                    cd.CommunicationProblemRestore = "330";
+                    keypadCodes.TamperEvent = "341";
+                    keypadCodes.TamperRestore = "341";
+                    keypadCodes.BlockEvent = "300";
+                    keypadCodes.BlockRestore = "300";
+                    keypadCodes.CommunicationProblemEvent = "330";
+                    keypadCodes.CommunicationProblemRestore = "330";
                 }
                 // Each section is written before its model's Load, because Load copies the current
                 // values into new settings. In the other order the page would keep showing the old
                 // codes.
                 KeypadsCodesModel.Instance.Load();
-                foreach (var cd in SystemLoaded.System.Instance.ExpanderCodes)
+                foreach (var expanderCodes in SystemLoaded.System.Instance.ExpanderCodes)
                 {
-                    cd.TamperEvent = "341";
-                    cd.TamperRestore = "341";
-                    cd.DcProblemEvent = "300";
-                    cd.DcProblemRestore = "300";
-                    cd.CommunicationProblemEvent = "330";
-                    cd.CommunicationProblemRestore = "330";
+                    expanderCodes.TamperEvent = "341";
+                    expanderCodes.TamperRestore = "341";
+                    expanderCodes.DcProblemEvent = "300";
+                    expanderCodes.DcProblemRestore = "300";
+                    expanderCodes.CommunicationProblemEvent = "330";
+                    expanderCodes.CommunicationProblemRestore = "330";
                 }
                 ExpanderCodesModel.Instance.Load();
 
@@ -250,13 +250,13 @@ namespace AlarmConfiguration.ReportCodesPages
                 SystemLoaded.System.Instance.MainWarnings.ATSProblemEvent = "350";
                 SystemLoaded.System.Instance.MainWarnings.ATSProblemRestore = "350";
                 MainWarningsModel.Instance.Load();
-                foreach (var us in SystemLoaded.System.Instance.ArmDisarmUsersCodes)
+                foreach (var userCodes in SystemLoaded.System.Instance.ArmDisarmUsersCodes)
                 {
                     // Every user gets the same codes: "401" for arm and disarm, "456" for night
                     // arm.
-                    us.ArmCode = "401";
-                    us.ArmNightCode = "456";
-                    us.DisarmCode = "401";
+                    userCodes.ArmCode = "401";
+                    userCodes.ArmNightCode = "456";
+                    userCodes.DisarmCode = "401";
                 }
                 ArmDisarmUserCodesModel.Instance.Load();
                 SystemLoaded.System.Instance.ArmDisarmOtherCodes.KeySwitchEvent = "409";
