@@ -113,11 +113,11 @@ namespace AlarmConfiguration.SystemsWindow
                 if (propertyInfo != null)
                 {
                     var attributes = propertyInfo.GetCustomAttributes(typeof(DisplayNameAttribute), true);
-                    foreach (DisplayNameAttribute t in attributes)
+                    foreach (DisplayNameAttribute attribute in attributes)
                     {
-                        if (t != null && t != DisplayNameAttribute.Default)
+                        if (attribute != null && attribute != DisplayNameAttribute.Default)
                         {
-                            return t.DisplayName;
+                            return attribute.DisplayName;
                         }
                     }
                 }
