@@ -54,7 +54,7 @@ namespace AlarmConfiguration.SystemsWindow
                     var item = MainDataGrid.SelectedItem as Data.AlarmSystem;
                     model.DeleteSystem(item);
                 }
-                catch (KeyNotFoundException error)
+                catch (KeyNotFoundException)
                 {
                     MessageBox.Show("Brak systemu o takiej nazwie", "Error",
                         MessageBoxButton.OK,
