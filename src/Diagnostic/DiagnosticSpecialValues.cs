@@ -83,18 +83,18 @@ namespace AlarmConfiguration.Diagnostic
                 // The class flag (0x10, 0x20 or 0x40) is ORed with a zero-based index within the
                 // class, and the master gets 0. For example, Num 2 gives 0x10, Num 9 gives 0x20,
                 // Num 16 gives 0x27, and Num 18 gives 0x41.
-                int type = 0;
+                int type = Constants.ADDRESS_MASTER;
                 if (Num > 16)
                 {
-                    type = (Num - 7 - 1 - 8 - 1) | 0x0040; //0100 0000 Manipulator
+                    type = (Num - 7 - 1 - 8 - 1) | Constants.ADDRESS_MODULE_RF_MASK; //0100 0000 RF module
                 }
                 else if (Num > 8)
                 {
-                    type = (Num - 7 - 1 - 1) | 0x0020; //0010 0000 Keypad
+                    type = (Num - 7 - 1 - 1) | Constants.ADDRESS_MANIPUALTOR_MASK; //0010 0000 Keypad
                 }
                 else if (Num > 1)
                 {
-                    type = (Num - 1 - 1) | 0x0010; //0001 0000 Expander
+                    type = (Num - 1 - 1) | Constants.ADDRESS_EXPANDER_MASK; //0001 0000 Expander
                 }
 
                 SystemLoaded.System.Instance.UpdateWindow = new UpdateWindow(type);
