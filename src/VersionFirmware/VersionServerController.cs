@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Threading;
@@ -31,8 +30,7 @@ namespace AlarmConfiguration.VersionFirmware
         public VersionServerController()
         {
             _httpClient = new System.Net.Http.HttpClient();
-            AssemblyName assemblyInfo = typeof(App).Assembly.GetName();
-            this.actualVersion = assemblyInfo.Version;
+            this.actualVersion = typeof(App).Assembly.GetName().Version;
             this.latestVersion = new Version();
 
             // A failed request or an error status throws before the file is opened, so any earlier
