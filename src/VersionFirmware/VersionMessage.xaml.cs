@@ -39,22 +39,22 @@ namespace AlarmConfiguration.VersionFirmware
             {
                 this.latestFirmware = new FirmwareInfo();
 
-                foreach (var line in firmwaresInfo)
+                foreach (var entry in firmwaresInfo)
                 {
-                    var firmware = new Version(line.Version, line.SubVersion, line.Day, line.Seconds);
+                    var firmware = new Version(entry.Version, entry.SubVersion, entry.Day, entry.Seconds);
                     var latest = new Version(this.latestFirmware.Version, this.latestFirmware.SubVersion, this.latestFirmware.Day, this.latestFirmware.Seconds);
 
                     if (firmware > latest)
-                        latestFirmware = line;
+                        latestFirmware = entry;
 
                     // Compared with the installed version rather than the latest, so lines from
                     // every newer release accumulate in list order.
                     if (firmware > actualVersion)
                     {
                         // An entry without change lines for the current UI culture adds none.
-                        foreach (var details in line.Changelog2.GetValueOrDefault(System.Globalization.CultureInfo.CurrentUICulture.Name, new Dictionary<string, string>()))
+                        foreach (var detail in entry.Changelog2.GetValueOrDefault(System.Globalization.CultureInfo.CurrentUICulture.Name, new Dictionary<string, string>()))
                         {
-                            AddDetail(details.Value);
+                            AddDetail(detail.Value);
                         }
                     }
                 }

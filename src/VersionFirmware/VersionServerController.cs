@@ -116,9 +116,9 @@ namespace AlarmConfiguration.VersionFirmware
         {
             if (firmwareInfo != null && firmwareInfo.Count != 0)
             {
-                foreach (var line in firmwareInfo)
+                foreach (var entry in firmwareInfo)
                 {
-                    var firmware = new Version(line.Version, line.SubVersion, line.Day, line.Seconds);
+                    var firmware = new Version(entry.Version, entry.SubVersion, entry.Day, entry.Seconds);
 
                     if (firmware > this.latestVersion)
                     {
@@ -150,7 +150,7 @@ namespace AlarmConfiguration.VersionFirmware
 
                         // Closing the dialog stops this thread's dispatcher loop and completes the
                         // task.
-                        dialog.Closed += (sender2, e2) =>
+                        dialog.Closed += (sender, e) =>
                         {
                             dialog.Dispatcher.InvokeShutdown();
                             tcs.SetResult(true);
