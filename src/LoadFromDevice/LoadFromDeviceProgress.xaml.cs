@@ -62,7 +62,7 @@ namespace AlarmConfiguration.LoadFromDevice {
         private void AnnounceLoadCompletedWhenCompleted () {
             // Completes only when the log is empty, the count has reached the total, and the total
             // is above zero.
-            if ( MqttConnection.Instance.DeviceSettingsMessagesLog.Count () == 0 && MqttConnection.Instance.CurrentMessageNumber >= MqttConnection.Instance.AllMessagesAmount && MqttConnection.Instance.AllMessagesAmount > 0 ) {
+            if ( MqttConnection.Instance.DeviceSettingsMessageQueue.Count () == 0 && MqttConnection.Instance.CurrentMessageNumber >= MqttConnection.Instance.AllMessagesAmount && MqttConnection.Instance.AllMessagesAmount > 0 ) {
                 System.Threading.Thread.Sleep ( 200 );
                 // Closing ends the download or upload (ProgMqttType goes back to Scan), so the type
                 // is taken first.

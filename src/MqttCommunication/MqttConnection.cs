@@ -58,7 +58,7 @@ namespace AlarmConfiguration.MqttCommunication
         // Concurrent, because the ping timer, the broker's receive thread and the UI all enqueue
         // and dequeue.
         private ConcurrentQueue<MessageSend> MessageQueue { get; } = new ConcurrentQueue<MessageSend>();
-        public ConcurrentQueue<MessageSend> DeviceSettingsMessagesLog { get; } = new ConcurrentQueue<MessageSend>();
+        public ConcurrentQueue<MessageSend> DeviceSettingsMessageQueue { get; } = new ConcurrentQueue<MessageSend>();
         public CancellationTokenSource TokenSource;
 
         private List<string> Messages;
@@ -386,14 +386,14 @@ namespace AlarmConfiguration.MqttCommunication
                 return;
             }
 
-            DeviceSettingsMessagesLog.Enqueue(message);
+            DeviceSettingsMessageQueue.Enqueue(message);
         }
 
         public void StartSettingsMessageLoad()
         {
             Messages = new List<string>();
             // The total is taken once, so messages enqueued after this call do not change it.
-            AllMessagesAmount = DeviceSettingsMessagesLog.Count();
+            AllMessagesAmount = DeviceSettingsMessageQueue.Count();
             // Runs on the dispatcher, so CurrentMessageNumberChanged handlers run on the UI
             // thread.
             Application.Current.Dispatcher.Invoke(() =>
@@ -449,7 +449,7 @@ namespace AlarmConfiguration.MqttCommunication
                         return;
                     }
 
-                    if (!DeviceSettingsMessagesLog.TryDequeue(out MessageSend msg))
+                    if (!DeviceSettingsMessageQueue.TryDequeue(out MessageSend msg))
                     {
                         return;
                     }
@@ -461,7 +461,7 @@ namespace AlarmConfiguration.MqttCommunication
                     {
                         // Counts the messages already taken from the queue. For example, with 5
                         // queued, the first dequeue leaves 4, so the shown number is 5 - 4 = 1.
-                        CurrentMessageNumber = AllMessagesAmount - DeviceSettingsMessagesLog.Count();
+                        CurrentMessageNumber = AllMessagesAmount - DeviceSettingsMessageQueue.Count();
                     });
 
 
@@ -550,7 +550,7 @@ namespace AlarmConfiguration.MqttCommunication
             try
             {
                 TokenSource?.Cancel();
-                DeviceSettingsMessagesLog.Clear();
+                DeviceSettingsMessageQueue.Clear();
                 AllMessagesAmount = 0;
                 Application.Current.Dispatcher.Invoke(() =>
                 {
