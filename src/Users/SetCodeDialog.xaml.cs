@@ -30,29 +30,29 @@ namespace AlarmConfiguration.Users
             UserType = userType;
             if (userType == SystemLoaded.System.UserType.Main)
             {
-                textBox.Password = SystemLoaded.System.Instance.UsersGeneral?.MainUserCode;
+                CodeBox.Password = SystemLoaded.System.Instance.UsersGeneral?.MainUserCode;
             }
             if (userType == SystemLoaded.System.UserType.Installer)
             {
-                textBox.Password = SystemLoaded.System.Instance.UsersGeneral?.InstallerCode;
+                CodeBox.Password = SystemLoaded.System.Instance.UsersGeneral?.InstallerCode;
             }
             if (userType == SystemLoaded.System.UserType.Administrator)
             {
-                textBox.Password = SystemLoaded.System.Instance.UsersGeneral?.AdministratorCode;
+                CodeBox.Password = SystemLoaded.System.Instance.UsersGeneral?.AdministratorCode;
             }
             if (userType == SystemLoaded.System.UserType.Normal)
             {
-                textBox.Password = SystemLoaded.System.Instance.UsersSettings[UserNum].Code;
+                CodeBox.Password = SystemLoaded.System.Instance.UsersSettings[UserNum].Code;
             }
             
             // Typing stops at the configured code length.
-            textBox.MaxLength = CodeLength;
-            textBox.Focus();
+            CodeBox.MaxLength = CodeLength;
+            CodeBox.Focus();
         }
 
         private void Save_OnClick(object sender, RoutedEventArgs e)
         {
-            var input = textBox.Password;
+            var input = CodeBox.Password;
             // A false result means the code is already used by another user. Empty input is
             // checked here too.
             if (!SystemLoaded.System.CheckIfCodeUsed(input, UserType, UserNum))
@@ -77,14 +77,14 @@ namespace AlarmConfiguration.Users
             return !_regex.IsMatch(text);
         }
 
-        private void TextBox_OnPreviewTextInput(object sender, TextCompositionEventArgs e)
+        private void CodeBox_OnPreviewTextInput(object sender, TextCompositionEventArgs e)
         {
             // Rejects any typed text containing a non-digit.
             e.Handled = !IsTextAllowed(e.Text);
 
         }
 
-        private void TextBox_OnKeyDown(object sender, KeyEventArgs e)
+        private void CodeBox_OnKeyDown(object sender, KeyEventArgs e)
         {
             // Enter saves the same way as the button.
             if (e.Key == Key.Return)
