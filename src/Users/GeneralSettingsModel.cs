@@ -49,17 +49,14 @@ namespace AlarmConfiguration.Users
         public void Load()
         {
             CodesSettings = new List<SingleSetting>();
-            SingleSetting codeMainUser = new SingleSetting() { Title = Translations.UsersCodesMainUser, ToolTip = Translations.ToolTipUserMaster, ButtonVisible = true, ButtonCommand = new SetCodeCommand(SystemLoaded.System.UserType.Main) };
-            CodesSettings.Add(codeMainUser);
+            CodesSettings.Add(new SingleSetting() { Title = Translations.UsersCodesMainUser, ToolTip = Translations.ToolTipUserMaster, ButtonVisible = true, ButtonCommand = new SetCodeCommand(SystemLoaded.System.UserType.Main) });
             CodesSettings.Add(new SingleSetting()
             {
                 Title = Translations.UsersCodesMainUserQrCode, ToolTip = Translations.ToolTipUsersCodesMainUserQrCode,
                 ButtonVisible = true, ButtonCommand = new ShowQrCodeCommand()
             });
-            SingleSetting codeInstaller = new SingleSetting() { Title = Translations.UsersCodesInstaller, ToolTip = Translations.ToolTipUserInstaller, ButtonVisible = true, ButtonCommand = new SetCodeCommand(SystemLoaded.System.UserType.Installer) };
-            CodesSettings.Add(codeInstaller);
-            SingleSetting codeAdministrator = new SingleSetting() { Title = Translations.UsersCodesAdmin, ToolTip = Translations.ToolTipUserAdmin, ButtonVisible = true, ButtonCommand = new SetCodeCommand(SystemLoaded.System.UserType.Administrator) };
-            CodesSettings.Add(codeAdministrator);
+            CodesSettings.Add(new SingleSetting() { Title = Translations.UsersCodesInstaller, ToolTip = Translations.ToolTipUserInstaller, ButtonVisible = true, ButtonCommand = new SetCodeCommand(SystemLoaded.System.UserType.Installer) });
+            CodesSettings.Add(new SingleSetting() { Title = Translations.UsersCodesAdmin, ToolTip = Translations.ToolTipUserAdmin, ButtonVisible = true, ButtonCommand = new SetCodeCommand(SystemLoaded.System.UserType.Administrator) });
 
             // ChangeCodeLengths receives the stored length before it is overwritten, so these two
             // steps must stay in this order.
