@@ -117,9 +117,9 @@ namespace AlarmConfiguration.Users
         {
             private SystemLoaded.System.UserType UserType { get; }
 
-            public SetCodeCommand(SystemLoaded.System.UserType user)
+            public SetCodeCommand(SystemLoaded.System.UserType userType)
             {
-                UserType = user;
+                UserType = userType;
             }
 
             public bool CanExecute(object parameter)
