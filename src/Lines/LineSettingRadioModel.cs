@@ -40,14 +40,13 @@ namespace AlarmConfiguration.Lines {
                                                      CheckBoxSetChanged = s => SystemLoaded.System.Instance.LinesSettings[number].Radio24Zone = s
                                                  }
                               );
-            var sensitivityComboBox = new SingleSetting {
+            RadioSettings.Add ( new SingleSetting {
                                                             Title        = Translations.LineRadioSensitivity,
                                                             ComboBoxVisible =  true,
                                                             ComboBoxIndex   =  (byte)SystemLoaded.System.Instance.LinesSettings[number].RadioSensitivityTypeO,
                                                             ComboBoxItems   =  SystemLoaded.System.Instance.LinesSettings[number].RadioSensitivityTypes.ToList (),
                                                             ComboBoxIndexChanged = ( i ) => SystemLoaded.System.Instance.LinesSettings[number].RadioSensitivityTypeO = (Line.RadioSensitivity)i
-                                                        };
-            RadioSettings.Add ( sensitivityComboBox );
+                                                        } );
             LoadedEvent?.Invoke ( this, EventArgs.Empty );
         }
 

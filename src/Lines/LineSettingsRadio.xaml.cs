@@ -12,8 +12,7 @@ namespace AlarmConfiguration.Lines {
             InitializeComponent ();
             // The number is passed on unchanged. The model uses it directly as the LinesSettings
             // index.
-            var model = new LineSettingRadioModel ( number );
-            DataContext = model;
+            DataContext = new LineSettingRadioModel ( number );
         }
         
         [UsedImplicitly]
