@@ -43,8 +43,7 @@ namespace AlarmConfiguration.Lines {
         private void SetTimer ( int span ) {
             Application.Current.Dispatcher.Invoke ( () => {
                 // Minutes and seconds, e.g. 130 seconds shows "2:10".
-                string formattedTime = $@"{Translations.LineScanTimeLeft} {span / 60}:{span % 60:00}";
-                TimeLabel.Content     = formattedTime;
+                TimeLabel.Content = $@"{Translations.LineScanTimeLeft} {span / 60}:{span % 60:00}";
             } );
         }
 
