@@ -37,13 +37,13 @@ namespace AlarmConfiguration.Lines {
                 CloseWindow ();
             }
 
-            SetTimer ( (int)remainTime );
+            ShowTimeLeft ( (int)remainTime );
         }
 
-        private void SetTimer ( int span ) {
+        private void ShowTimeLeft ( int seconds ) {
             Application.Current.Dispatcher.Invoke ( () => {
                 // Minutes and seconds, e.g. 130 seconds shows "2:10".
-                TimeLabel.Content = $@"{Translations.LineScanTimeLeft} {span / 60}:{span % 60:00}";
+                TimeLabel.Content = $@"{Translations.LineScanTimeLeft} {seconds / 60}:{seconds % 60:00}";
             } );
         }
 
