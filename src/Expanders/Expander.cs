@@ -92,9 +92,9 @@ namespace AlarmConfiguration.Expanders
 				Array.Clear(thisExpander.name, 0, NameArrayMaxLength);
 				// Names are cut to 20 characters, then to 20 bytes. For example, 15 two-byte
 				// characters make 30 bytes and only the first 20 are kept.
-				string tmpString = value.Substring(0, Math.Min(value.Length, NameArrayMaxLength));
-				byte[] tmpByteArray = Encoding.UTF8.GetBytes(tmpString);
-				Array.Copy(tmpByteArray, thisExpander.name, Math.Min(tmpByteArray.Length, NameArrayMaxLength));
+				string truncatedName = value.Substring(0, Math.Min(value.Length, NameArrayMaxLength));
+				byte[] nameBytes = Encoding.UTF8.GetBytes(truncatedName);
+				Array.Copy(nameBytes, thisExpander.name, Math.Min(nameBytes.Length, NameArrayMaxLength));
 				OnPropertyChanged("Name");
 			}
 		}
