@@ -65,10 +65,10 @@ namespace AlarmConfiguration.KeyPads
 				{
 					foreach (object attrib in propertyInfo.GetCustomAttributes(typeof(System.ComponentModel.DisplayNameAttribute), true))
 					{
-						if (attrib is System.ComponentModel.DisplayNameAttribute displayName2 &&
-							displayName2 != System.ComponentModel.DisplayNameAttribute.Default)
+						if (attrib is System.ComponentModel.DisplayNameAttribute displayName &&
+							displayName != System.ComponentModel.DisplayNameAttribute.Default)
 						{
-							return displayName2.DisplayName;
+							return displayName.DisplayName;
 						}
 					}
 				}
