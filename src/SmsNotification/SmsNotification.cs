@@ -177,12 +177,12 @@ namespace AlarmConfiguration.SmsNotification
                 Array.Clear(thisSms.name, 0, size);
                 // The name is cut first to 20 characters, then to 20 bytes. For example, 15
                 // two-byte letters encode to 30 bytes, and only the first 20 are kept.
-                var stringToBytes = value.Substring(0, Math.Min(value.Length, size));
-                var newName = Encoding.UTF8.GetBytes(stringToBytes);
+                var truncatedName = value.Substring(0, Math.Min(value.Length, size));
+                var nameBytes = Encoding.UTF8.GetBytes(truncatedName);
                 // The byte cut backs off to the start of a character, so none is stored in half.
-                var count = Math.Min(newName.Length, size);
-                while (count < newName.Length && (newName[count] & 0xC0) == 0x80) count--;
-                Array.Copy(newName, thisSms.name, count);
+                var count = Math.Min(nameBytes.Length, size);
+                while (count < nameBytes.Length && (nameBytes[count] & 0xC0) == 0x80) count--;
+                Array.Copy(nameBytes, thisSms.name, count);
                 OnPropertyChanged("Name");
             }
         }
@@ -326,8 +326,8 @@ namespace AlarmConfiguration.SmsNotification
                 {
                     var size = thisSms.phone.Length;
                     Array.Clear(thisSms.phone, 0, size);
-                    var newPhone = Encoding.UTF8.GetBytes(value.Trim());
-                    Array.Copy(newPhone, thisSms.phone, Math.Min(newPhone.Length, size));
+                    var phoneBytes = Encoding.UTF8.GetBytes(value.Trim());
+                    Array.Copy(phoneBytes, thisSms.phone, Math.Min(phoneBytes.Length, size));
                     OnPropertyChanged("Phone");
                 }
             }
