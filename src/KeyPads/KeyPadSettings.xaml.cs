@@ -38,10 +38,10 @@ namespace AlarmConfiguration.KeyPads
 
 		private void OnAutoGeneratingColumn(object sender, DataGridAutoGeneratingColumnEventArgs e)
 		{
-			string propertyDescription = GetPropertyDisplayName(e.PropertyDescriptor);
-			if (!string.IsNullOrEmpty(propertyDescription))
+			string displayName = GetPropertyDisplayName(e.PropertyDescriptor);
+			if (!string.IsNullOrEmpty(displayName))
 			{
-				e.Column.Header = propertyDescription;
+				e.Column.Header = displayName;
 			}
 		}
 
